@@ -1,0 +1,164 @@
+using System;
+using System.Linq;
+using System.Text;
+
+using System.Security.Cryptography;
+using System.IO;
+using System.Net;
+using QRCoder;
+
+namespace RenteNix
+{
+    public static class clTwoFactor
+    {
+        public static readonly DateTime UNIX_EPOCH = new DateTime(1970, 1, 1, 0, 0, 0, DateTimeKind.Utc);
+
+        //
+        // Summary:
+        //     Generates a time-based one-time password based on a given secret
+        //
+        // Parameters:
+        //   secret:
+        //     The secret to use when generating the password
+        //
+        //   iterationNumber:
+        //     The iteration number (Unix timestamp div 30)
+        //
+        //   digits:
+        //     The number of digits (length) of the generated password.
+        public static string GenerateOneTimePassword(string secret, long iterationNumber, int digits = 6)
+        {
+            byte[] bytes = BitConverter.GetBytes(iterationNumber);
+            if (BitConverter.IsLittleEndian)
+            {
+                Array.Reverse(bytes);
+            }
+
+            byte[] bytes2 = Encoding.ASCII.GetBytes(secret);
+            HMACSHA1 hMACSHA = new HMACSHA1(bytes2, useManagedSha1: true);
+            byte[] array = hMACSHA.ComputeHash(bytes);
+            int num = array[array.Length - 1] & 0xF;
+            int value = ((((array[num] & 0x7F) << 24) | ((array[num + 1] & 0xFF) << 16) | ((array[num + 2] & 0xFF) << 8) | (array[num + 3] & 0xFF)) % (int)Math.Pow(10.0, digits));
+            return value.ToString(new string('0', digits));
+        }
+
+        //
+        // Summary:
+        //     Generates a time-based one-time password based on a given secret
+        //
+        // Parameters:
+        //   secret:
+        //     The secret to use when generating the password
+        //
+        //   counter:
+        //     The iteration number (Unix timestamp div 30)
+        public static string GetPassword(string secret, long counter)
+        {
+            return GenerateOneTimePassword(secret, counter, 6);
+        }
+
+        //
+        // Summary:
+        //     Verifies that a given password is valid for the specified secret.
+        //
+        // Parameters:
+        //   secret:
+        //     The base32-encoded share secret to match against when verifying the password.
+        //
+        //   password:
+        //     The password to attempt to match.
+        //
+        //   checkAdjacentIntervals:
+        //     The number of time steps prior to and after the current one to check; used to compensate
+        //     for clock skew between the client and server. The recommended value is 1.
+        public static bool IsValid(string secret, string password, int checkAdjacentIntervals = 1)
+        {
+            long num = (long)(DateTime.UtcNow - UNIX_EPOCH).TotalSeconds / 30L;
+            string password2 = GetPassword(secret, num);
+            if (password == password2)
+            {
+                return true;
+            }
+
+            for (long num2 = 1L; num2 <= (long)checkAdjacentIntervals; num2++)
+            {
+                password2 = GetPassword(secret, num + num2);
+                if (password == password2)
+                {
+                    return true;
+                }
+
+                password2 = GetPassword(secret, num - num2);
+                if (password == password2)
+                {
+                    return true;
+                }
+            }
+
+            return false;
+        }
+
+        public static string GenerateSecret(string InitialPassword)
+        {
+            string InitialPasswordGetal = InitialPassword;
+            string MijnSecretString = "Dit is een veel te lang wachtwoord";
+            Base32Encoder EncoderWt = new Base32Encoder();
+            while (MijnSecretString.Length>18)
+            {
+                InitialPasswordGetal = Encryptie.Encrypt(InitialPasswordGetal, true, Program.Applicatie).ToLower().Substring(0, 11);
+                MijnSecretString = EncoderWt.Encode(Encoding.ASCII.GetBytes(InitialPasswordGetal)).TrimEnd(new char[] { '=' });
+            }
+            return InitialPasswordGetal;
+        }
+
+        public static string GetQRCodeUrl(byte[] secretData, string displayName)
+        {
+            string secret = new Base32Encoder().Encode(secretData);
+            secret = secret.ToUpper().Substring(0, 18).TrimEnd(new char[] { '=' });
+            return string.Format("https://api.qrserver.com/v1/create-qr-code/?size=200x200&data", displayName, secret);
+        }
+
+        public static string GetQRCodeURL2024(byte[] secretData, string displayName)
+        {
+            return "";
+        }
+        public static System.Drawing.Image QRCode(string CodeToQR, int Breedte, int Hoogte, string Gebruiker = "", bool TweedeKeer =false)
+        {
+            try
+            {
+                byte[] bytes = Encoding.ASCII.GetBytes(CodeToQR);
+                string apptext = Program.Applicatie;
+                if (Gebruiker != "") { apptext = Program.Applicatie + "(" + Gebruiker + ")"; }
+                string barcodeUrl = clTwoFactor.GetQRCodeUrl(bytes, apptext);
+
+                // Create a request
+
+                WebResponse response = null;
+                StreamReader reader = null;
+
+                response = WebRequest.Create(barcodeUrl).GetResponse();
+                Stream dataStream = response.GetResponseStream();
+                reader = new StreamReader(dataStream);
+                System.Drawing.Image Foto = System.Drawing.Image.FromStream(dataStream);
+
+                // Cleanup the streams and the response.
+                response.Close();
+                dataStream.Close();
+                reader.Close();
+                return Foto;
+            }
+            catch (Exception e)
+            {
+                if (Program.ZendatixMedewerker)
+                {
+                    ZendatixMessageBoxNew.Show("Niet gelukt QR code te genereren\r\n" + e.Message, "", System.Windows.Forms.MessageBoxButtons.OK, System.Windows.Forms.MessageBoxIcon.None, true, "", "n/a");
+                }
+                else
+                {
+                    ZendatixMessageBoxNew.Show("Niet gelukt QR code te genereren", "", System.Windows.Forms.MessageBoxButtons.OK, System.Windows.Forms.MessageBoxIcon.None, true, "", "n/a");
+                }
+                return null;
+            }
+        }
+    }
+}

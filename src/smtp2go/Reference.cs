@@ -1,0 +1,8 @@
+namespace RenteNix.smtp2go {
+ [System.CodeDom.Compiler.GeneratedCode("System.Web.Services", "4.8.4084.0")]
+ public delegate void AddSMTP2GoLogEntryCompletedEventHandler(object sender, AddSMTP2GoLogEntryCompletedEventArgs e);
+ [System.CodeDom.Compiler.GeneratedCode("System.Web.Services", "4.8.4084.0")]
+ public delegate void TestCompletedEventHandler(object sender, TestCompletedEventArgs e);
+ [System.CodeDom.Compiler.GeneratedCode("System.Web.Services", "4.8.4084.0")]
+ public delegate void ConnectionStringCompletedEventHandler(object sender, ConnectionStringCompletedEventArgs e);
+}

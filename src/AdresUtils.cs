@@ -31,7 +31,12 @@ namespace RenteNix
                     // The remainder starts directly after the looked-up street name, so it holds
                     // whatever follows it in AdresCompleet.
                     string m = AdresCompleet.Substring(i + PostcodeAPI.PostCodeFuncties.pubStraatnaam.Length);
-                   
+                    m = m.Trim();
+                    int n = 0;
+                    while (n < m.Length && char.IsDigit(m[n])) n++;
+                    pubAdresStraat = PostcodeAPI.PostCodeFuncties.pubStraatnaam;
+                    pubAdresHuisnummer = m.Substring(0, n);
+                    pubAdresToevoeging = m.Substring(n).Trim(' ', '-');
                 }
             }
             return boolGeslaagd;

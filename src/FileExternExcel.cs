@@ -1,4 +1,4 @@
-using clFileExtern;
+using static RenteNix.clFileExtern;
 
 using Microsoft.Win32;
 

@@ -1,4 +1,4 @@
-using clFileExtern;
+using static RenteNix.clFileExtern;
 using System.Windows.Forms;
 
 namespace RenteNix

@@ -766,7 +766,7 @@ namespace RenteNix
                         {
                             ZendatixMessageBoxNew.Show("Column_name = '" + velden[j] + " niet aangetroffen in TabelVelden, geef dit door aan Zendatix Consultancy", "", MessageBoxButtons.OK, MessageBoxIcon.None, true, "","n/a");
                         }
-                        string Veldtype = r[0]["Type"].ToString().ToLower();
+                        string Veldtype = r[0]["Type"].ToString().ToLower().Split('(')[0]; // MariaDB geeft de weergavebreedte mee, bijv. tinyint(4)
 
                         if (Veldtype == "date")
                         {

@@ -517,6 +517,7 @@ namespace RenteNix
         {
 
             System.Data.DataTable Velden = ZendatixMySql.dtAlgemeen("Show Columns in " + TabelNaam, "", "", true);
+            for (int i = 0; i < TabelWaarden.Length; i++) { if (TabelWaarden[i] == null) { TabelWaarden[i] = "''"; } } // lege datums komen als null (BewaarDataGridView, BewaarListBox), hieronder is "''" leeg
 
             string strSQL = "";
             if (SleutelWaardeString == "")

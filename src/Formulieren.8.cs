@@ -6,6 +6,7 @@ using System.Windows.Forms;
 using System.Xml;
 using System.Xml.XPath;
 using Edneeis.Controls;
+using static RenteNix.RenteNixs;
 
 namespace RenteNix
 {

@@ -70,7 +70,7 @@ namespace RenteNix
             // de bewarengarantie blijft zoals die vanouds is, ookal is -1 niet altijd de default
             string strSQl = "Update " + pubApplicatiePrefix + pubVestigingString + pubTabelNaam + " set " + pubTabelVeldAantekening + " = \"" + tbBestaandeAantekening.Text.Replace("\\", "\\\\").Replace("\"", "'") +
                 " \" where  " + pubKeyValuenaam + " = ";
-            if (pubKeyValueString != null)
+            if (!string.IsNullOrEmpty(pubKeyValueString))
             {
                 strSQl += "'" + pubKeyValueString + "'";
             } else

@@ -62,7 +62,7 @@ namespace RenteNix
                 {
                     await ZendatixMySql.RunSQLAsync("Insert into " + Program.ApplicatiePrefix + Program.VestigingString + 
                         "Autoteksten (AutoCode, AutoTekst) values ('" +
-                        Formulieren.EscapeQuotes(AutoCode) + "', '" + Formulieren.EscapeQuotes(AutoTekst) + "');", "RenteNix.FrmZendatixAutoTekst.dgvSelect_CellClick.knBewaar", true, true);
+                        Formulieren.EscapeQuotes(AutoCode) + "', '" + Formulieren.EscapeQuotes(AutoTekst) + "');", "", true, true, "RenteNix.FrmZendatixAutoTekst.dgvSelect_CellClick.knBewaar");
                     dgvSelect.Rows[RegelNummer].Cells["AutoCodeHidden"].Value = AutoCode;
                 }
                 else

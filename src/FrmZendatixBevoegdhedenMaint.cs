@@ -72,6 +72,7 @@ namespace RenteNix
                 MdiParent = pubMdiParent;
             }
             clMCB.mcbBevoegheidCategorieCreate(this, tbCategorieNummer, toolTip1);
+            while (this.Controls["mcbBevoegdheidCategorie"] == null) await Task.Delay(10); // clMCB maakt de combo na een await (async void)
             // Switches the field to the combo that clMCB created on the form, found by name,
             // replacing the instance from the field initializer.
             mcbBevoegdheidCategorie = (MultiColumnComboBox)this.Controls["mcbBevoegdheidCategorie"];
@@ -80,7 +81,7 @@ namespace RenteNix
             {
                 await Formulieren.LaadStamgegevensAsync(this, pubBevoegdheidNummer, "", -1, Program.ApplicatiePrefix, Program.AantalCijfersClientTabel, Program.ConnectString, this.Name, "", "", "");
                 // Sets the combo from the loaded category number.
-                mcbBevoegdheidCategorie.SelectedValue = tbCategorieNummer.Text;
+                mcbBevoegdheidCategorie.SelectedValue = Convert.ToInt32(tbCategorieNummer.Text);
             }
             else
             {

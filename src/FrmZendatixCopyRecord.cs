@@ -139,6 +139,7 @@ namespace RenteNix
 
                 if (!cbSkip.Checked)
                 {
+                    if (sbKolommen.Length > 0) { sbKolommen.Append(", "); sbValues.Append(", "); }
                     sbKolommen.Append(naam);
                     string waarde = Controls["tb" + pubdtExample.Columns[i].ColumnName].Text;
                     if (type == "System.String") //letter of memo veld
@@ -152,12 +153,6 @@ namespace RenteNix
                     else
                     {
                         sbValues.Append(waarde);
-                    }
-
-                    if (i < (pubdtExample.Columns.Count - 1))
-                    {
-                        sbKolommen.Append(", ");
-                        sbValues.Append(", ");
                     }
                 }
             }

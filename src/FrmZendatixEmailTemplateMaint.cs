@@ -34,12 +34,12 @@ namespace RenteNix
 
             // Indien keyValue = X dan wordt het formulier geopend met met het record met het id X (ook uit DataLayer)
 
-            if (this.pubKeyValueInt > 0)
+            if (this.pubKeyValue > 0)
             {
                 // The data layer must expose a public LaadDataToForm taking this form and the id.
                 // If it is missing, GetMethod returns null and the call throws.
                 Type myType = pubDataLayerObject.GetType();
-                Object[] args = { this, pubKeyValueInt };
+                Object[] args = { this, pubKeyValue };
                 myType.GetMethod("LaadDataToForm").Invoke(pubDataLayerObject, args);
             }
         }

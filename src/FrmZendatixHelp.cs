@@ -18,7 +18,7 @@ namespace RenteNix
         private string ConnectString()
         {
             string StrKey;
-            StrKey = Encryptie.Encrypt("server=203.0.113.10;uid=admin_deployment;pwd=YOUR_PASSWORD;database=admin_deployment;", true, "Connectstring is nog niet gedefinieerd, neem contact op met Zendatix Consultancy");
+            StrKey = Encryptie.Encrypt(System.Configuration.ConfigurationManager.AppSettings["ConnectStringDeployment"], true, "Connectstring is nog niet gedefinieerd, neem contact op met Zendatix Consultancy");
             StrKey = Encryptie.Decrypt(StrKey, true, "Connectstring is nog niet gedefinieerd, neem contact op met Zendatix Consultancy");
             return (StrKey);
         }

@@ -1,4 +1,4 @@
-using ZendatixControls;
+using ZendatixControls = RenteNix;
 using ZendatixHTMLEditor;
 
 namespace RenteNix

@@ -1,6 +1,6 @@
 using System;
 using System.Windows.Forms;
-using ZendatixControls;
+using ZendatixControls = RenteNix;
 using ZendatixHTMLEditor;
 using System.Data;
 using RenteNix.DataLayer.ZendatixHelp;
@@ -37,6 +37,7 @@ namespace RenteNix
             }
             // These fields are filled before the form is passed to SaveDataFromForm. General help
             // is stored with branch -1 and an empty user.
+            if (tcAlgemeen.SelectedTab.Name == "tpAlgemeenWYSIWYG") tbAlgemeenHTML.Text = frmHTMLAlgemeen.pubHTMLCode;
             tbHTML.Text = tbAlgemeenHTML.Text;
             tbGebruiker.Text = "";
             tbVestiging.Text = "-1";
@@ -58,6 +59,8 @@ namespace RenteNix
             frmHTMLAlgemeen.FormBorderStyle = FormBorderStyle.None;
             frmHTMLAlgemeen.Visible = true;
             tcAlgemeen.TabPages["tpAlgemeenWYSIWYG"].Controls.Add(frmHTMLAlgemeen);
+            // The designer's zendatixHTMLComponent1 sits on the same tab; the editor read and written here goes on top of it.
+            frmHTMLAlgemeen.BringToFront();
 
             if (pubdtHelpTeksten.Rows.Count > 0)
             {
@@ -67,6 +70,7 @@ namespace RenteNix
                 {
                     tbAlgemeenHTML.Text = DR[0]["ZendatixHelpHTML"].ToString();
                     tbHTMLAlgemeenID.Text = DR[0]["ZendatixHelpID"].ToString();
+                    frmHTMLAlgemeen.pubHTMLCode = tbAlgemeenHTML.Text;
                 }
                 
             }

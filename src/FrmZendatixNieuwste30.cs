@@ -72,9 +72,9 @@ namespace RenteNix
 
             string SQLSelect = dtData.Rows[0]["Nieuwste30SQL"].ToString().Replace("%VestigingString%", Program.VestigingString);
             // Paging depends on the stored SQL containing the literal "0,30". At UpperLimit 60
-            // this becomes "30, 60", which MySQL reads as offset 30, row count 60.
+            // this becomes "30, 30": offset 30, row count 30, so rows 31 to 60.
             if (UpperLimit > 30)
-                SQLSelect = SQLSelect.Replace("0,30", (UpperLimit - 30).ToString() + ", " + UpperLimit.ToString());
+                SQLSelect = SQLSelect.Replace("0,30", (UpperLimit - 30).ToString() + ", 30");
             this.dtNieuwste30Data = ZendatixMySql.dtAlgemeen(SQLSelect, Program.ConnectString, "", true);
 
 
@@ -143,7 +143,7 @@ namespace RenteNix
         }
 
         /// <summary>
-        /// No upper bound: each click widens the window by 30 and reloads.
+        /// No upper bound: each click moves the window on by 30 rows and reloads.
         /// </summary>
         private async void knPlus30_Click(object sender, EventArgs e)
         {

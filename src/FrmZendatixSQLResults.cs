@@ -1,11 +1,9 @@
-using AppSettings;
 using System;
 using System.Windows.Forms;
 using System.Drawing;
 using System.Data;
 using Edneeis;
 using System.Threading.Tasks;
-using Excel;
 
 namespace RenteNix
 {

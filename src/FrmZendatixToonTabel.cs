@@ -28,7 +28,7 @@ namespace RenteNix
             // An empty pubSQL only raises a notice. The fill still goes on and binds the table.
             if (pubSQL == "")
             {
-                Zendatix.ZendatixMessageBoxNew.Show("Zet de waarde van pubSQL nog", "", MessageBoxButtons.OK, MessageBoxIcon.None, true);
+                ZendatixMessageBoxNew.Show("Zet de waarde van pubSQL nog", "", MessageBoxButtons.OK, MessageBoxIcon.None, true);
             }
 
             dgvSelect.pubSQLDGV = pubSQL;

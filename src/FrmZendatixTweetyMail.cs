@@ -26,12 +26,12 @@ namespace RenteNix
             // confirmation.
             if (tbTweet.Text == "")
             {
-                Zendatix.ZendatixMessageBoxNew.Show("Vul de tweet nog in, bewerking afgebroken", "", MessageBoxButtons.OK, MessageBoxIcon.None, true);
+                ZendatixMessageBoxNew.Show("Vul de tweet nog in, bewerking afgebroken", "", MessageBoxButtons.OK, MessageBoxIcon.None, true);
                 return;
             }
             if (tbTweet.Text.Length > 140)
             {
-                if (Zendatix.ZendatixMessageBoxNew.Show("Lengte tweet groter dan 140 tekens, weet je zeker dat je wilt versturen?", "Lengte" + tbTweet.Text.Length, MessageBoxButtons.YesNo, MessageBoxIcon.None, true) == DialogResult.No) return;
+                if (ZendatixMessageBoxNew.Show("Lengte tweet groter dan 140 tekens, weet je zeker dat je wilt versturen?", "Lengte" + tbTweet.Text.Length, MessageBoxButtons.YesNo, MessageBoxIcon.None, true) == DialogResult.No) return;
             }
             EMailObject eMailObject = new EMailObject()
             {
@@ -69,7 +69,7 @@ namespace RenteNix
             }
             else
             {
-                Zendatix.ZendatixMessageBoxNew.Show("Tweet wordt ook niet bewaard", "", MessageBoxButtons.OK, MessageBoxIcon.None, true);
+                ZendatixMessageBoxNew.Show("Tweet wordt ook niet bewaard", "", MessageBoxButtons.OK, MessageBoxIcon.None, true);
             }
 
         }

@@ -7,7 +7,6 @@
  */
 using System;
 using System.Text;
-using Zendatix;
 using System.Windows.Forms;
 using System.Drawing;
 
@@ -52,7 +51,7 @@ namespace RenteNix
             }
             else
             {
-                Zendatix.ZendatixMessageBoxNew.Show("De geheime string moet langer dan 10 tekens zijn, waarschuw Zendatix Consultancy", "", MessageBoxButtons.OK, MessageBoxIcon.None, true);
+                ZendatixMessageBoxNew.Show("De geheime string moet langer dan 10 tekens zijn, waarschuw Zendatix Consultancy", "", MessageBoxButtons.OK, MessageBoxIcon.None, true);
             }
 
 

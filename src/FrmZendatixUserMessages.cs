@@ -58,7 +58,7 @@ namespace RenteNix
 
 			if (Formulieren.TestDatum(tbDatumTM, false))
 			{
-				sqlUserMessages = sqlUserMessages + " and Messages.MessageDate <= " + ZendatixMySql.MaakMySqlDatum(tbDatumTM.Text);
+				sqlUserMessages = sqlUserMessages + " and date(Messages.MessageDate) <= " + ZendatixMySql.MaakMySqlDatum(tbDatumTM.Text);
 			}
 
 			// Sorting descending before the limit means the cap keeps the highest message numbers;

@@ -568,7 +568,7 @@ namespace RenteNix
                         KolomMahWeggelaten = Kolom1.ZendatixZendatixBreedte;
                         Kolom1.ZendatixZendatixBreedte = false;
                         break;
-                    case "RenteNix.CheckBoxZendatixColumn":
+                    case "RenteNix.ZendatixDataGridViewCheckBoxColumn":
                         ZendatixDataGridViewCheckBoxColumn Kolom2 = (ZendatixDataGridViewCheckBoxColumn)Columns[i];
                         // For checkbox columns the flag stays set, so each use of the menu hides
                         // them again.
@@ -590,7 +590,7 @@ namespace RenteNix
                     // Only columns wider than 5 are set to 0. A flagged column of 5 or less keeps
                     // its width.
                     if (Columns[i].Width > 5)
-                        Columns[i].Width = 0;
+                        Columns[i].Width = Columns[i].MinimumWidth; // a Width below MinimumWidth (e.g. 0) throws
                 }
                 else
                 {

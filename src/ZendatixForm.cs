@@ -305,7 +305,7 @@ namespace RenteNix
             if (Parent == null)
                 return; //DIT MOET
             {
-                if (Parent.GetType().ToString() == "System.TabPage")
+                if (Parent.GetType().ToString() == "System.Windows.Forms.TabPage")
                 {
                     var FormOmTeSluiten = (Form)System.Windows.Forms.Application.OpenForms["FrmBSContainer"];
                     var tbcTab = (TabControl)FormOmTeSluiten.Controls["tabControl1"];

@@ -23,7 +23,7 @@ namespace RenteNix {
                 // policy errors.
                 pop3.ServerCertificateValidate += (POP3sender, POP3e) => { POP3e.IsValid = POP3e.SslPolicyErrors == SslPolicyErrors.None; };
                 
-                pop3.Connect(MailServer);
+                pop3.Connect(MailServer, MailPoort);
                 // Upgrade to TLS before Login so the credentials are sent encrypted.
                 pop3.StartTLS();
                 pop3.Login(MailAdres, MailWachtwoord);

@@ -1,4 +1,5 @@
 using System;
+using System.Configuration;
 using System.Windows.Forms;
 using WinSCP;
 
@@ -13,11 +14,11 @@ namespace RenteNix
             SessionOptions sessionOptions = new SessionOptions
             {
                 Protocol = Protocol.Sftp,
-                HostName = "203.0.113.10",
-                UserName = "SFTP_USER",
-                Password = "SFTP_PASSWORD",
-                PortNumber = 22,
-                SshHostKeyFingerprint = "SSH_HOST_KEY_FINGERPRINT"
+                HostName = ConfigurationManager.AppSettings["SFTPHostName"] ?? "203.0.113.10",
+                UserName = ConfigurationManager.AppSettings["SFTPUserName"] ?? "SFTP_USER",
+                Password = ConfigurationManager.AppSettings["SFTPPassword"] ?? "SFTP_PASSWORD",
+                PortNumber = Convert.ToInt32(ConfigurationManager.AppSettings["SFTPPortNumber"] ?? "22"),
+                SshHostKeyFingerprint = ConfigurationManager.AppSettings["SFTPSshHostKeyFingerprint"] ?? "SSH_HOST_KEY_FINGERPRINT"
             };
             return sessionOptions;
         }

@@ -5,7 +5,6 @@ namespace RenteNix
 {
     public partial class ZendatixTabelVelden : ZendatixForm
     {
-        private Edneeis.Controls.MultiColumnComboBox mcbCodeGeneratie;
 
         /// <summary>
         /// Runs the code generator chosen in mcbCodeGeneratie; every branch either generates code

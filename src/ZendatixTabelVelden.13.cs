@@ -13,7 +13,7 @@ namespace RenteNix
     /// template text as well, since that reference is only a string here and the compiler will not
     /// catch it.
     /// </summary>
-    public class ZendatixTabelVelden: ZendatixForm
+    public partial class ZendatixTabelVelden: ZendatixForm
     {
       
         /// <summary>

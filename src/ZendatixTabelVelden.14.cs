@@ -6,7 +6,7 @@ using MessageBox = System.Windows.Forms.MessageBox;
 
 namespace RenteNix
 {
-    public class ZendatixTabelVelden : ZendatixForm
+    public partial class ZendatixTabelVelden : ZendatixForm
     {
         private enum VeldAutoIncrement
         {

@@ -6,6 +6,8 @@ using System.Linq;
 using System.Threading.Tasks;
 using System.Windows;
 using System.Windows.Forms;
+using Clipboard = System.Windows.Forms.Clipboard;
+using MessageBox = System.Windows.Forms.MessageBox;
 
 namespace RenteNix
 {
@@ -55,6 +57,8 @@ namespace RenteNix
                     ClientTabel = "0";
                 }
                 NieuweRegel["ClientTabel"] = ClientTabel;
+                // The flag and number columns get 0, as the definitions table needs a value there.
+                foreach (DataColumn dc in xdt.Columns) { if (dc.DataType != typeof(string) && dc.DataType != typeof(DateTime) && NieuweRegel[dc] == DBNull.Value) NieuweRegel[dc] = 0; }
                 // The grid is sorted by number before the next number is fetched, and after the
                 // insert it is sorted by table name again, so the new row moves among the rows of
                 // its own table.
@@ -167,13 +171,14 @@ namespace RenteNix
         /// Drops the table from the clicked row in every branch copy, then removes all definitions
         /// for that table name. There is no undo.
         /// </summary>
-        private void DropTable(object sender, EventArgs e)
+        private async void DropTable(object sender, EventArgs e)
         {
             if (ZendatixMessageBoxNew.Show("De drop-table instructie mag niet uitgevoerd worden op tabellen met inhoud omdat die definitief verloren gaat, toch doorgaan?", "Doorgaan", MessageBoxButtons.YesNo, MessageBoxIcon.None, true, "", "n/a") != DialogResult.Yes)
             {
                 return;
             }
             string TabelNaam = DgvTabelVelden.Rows[RegelNummer].Cells["TabelNaam"].Value.ToString();
+            await BerekenVestigingen();
             for (int i = 0; i < dtVestigingen.Rows.Count; i++)
             {
                 // A branch table name is ApplicatiePrefix + VestigingNummer padded with zeros to
@@ -423,11 +428,11 @@ namespace RenteNix
             string VeldNaam = DgvTabelVelden.Rows[RegelNummer].Cells["TabelVeldNaam"].Value.ToString();
             if (DgvTabelVelden.Rows[RegelNummer].Cells["ClientTabel"].Value.ToString() == "1")
             {
-                // Branch numbers are taken here as 0 up to the count from BerekenVestigingen, not
-                // from dtVestigingen as in DropTable and VerwerkRegel.
+                // BerekenVestigingen refreshes dtVestigingen; the branch numbers come from it, as in
+                // DropTable and VerwerkRegel.
                 for (int i = 0; i < await BerekenVestigingen(); i++)
                 {
-                    string Sql = "Alter Table " + Program.ApplicatiePrefix + i.ToString().PadLeft(Program.AantalCijfersClientTabel, '0') + DgvTabelVelden.Rows[RegelNummer].Cells["TabelNaam"].Value.ToString() + " DROP " + VeldNaam;
+                    string Sql = "Alter Table " + Program.ApplicatiePrefix + dtVestigingen.Rows[i]["VestigingNummer"].ToString().PadLeft(Program.AantalCijfersClientTabel, '0') + DgvTabelVelden.Rows[RegelNummer].Cells["TabelNaam"].Value.ToString() + " DROP " + VeldNaam;
                     UitgevoerdeSQL = UitgevoerdeSQL + "\r\n" + Sql;
                     await ZendatixMySql.RunSQLAsync(Sql, "", true, true, "Aanroepende functie niet ingesteld");
                 }
@@ -487,7 +492,7 @@ namespace RenteNix
             }
             else
             {
-
+                await BerekenVestigingen();
                 for (int i = 0; i < dtVestigingen.Rows.Count; i++)
                 {
                     string Tabelnaam = Program.ApplicatiePrefix + dtVestigingen.Rows[i]["VestigingNummer"].ToString().PadLeft(Program.AantalCijfersClientTabel, '0') + TabelNaamSelected;
@@ -526,7 +531,7 @@ namespace RenteNix
 
         /// <summary>
         /// Runs the CHANGE for the current row on the shared table, or on every branch copy,
-        /// numbered from 0 as in DeleteField.
+        /// numbered from dtVestigingen as in DeleteField.
         /// </summary>
         private async void AlterTable(object sender, EventArgs e)
         {
@@ -535,7 +540,7 @@ namespace RenteNix
             {
                 for (int i = 0; i < await BerekenVestigingen(); i++)
                 {
-                    string Tabelnaam = Program.ApplicatiePrefix + i.ToString().PadLeft(Program.AantalCijfersClientTabel, '0') + DgvTabelVelden.Rows[RegelNummer].Cells["TabelNaam"].Value.ToString();
+                    string Tabelnaam = Program.ApplicatiePrefix + dtVestigingen.Rows[i]["VestigingNummer"].ToString().PadLeft(Program.AantalCijfersClientTabel, '0') + DgvTabelVelden.Rows[RegelNummer].Cells["TabelNaam"].Value.ToString();
                     UitgevoerdeSQL = UitgevoerdeSQL + await AlterTableMySQLSelectedLine(Tabelnaam);
                 }
             }

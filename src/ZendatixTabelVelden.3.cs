@@ -82,10 +82,10 @@ namespace RenteNix
                 NieuweRegel["ZendatixVeld"] = false;
                 dtTabelVelden.Rows.Add(NieuweRegel);
             }
-            else if (dtTabelVelden.Columns.Count == 18)
+            else if (dtTabelVelden.Columns.Count >= 18)
             {
                 // The 18-column layout takes ZendatixVeld from the field and always sets
-                // DirectoryVeld to false.
+                // DirectoryVeld to false; the 20-column layout also gets UIVolgorde 0, no tabstop.
                 DataRow NieuweRegel = dtTabelVelden.NewRow();
                 NieuweRegel["TabelVeldNummer"] = NieuwVeld.TabelVeldNummer;
                 NieuweRegel["TabelNaam"] = NieuwVeld.TabelNaam;
@@ -105,6 +105,7 @@ namespace RenteNix
                 NieuweRegel["DatumVervallen"] = NieuwVeld.DatumVervallen;
                 NieuweRegel["ZendatixVeld"] = NieuwVeld.TabelVeldZendatixVeld;
                 NieuweRegel["DirectoryVeld"] = false;
+                if (dtTabelVelden.Columns.Contains("UIVolgorde")) { NieuweRegel["UIVolgorde"] = 0; NieuweRegel["UITabstop"] = false; }
                 dtTabelVelden.Rows.Add(NieuweRegel);
             }
             else

@@ -31,7 +31,7 @@ namespace RenteNix
 
             // Only the first field's result is checked. If it does not fit, the preset stops
             // before any further fields are added.
-            if (ToevoegenVeld(InitializeVeldstructuurInt(new Veldstructuur(), Hoogste++, "WensID", 0, 1, 0)) == false)
+            if (ToevoegenVeld(InitializeVeldstructuurInt(new Veldstructuur(), Hoogste++, "WensID", 0, 1, 0, 0)) == false)
             {
                 RenteNix.ZendatixMessageBoxNew.Show("Veldstructuur past niet", "");
                 return;
@@ -53,7 +53,7 @@ namespace RenteNix
         }
 
         /// <param name="TabelNaam">Tabelnaam inclusief prefix ccXXX</param>
-        private async Task AddTabel(string TabelNaam, DataTable dtVelden, bool ClientTabel)
+        private async Task AddTabel(string TabelNaam, DataTable dtVelden, bool ClientTabel = false)
         {
             // An empty definition stops here, before the combo box or the grid is touched.
             if (dtVelden.Rows.Count == 0)

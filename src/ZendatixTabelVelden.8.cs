@@ -250,8 +250,8 @@ namespace RenteNix
         // An existing note is written with its known number, and on duplicate key update
         // overwrites that row's fields.
         await ZendatixMySql.RunSQLAsync("Insert into " + Program.ApplicatiePrefix + "ccTabelAantekeningen (TabelAantekeningNummer, TabelAantekening, TabelNaam, LogTabelAantekening, TabelAantekeningGebruiker, TabelAantekeningComputer, TabelAantekeningDatum, TabelMaakLogTabel)  values (" + BestaandTabelAantekeningNummer.ToString() + ", \"" + SqlTekst(tbTabelAantekening.Text.Replace("\"", "\'"))
-          + "\",\'" + SqlTekst(TabelNaamSelected) + "\',  \"" + SqlTekst(ChangedToTableInfo) + "\", \'" + Program.Gebruiker + "\', \'" + System.Environment.MachineName + "\', " + sqlTimeStampGebruiker + ", " + cbMaakLogTabel.Checked.ToString() + ")  on duplicate key update  TabelAantekening = \" "
-          + SqlTekst(tbTabelAantekening.Text.Replace("\"", "\'")) + " \", LogTabelAantekening = \"" + SqlTekst(ChangedToTableInfo) + "\" , TabelAantekeningGebruiker = \'" + Program.Gebruiker + "\', TabelAantekeningComputer = \'" + System.Environment.MachineName.ToString() + "\', TabelAantekeningDatum = " + sqlTimeStampGebruiker + ", TabelMaakLogTabel = " + cbMaakLogTabel.Checked.ToString(),pubConnectstring);
+          + "\",\'" + SqlTekst(TabelNaamSelected) + "\',  \"" + SqlTekst(ChangedToTableInfo) + "\", \'" + Program.Gebruiker + "\', \'" + System.Environment.MachineName + "\', " + sqlTimeStampGebruiker + ", " + cbMaakLogTabel.Checked.ToString() + ")  on duplicate key update  TabelAantekening = \""
+          + SqlTekst(tbTabelAantekening.Text.Replace("\"", "\'")) + "\", LogTabelAantekening = \"" + SqlTekst(ChangedToTableInfo) + "\" , TabelAantekeningGebruiker = \'" + Program.Gebruiker + "\', TabelAantekeningComputer = \'" + System.Environment.MachineName.ToString() + "\', TabelAantekeningDatum = " + sqlTimeStampGebruiker + ", TabelMaakLogTabel = " + cbMaakLogTabel.Checked.ToString(),pubConnectstring);
       }
       // Green marks a saved note. TextChanged turns the button yellow again on edits, or gray when
       // the text is empty.
@@ -382,7 +382,7 @@ namespace RenteNix
       string StringTabelNaam = tbTabelNaam.Text;
       if (StringTabelNaam == "") return;
       // An empty name stops here. Any other name is dropped without a further confirmation.
-      await ZendatixMySql.RunSQLAsync("Drop table if exists " + StringTabelNaam, "RenteNix.ZendatixTabelVelden.DeleteEenTabelOpNaam");
+      await ZendatixMySql.RunSQLAsync("Drop table if exists " + StringTabelNaam, "", true, true, "RenteNix.ZendatixTabelVelden.DeleteEenTabelOpNaam");
 
     }
     private async void DeleteEenTabel(Object sender, EventArgs e) //20230627:Definitie wordt wel verwijderd uit tabel
@@ -390,7 +390,7 @@ namespace RenteNix
       string TabelNaam = TabelNaamSelected;
       // The table is dropped before the question about its definition, so answering No still
       // leaves it dropped.
-      await ZendatixMySql.RunSQLAsync("Drop table if exists " + TabelNaam, "RenteNix.ZendatixTabelVelden.DeleteEenTabel");
+      await ZendatixMySql.RunSQLAsync("Drop table if exists " + TabelNaam, "", true, true, "RenteNix.ZendatixTabelVelden.DeleteEenTabel");
       if (ZendatixMessageBoxNew.Show("Definitie tabel ook verwijderen?", "Definitie", MessageBoxButtons.YesNo) == DialogResult.Yes)
       {
         await ZendatixMySql.RunSQLAsync("Delete from " + Program.pubNaamTabelVeldenTabel + " where TabelNaam = '" + SqlTekst(TabelNaamSelected) + "'");

@@ -177,7 +177,7 @@ namespace RenteNix
         void AantalTabellen()
         {
             if (RootFunctiesNieuweDatabase) return;
-            clMCB.mcbTabellenCreateSync((Control)this, tbTabel, toolTip1);
+            clMCB.mcbTabellenCreateSync(this, tbTabel, toolTip1);
             mcbTabellen = (MultiColumnComboBox)this.Controls["mcbTabellen"];
             // The handlers are attached to the combo returned by the helper on every call. The
             // field is reassigned so later code reads the current combo.

@@ -110,6 +110,10 @@ namespace RenteNix
             // The returned table becomes the grid source and the target of addNewRow, so it must
             // have every column that addNewRow writes.
             pubdtTabelVelden = ZendatixMySql.dtAlgemeen(Query, "", "", true);
+            // New rows get 0 in the flag and number columns that addNewRow leaves open, as in the table,
+            // and 01-01-2000, the empty DatumVervallen of ZendatixTabelVelden.
+            foreach (DataColumn dc in pubdtTabelVelden.Columns) { if (dc.DataType != typeof(string) && dc.DataType != typeof(DateTime)) dc.DefaultValue = 0; }
+            if (pubdtTabelVelden.Columns.Contains("DatumVervallen")) pubdtTabelVelden.Columns["DatumVervallen"].DefaultValue = new DateTime(2000, 1, 1);
             VulDGV();
 
             // An empty table means there is no key yet. The form is prefilled for an

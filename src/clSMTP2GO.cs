@@ -46,6 +46,9 @@ namespace RenteNix
         }
 
 
+        // Adres van de SMTP2GO web-API (https://api.smtp2go.com/v3/), uit de instelling SMTP2GOApi.
+        private static readonly string ApiAdres = System.Configuration.ConfigurationManager.AppSettings["SMTP2GOApi"];
+
         public static string GetApiKey()
         {
             if (Program.ApplicatiePrefix == "VCE") { return "SMTP2GO_API_KEY_PLACEHOLDER_1"; }
@@ -142,8 +145,8 @@ namespace RenteNix
 
         public static Data RetourStatus(string EmailAddress, DateTime StartDatum)
         {
-            var client = new RestClient("https://api.smtp2go.com/v3/activity/search");
-            var request = new RestRequest("https://api.smtp2go.com/v3/activity/search", Method.POST, DataFormat.Xml);
+            var client = new RestClient(ApiAdres + "activity/search");
+            var request = new RestRequest(ApiAdres + "activity/search", Method.POST, DataFormat.Xml);
 
             SMTP2GO_APIKey Sms = new SMTP2GO_APIKey();
             Sms.api_key = GetApiKey();
@@ -181,8 +184,8 @@ namespace RenteNix
 
         public static Data RetourStatus(string EmailSMTPID)
         {
-            var client = new RestSharp.RestClient("https://api.smtp2go.com/v3/activity/search");
-            var request = new RestSharp.RestRequest("https://api.smtp2go.com/v3/activity/search", Method.POST, DataFormat.Xml);
+            var client = new RestSharp.RestClient(ApiAdres + "activity/search");
+            var request = new RestSharp.RestRequest(ApiAdres + "activity/search", Method.POST, DataFormat.Xml);
 
             SMTP2GO_APIKey Sms = new SMTP2GO_APIKey();
             Sms.api_key = GetApiKey();
@@ -222,8 +225,8 @@ namespace RenteNix
         {
             //event can be one or more of add, business reject , causes call loops, clicked, delivered, false positive, compaint, hard bounced , open, reject , scheduled expiry , sender purgatory, soft bounced, spam, unsubscribe , 
             string RetourStatus = "Retourstatus niet geinitialiseerd";
-            var client = new RestSharp.RestClient("https://api.smtp2go.com/v3/activity/search");
-            var request = new RestSharp.RestRequest("https://api.smtp2go.com/v3/activity/search", Method.POST, DataFormat.Xml);
+            var client = new RestSharp.RestClient(ApiAdres + "activity/search");
+            var request = new RestSharp.RestRequest(ApiAdres + "activity/search", Method.POST, DataFormat.Xml);
 
             SMTP2GO_APIKey Sms = new SMTP2GO_APIKey();
             Sms.api_key = GetApiKey();
@@ -276,8 +279,8 @@ namespace RenteNix
         }
         public static bool RapportNietVerzondenMailtjes(string EmailAddress)
         {
-            var client = new RestSharp.RestClient("https://api.smtp2go.com/v3/suppression/view");
-            var request = new RestSharp.RestRequest("https://api.smtp2go.com/v3/suppression/view", Method.POST, DataFormat.Xml);
+            var client = new RestSharp.RestClient(ApiAdres + "suppression/view");
+            var request = new RestSharp.RestRequest(ApiAdres + "suppression/view", Method.POST, DataFormat.Xml);
 
             SMTP2GO_APIKey Sms = new SMTP2GO_APIKey();
             Sms.api_key = GetApiKey();
@@ -402,8 +405,8 @@ namespace RenteNix
                 return false;
             }
 
-            var client = new RestClient("https://api.smtp2go.com/v3/email/send");
-            var request = new RestRequest("https://api.smtp2go.com/v3/email/send", Method.POST, DataFormat.Xml);
+            var client = new RestClient(ApiAdres + "email/send");
+            var request = new RestRequest(ApiAdres + "email/send", Method.POST, DataFormat.Xml);
 
             string[] to = pubEmailTo.ToArray();
             SMTP2GO_EmailObject eo = new SMTP2GO_EmailObject()

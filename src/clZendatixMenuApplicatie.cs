@@ -422,7 +422,10 @@ namespace RenteNix
             // Casts the container form found by name. If no form with that name is open, the
             // indexer returns null and this throws NullReferenceException. ActiveMdiChild is null
             // when no child is active.
-            Formulieren.DocumentatieDGV(((ZendatixForm)Application.OpenForms[Program.pubNaamContainerFormulierApplicatie]).ActiveMdiChild);
+            // The container holds its forms on the tabs of tabControl1 (FormulierOpTabblad), not as
+            // MDI children, so the form to analyse is the one on the selected tab.
+            TabControl tabControl1 = (TabControl)Application.OpenForms[Program.pubNaamContainerFormulierApplicatie].Controls["tabControl1"];
+            Formulieren.DocumentatieDGV(tabControl1.SelectedTab?.Controls.OfType<Form>().FirstOrDefault());
         }
 
         private static async void tsmLogSQL_Click(object sender, EventArgs e)
@@ -448,14 +451,16 @@ namespace RenteNix
             await Formulieren.FormulierOpTabblad(new FrmZendatixRunSQL(), "SQL Update");
         }
 
-        private static void TsmUserMessages_Click(object sender, EventArgs e)
+        private static async void TsmUserMessages_Click(object sender, EventArgs e)
         {
             // The container name is built by convention: a prefix "AB" gives "FrmABContainer".
+            // Its Sluiten removes the container's selected tab, so the form goes on a tab of tabControl1.
             FrmZendatixUserMessages FUM = new()
             {
-                pubNaamContainerFormulierMetTabbladen = "Frm" + Program.ApplicatiePrefix + "Container"
+                pubNaamContainerFormulierMetTabbladen = "Frm" + Program.ApplicatiePrefix + "Container",
+                pubNaamTabcontrolOpContainerForm = "tabControl1"
             };
-            FUM.Show();
+            await Formulieren.FormulierOpTabblad(FUM, "User messages");
         }
 
         private static void tsmApplicatieToggleZendatixMedewerker_Click(object sender, EventArgs e)
@@ -473,7 +478,7 @@ namespace RenteNix
             // Yields once so the menu click can finish and the dropdown can close before the
             // password form opens.
             await Task.Delay(1); //Even laten lopen een keer
-            clWachtwoordGebruiker.ToonWachtwoordformulier(true);
+            if (!clWachtwoordGebruiker.ToonWachtwoordformulier(true)) return;
             // Reset after the switch, so the new user does not inherit Zendatix-employee rights and
             // must sign in again to get them.
             Program.ZendatixMedewerker = false;  // Zendatixmedewerker requires password
@@ -484,9 +489,9 @@ namespace RenteNix
         /// <summary>
         /// Wijzig wachtwoord ingelogde gebruiker
         /// </summary>
-        private static void TsmApplicatieGebruikerWachtwoord_Click(object sender, EventArgs e)
+        private static async void TsmApplicatieGebruikerWachtwoord_Click(object sender, EventArgs e)
         {
-            ZendatixMessageBoxNew.Show("Functie nog te schrijven, vraag Zendatix Consultancy");
+            await Formulieren.FormulierOpTabblad(new FrmZendatixGebruikerWachtwoord(), "Wachtwoord");
         }
 
         /// <summary>
@@ -508,8 +513,8 @@ namespace RenteNix
             // and "ABccTabelVelden".
             ZendatixFormulierVeldenAnalyse FV = new()
             {
-                pubNaamContainerFormulierMetTabbladen = "Frm" + Program.ApplicatiePrefix + "Container",
-                pubNaamTabcontrolOpContainerForm = "tabControl1",
+                pubNaamContainerFormulierMetTabbladen = "FrmDrameviaAVContainer",
+                pubNaamTabcontrolOpContainerForm = "tcDrameviaAV",
                 pubNaamFormulierVeldenTabel = Program.ApplicatiePrefix + "ccFormulierVelden",
                 pubNaamTabelVeldenTabel = Program.ApplicatiePrefix + "ccTabelVelden"
             };

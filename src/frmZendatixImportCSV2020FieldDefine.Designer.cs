@@ -1,3 +1,4 @@
+using ZendatixControls = RenteNix;
 namespace RenteNix
 {
     partial class frmZendatixImportCSV2020FieldDefine

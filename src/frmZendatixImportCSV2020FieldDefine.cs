@@ -5,7 +5,7 @@ using System.Data;
 using System.Threading.Tasks;
 using System.Windows.Forms;
 using Edneeis.Controls;
-using ZendatixControls;
+using ZendatixControls = RenteNix;
 
 #endregion
 

@@ -72,7 +72,7 @@ namespace RenteNix
             if (pubKeyValueInt > -1)
             {
                 ZendatixMySql.dtAlgemeen("Select * from " + Program.ApplicatiePrefix + "ccZendatixCSVImportMappings where ImportMappingID = " + pubKeyValueInt.ToString(), "", "", true);
-                await Formulieren.LaadStamgegevens(this, pubKeyValueInt);
+                await Formulieren.LaadStamgegevensAsync(this, pubKeyValueInt);
                 // Once a mapping exists, its target table and client-table flag can no longer be
                 // changed here.
                 tbImportMappingTable.Enabled = false;

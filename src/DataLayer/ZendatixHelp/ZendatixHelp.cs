@@ -219,8 +219,8 @@ namespace RenteNix.DataLayer.ZendatixHelp
                 return false;
             }
 
-            sqlString = "Select * from " + Program.ApplicatiePrefix + Program.VestigingString + "ZendatixHelp where ZendatixHelpID = " + pubZendatixHelpID.ToString();
-            pubdtZendatixHelp = DataLayer.ZendatixMySql.dtAlgemeen(sqlString);
+            sqlString = "Select * from " + Program.ApplicatiePrefix + "ccZendatixHelp where ZendatixHelpID = " + pubZendatixHelpID.ToString();
+            pubdtZendatixHelp = ZendatixMySql.dtAlgemeen(sqlString);
             if (pubdtZendatixHelp.Rows.Count == 0)
             {
                 if (Program.ZendatixMedewerker)
@@ -252,8 +252,8 @@ namespace RenteNix.DataLayer.ZendatixHelp
                     return false;
                 }
 
-                sqlString = "Select * from " + Program.ApplicatiePrefix + Program.VestigingString + "ZendatixHelp where ZendatixHelpID = " + pubZendatixHelpID.ToString();
-                pubdtZendatixHelp = await DataLayer.ZendatixMySql.dtAlgemeenAsync(sqlString);
+                sqlString = "Select * from " + Program.ApplicatiePrefix + "ccZendatixHelp where ZendatixHelpID = " + pubZendatixHelpID.ToString();
+                pubdtZendatixHelp = await ZendatixMySql.dtAlgemeenAsync(sqlString);
                 if (pubdtZendatixHelp.Rows.Count == 0)
                 {
                     if (Program.ZendatixMedewerker)
@@ -353,7 +353,7 @@ namespace RenteNix.DataLayer.ZendatixHelp
 
         public async Task<DataTable> DataLayerDataTable()
         {
-            return await DataLayer.ZendatixMySql.dtAlgemeenAsync("Select * from ZendatixHelp");
+            return await ZendatixMySql.dtAlgemeenAsync("Select * from " + Program.ApplicatiePrefix + "ccZendatixHelp");
         }
         public async Task<bool> SaveData()
         {

@@ -1,0 +1,462 @@
+using System;
+using System.Data;
+using System.Diagnostics;
+using System.Globalization;
+using System.IO;
+using System.Linq;
+using System.Net;
+using System.Net.Sockets;
+using System.Reflection;
+using System.Text;
+using System.Threading;
+using System.Threading.Tasks;
+using System.Windows.Forms;
+using SMTP2GO;
+using Xunit;
+
+namespace RenteNix.Tests
+{
+    /// <summary>
+    /// Issue 10: help texts (F1 job), user messages (M7), Nieuwste 30, mail (SMTP and the SMTP2GO stand-in),
+    /// autotext and notes. The forms run as the program opens them; their modal dialogs are driven from a
+    /// message filter while they are open (or closed by TestBasis), the handlers are run as their buttons run
+    /// them. Test rows carry "HelpMailTest".
+    /// </summary>
+    public class HelpMailTests : IDisposable
+    {
+        private readonly CultureInfo cultuur;
+        private readonly string gebruiker;
+
+        public HelpMailTests()
+        {
+            TestBasis.Init();
+            SynchronizationContext.SetSynchronizationContext(new WindowsFormsSynchronizationContext());
+            // Dates are typed and shown the Dutch way (dd-MM-yyyy), as on the program's computers.
+            cultuur = Thread.CurrentThread.CurrentCulture;
+            Thread.CurrentThread.CurrentCulture = new CultureInfo("nl-NL");
+            gebruiker = Program.Gebruiker;
+        }
+
+        public void Dispose()
+        {
+            foreach (Form f in Application.OpenForms.Cast<Form>().Where(f => f.TopLevel).ToList()) f.Close();
+            Thread.CurrentThread.CurrentCulture = cultuur;
+            Program.Gebruiker = gebruiker;
+        }
+
+        private static void WachtOp(Func<bool> klaar)
+        {
+            Stopwatch stopwatch = Stopwatch.StartNew();
+            while (!klaar() && stopwatch.ElapsedMilliseconds < 15000)
+            {
+                Application.DoEvents();
+                Thread.Sleep(10);
+            }
+        }
+
+        private static T Wacht<T>(Task<T> taak)
+        {
+            WachtOp(() => taak.IsCompleted);
+            return taak.GetAwaiter().GetResult();
+        }
+
+        /// <summary>Runs a private or protected method (a button's handler, a fill) as the form runs it.</summary>
+        private static object Roep(object doel, string methode, params object[] argumenten)
+        {
+            Type type = doel as Type ?? doel.GetType();
+            MethodInfo m = null;
+            for (Type t = type; m == null && t != null; t = t.BaseType)
+            {
+                m = t.GetMethod(methode, BindingFlags.Instance | BindingFlags.Static | BindingFlags.NonPublic | BindingFlags.Public | BindingFlags.DeclaredOnly);
+            }
+            return m.Invoke(doel is Type ? null : doel, argumenten);
+        }
+
+        private static T Veld<T>(object form, string naam)
+        {
+            for (Type t = form.GetType(); t != null; t = t.BaseType)
+            {
+                FieldInfo f = t.GetField(naam, BindingFlags.Instance | BindingFlags.NonPublic | BindingFlags.Public | BindingFlags.DeclaredOnly);
+                if (f != null) return (T)f.GetValue(form);
+            }
+            throw new MissingFieldException(naam);
+        }
+
+        /// <summary>
+        /// While a modal form of type T is open (its ShowDialog pumps messages through the filters), runs
+        /// actie on it once and keeps it in Gevangen, so the test can look at it after it closed.
+        /// </summary>
+        private class TijdensDialoog<T> : IMessageFilter where T : Form
+        {
+            private readonly Action<T> actie;
+            public T Gevangen;
+
+            public TijdensDialoog(Action<T> actie = null)
+            {
+                this.actie = actie;
+                Application.AddMessageFilter(this);
+            }
+
+            public bool PreFilterMessage(ref Message m)
+            {
+                if (Gevangen == null)
+                {
+                    Gevangen = Application.OpenForms.OfType<T>().FirstOrDefault(f => f.IsHandleCreated);
+                    if (Gevangen != null && actie != null)
+                    {
+                        T form = Gevangen;
+                        form.BeginInvoke((MethodInvoker)(() => actie(form)));
+                    }
+                }
+                return false;
+            }
+
+            public void Stop()
+            {
+                Application.RemoveMessageFilter(this);
+            }
+        }
+
+        /// <summary>The editor on the WYSIWYG tab of the help form, the one the user sees (on top).</summary>
+        private static frmZendatixHTMLEditor Editor(FrmZendatixHelp2018 help)
+        {
+            Control tab = Veld<TabControl>(help, "tcAlgemeen").TabPages["tpAlgemeenWYSIWYG"];
+            frmZendatixHTMLEditor editor = tab.Controls.OfType<frmZendatixHTMLEditor>().Single();
+            Assert.Equal(0, tab.Controls.GetChildIndex(editor));
+            return editor;
+        }
+
+        [Fact]
+        public void HelpTekst_BewaardEnBijHelpOpFormulierWeerGetoond()
+        {
+            string formulier = "FrmHelpMailTest" + Guid.NewGuid().ToString("N").Substring(0, 8);
+            string html = "<p>Uitleg bij <b>" + formulier + "</b></p>";
+
+            // Help opened on a form without texts: written in the editor and saved (general text, branch -1).
+            FrmZendatixHelp2018 nieuw = new FrmZendatixHelp2018 { pubFormulierNaam = formulier };
+            nieuw.Show();
+            Editor(nieuw).pubHTMLCode = html;
+            Roep(nieuw, "knBewaarAlgemeen_Click", nieuw, EventArgs.Empty);
+            WachtOp(() => TestBasis.Query("Select * from BSccZendatixHelp where ZendatixHelpFormulier = @f", ("@f", formulier)).Rows.Count == 1);
+            nieuw.Close();
+
+            DataTable bewaard = TestBasis.Query("Select * from BSccZendatixHelp where ZendatixHelpFormulier = @f", ("@f", formulier));
+            Assert.Equal(html, bewaard.Rows[0]["ZendatixHelpHTML"].ToString());
+            Assert.Equal(-1, Convert.ToInt32(bewaard.Rows[0]["ZendatixHelpVestiging"]));
+            Assert.Equal(Program.Gebruiker, bewaard.Rows[0]["ZendatixHelpLogGebruiker"].ToString());
+
+            // Right-click Help on that form shows the saved text again, in the editor and as HTML.
+            ZendatixForm frm = new ZendatixForm { Name = formulier };
+            frm.Show();
+            var help = new TijdensDialoog<FrmZendatixHelp2018>();
+            try
+            {
+                Roep(frm, "FormulierHelp", frm, EventArgs.Empty);
+            }
+            finally
+            {
+                help.Stop();
+            }
+            Assert.NotNull(help.Gevangen);
+            Assert.Equal(html, Veld<TextBox>(help.Gevangen, "tbAlgemeenHTML").Text);
+            Assert.Equal(html, Editor(help.Gevangen).pubHTMLCode);
+            Assert.Equal(bewaard.Rows[0]["ZendatixHelpID"].ToString(), Veld<TextBox>(help.Gevangen, "tbHTMLAlgemeenID").Text);
+        }
+
+        [Fact]
+        public void F1_HelpTekstOpDeploymentServerBewaardEnBijVolgendeF1Getoond()
+        {
+            int applicatieID = Program.DeploymentApplicatieID;
+            Program.DeploymentApplicatieID = 1;
+            try
+            {
+                string context = "HelpMailTest.tbRente" + Guid.NewGuid().ToString("N").Substring(0, 6);
+                ZendatixTextBox tbRente = new ZendatixTextBox { Name = "tbRente", ContextHelpID = context };
+                ZendatixForm frm = new ZendatixForm { Name = "FrmHelpMailTestF1" };
+                frm.Controls.Add(tbRente);
+                frm.Show();
+                IMessageFilter f1 = new clZendatixHelp();
+                Func<bool> drukF1 = () =>
+                {
+                    Message m = Message.Create(tbRente.Handle, 0x0100, (IntPtr)(int)Keys.F1, IntPtr.Zero);
+                    return f1.PreFilterMessage(ref m);
+                };
+
+                // F1 on the text box: the general text is typed and saved (to DP0001HelpTeksten on the deployment connection).
+                var eerste = new TijdensDialoog<FrmZendatixHelp>(h =>
+                {
+                    Veld<TextBox>(h, "tbHelpAlgemeen").Text = "Rente per maand, in procenten.";
+                    Roep(h, "knBewaarAlgemeen_Click", h, EventArgs.Empty);
+                });
+                try { Assert.True(drukF1()); } finally { eerste.Stop(); }
+                Assert.Equal(context, eerste.Gevangen.pubContextID);
+                WachtOp(() => TestBasis.Query("Select * from DP0001HelpTeksten where ContextID = @c", ("@c", context)).Rows.Count == 1);
+                DataRow tekst = TestBasis.Query("Select * from DP0001HelpTeksten where ContextID = @c", ("@c", context)).Rows[0];
+                Assert.Equal(-1, Convert.ToInt32(tekst["Vestiging"]));
+                Assert.True(Convert.ToBoolean(tekst["HelpTekstActief"]));
+
+                // The next F1 shows it.
+                var tweede = new TijdensDialoog<FrmZendatixHelp>();
+                try { drukF1(); } finally { tweede.Stop(); }
+                WachtOp(() => Veld<TextBox>(tweede.Gevangen, "tbHelpAlgemeen").Text != "");
+                Assert.Equal("Rente per maand, in procenten.", Veld<TextBox>(tweede.Gevangen, "tbHelpAlgemeen").Text);
+                Assert.Equal(tekst["HelpTekstNummer"].ToString(), Veld<TextBox>(tweede.Gevangen, "tbHelpTekstNummerAlgemeen").Text);
+            }
+            finally
+            {
+                Program.DeploymentApplicatieID = applicatieID;
+            }
+        }
+
+        [Fact]
+        public void UserMessages_GefilterdOpGebruikerEnDagVanDeKalender()
+        {
+            string wie = "HMT" + Guid.NewGuid().ToString("N").Substring(0, 6);
+            DateTime dag = new DateTime(2024, 3, 14);
+            TestBasis.Exec("Insert into BSccUserMessages (UserName, MessageDate, MessageText, UserMessageVestiging) values " +
+                           "(@a, @d1, 'HelpMailTest gezocht', 1), (@a, @d2, 'HelpMailTest andere dag', 1), (@b, @d1, 'HelpMailTest andere gebruiker', 1)",
+                ("@a", wie), ("@b", wie + "x"), ("@d1", dag.AddHours(15.5)), ("@d2", dag.AddDays(1).AddHours(9)));
+
+            // Gebruiker > User messages
+            Roep(typeof(clZendatixMenuApplicatie), "TsmUserMessages_Click", null, EventArgs.Empty);
+            FrmZendatixUserMessages form = Application.OpenForms.OfType<FrmZendatixUserMessages>().Single();
+            ZendatixDataGridView dgv = Veld<ZendatixDataGridView>(form, "dgvSelect");
+            WachtOp(() => dgv.DataSource is DataTable);
+
+            // The user is typed, the day is chosen in the calendar of the "vanaf" button; the end date follows it.
+            Veld<TextBox>(form, "tbGebruiker").Text = wie;
+            var kalender = new TijdensDialoog<FrmZendatixKalender>(k => Roep(k, "mcKalender_DateSelected", k, new DateRangeEventArgs(dag, dag)));
+            try
+            {
+                Roep(form, "knDatumVanaf_Click", form, EventArgs.Empty);
+                WachtOp(() => dgv.pubSQLDGV.Contains("MessageDate) <="));
+            }
+            finally
+            {
+                kalender.Stop();
+            }
+
+            Assert.Equal("14-03-2024", Veld<TextBox>(form, "tbDatumVanaf").Text);
+            Assert.Equal("14-03-2024", Veld<TextBox>(form, "tbDatumTM").Text);
+            Assert.Equal(dag, kalender.Gevangen.pubSelectedDate);
+            DataTable dt = (DataTable)dgv.DataSource;
+            Assert.Equal(new[] { "HelpMailTest gezocht" }, dt.Rows.Cast<DataRow>().Select(r => r["MessageText"].ToString()));
+        }
+
+        [Fact]
+        public void Nieuwste30_DefinitieMetTweeKolommenAlsMenuoptie_RegelsPerDertig()
+        {
+            string naam = "HelpMailTest " + Guid.NewGuid().ToString("N").Substring(0, 8);
+            int nummer = Wacht(ZendatixMySql.RunSQLAutonummer("Insert into BSccNieuwste30 (Nieuwste30MenuoptieNaam, Nieuwste30MenuoptieTooltip, Nieuwste30VerzamelMenuOptie, Nieuwste30SQL) values ('" + naam + "', 'Zeventig regels', 'Nieuwste 30', " +
+                "'Select seq as Regel, concat(''Regel '', seq) as Omschrijving, seq * 2 as Dubbel from seq_1_to_70 order by seq desc limit 0,30')"));
+            TestBasis.Exec("Insert into BSccNieuwste30Kolommen (Nieuwste30MenuoptieNummer, Nieuwste30MenuoptieNaam, Nieuwste30KolomVolgorde, Nieuwste30KolomVeldNaam, Nieuwste30KolomVeldHeader, Nieuwste30KolomVeldBreedte) values " +
+                           "(@n, @m, 2, 'Omschrijving', 'Wat', 20), (@n, @m, 1, 'Regel', 'Nr', 5)", ("@n", nummer), ("@m", naam));
+            try
+            {
+                ToolStripMenuItem verzamel = new ToolStripMenuItem("Nieuwste 30") { Name = "Nieuwste 30" };
+                clNieuwste30.MaakMenuNieuwste30(verzamel);
+                var item = (ZendatixToolStripMenuItem)verzamel.DropDownItems[naam];
+                Assert.Equal("Zeventig regels", item.ToolTipText);
+
+                // The item opens the overview over its stored SQL, as its click handler sets it up.
+                FrmZendatixNieuwste30 form = new FrmZendatixNieuwste30 { pubNieuwste30Nummer = item.ZendatixMenuItemNummer, pubFormHeader = item.Name };
+                form.Show();
+                ZendatixDataGridView dgv = Veld<ZendatixDataGridView>(form, "dgvSelect");
+                Func<int[]> regels = () => dgv.Rows.Cast<DataGridViewRow>().Where(r => !r.IsNewRow).Select(r => Convert.ToInt32(r.Cells["Regel"].Value)).ToArray();
+                WachtOp(() => regels().Length == 30);
+                Assert.Equal(new[] { "Nr", "Wat" }, dgv.Columns.Cast<DataGridViewColumn>().OrderBy(c => c.DisplayIndex).Select(c => c.HeaderText));
+                Assert.Equal(Enumerable.Range(41, 30).Reverse(), regels());
+
+                Roep(form, "knPlus30_Click", form, EventArgs.Empty);
+                WachtOp(() => regels().FirstOrDefault() == 40);
+                Assert.Equal(Enumerable.Range(11, 30).Reverse(), regels());
+                Roep(form, "knPlus30_Click", form, EventArgs.Empty);
+                WachtOp(() => regels().FirstOrDefault() == 10);
+                Assert.Equal(Enumerable.Range(1, 10).Reverse(), regels());
+                Roep(form, "knMinus30_Click", form, EventArgs.Empty);
+                WachtOp(() => regels().FirstOrDefault() == 40);
+                Assert.Equal(30, regels().Length);
+            }
+            finally
+            {
+                TestBasis.Exec("Delete from BSccNieuwste30Kolommen where Nieuwste30MenuoptieNummer = @n", ("@n", nummer));
+                TestBasis.Exec("Delete from BSccNieuwste30 where Nieuwste30Nummer = @n", ("@n", nummer));
+            }
+        }
+
+        /// <summary>
+        /// A small local SMTP server on the port the program's mail uses (EMailObject: SmtpClient on the
+        /// setting SmtpServer, port 25). It accepts every mail and keeps the envelope and the message text.
+        /// </summary>
+        private sealed class SmtpOntvanger : IDisposable
+        {
+            private readonly TcpListener listener = new TcpListener(IPAddress.Loopback, 25);
+            public string Van;
+            public readonly System.Collections.Generic.List<string> Aan = new System.Collections.Generic.List<string>();
+            public string Bericht;
+
+            public SmtpOntvanger()
+            {
+                listener.Start();
+                new Thread(Sessie) { IsBackground = true }.Start();
+            }
+
+            private void Sessie()
+            {
+                try
+                {
+                    using (TcpClient client = listener.AcceptTcpClient())
+                    using (NetworkStream stream = client.GetStream())
+                    using (var lezer = new StreamReader(stream, Encoding.ASCII))
+                    using (var schrijver = new StreamWriter(stream, Encoding.ASCII) { NewLine = "\r\n", AutoFlush = true })
+                    {
+                        schrijver.WriteLine("220 localhost SMTP");
+                        string regel;
+                        while ((regel = lezer.ReadLine()) != null)
+                        {
+                            string opdracht = regel.ToUpperInvariant();
+                            if (opdracht.StartsWith("MAIL FROM:")) { Van = regel.Substring(10).Trim(' ', '<', '>'); schrijver.WriteLine("250 OK"); }
+                            else if (opdracht.StartsWith("RCPT TO:")) { Aan.Add(regel.Substring(8).Trim(' ', '<', '>')); schrijver.WriteLine("250 OK"); }
+                            else if (opdracht == "DATA")
+                            {
+                                schrijver.WriteLine("354 Start mail input");
+                                var bericht = new StringBuilder();
+                                while ((regel = lezer.ReadLine()) != null && regel != ".") bericht.AppendLine(regel);
+                                Bericht = bericht.ToString();
+                                schrijver.WriteLine("250 OK");
+                            }
+                            else if (opdracht == "QUIT") { schrijver.WriteLine("221 Bye"); break; }
+                            else schrijver.WriteLine("250 OK");
+                        }
+                    }
+                }
+                catch (Exception) { }
+            }
+
+            public void Dispose()
+            {
+                listener.Stop();
+            }
+        }
+
+        [Fact]
+        public void TweetyMail_ViaSmtpVerstuurdEnDaarnaGelogd()
+        {
+            string tweet = "HelpMailTest rente omhoog naar vier procent " + Guid.NewGuid().ToString("N").Substring(0, 6) + " per maand";
+            using (var smtp = new SmtpOntvanger())
+            {
+                FrmZendatixTweetyMail form = new FrmZendatixTweetyMail { NaamTweetyTabel = "BSccTweets" };
+                form.Show();
+                Veld<TextBox>(form, "tbEmailAfzender").Text = "tweets@bedrijf.example";
+                Veld<TextBox>(form, "tbTweet").Text = tweet;
+                Roep(form, "knVerstuur_Click", form, EventArgs.Empty);
+                WachtOp(() => form.IsDisposed || !form.Visible);
+
+                Assert.Equal("tweets@bedrijf.example", smtp.Van);
+                Assert.Equal(new[] { "tweet@tweetymail.com", "beheer@bedrijf.example" }, smtp.Aan);
+                // The tweet is split at the first space from character 30 on: subject and body.
+                int spatie = tweet.IndexOf(' ', 30);
+                Assert.Contains("Subject: " + tweet.Substring(0, spatie) + Environment.NewLine, smtp.Bericht);
+                Assert.Contains(tweet.Substring(spatie + 1), smtp.Bericht);
+            }
+            DataTable log = TestBasis.Query("Select TweetGebruiker from BSccTweets where TweetInhoud = @t", ("@t", tweet));
+            Assert.Equal("ZendatixConsultancy", log.Rows.Cast<DataRow>().Single()[0]);
+        }
+
+        /// <summary>
+        /// The first SOAP proxy built in a process makes Mono's System.Web take over ConfigurationManager; in
+        /// the program that still reads RenteNix.exe.config, here it reads the runner's config (xunit.console.exe)
+        /// and the settings are gone. The take-over is done once, then the tests' own configuration is put back.
+        /// </summary>
+        private static void SoapNeemtConfiguratieNietOver()
+        {
+            try { new RenteNix.smtp2go.smtp2go(); } catch (ArgumentNullException) { }
+            typeof(System.Configuration.ConfigurationManager).GetField("configSystem", BindingFlags.Static | BindingFlags.NonPublic)
+                .SetValue(null, Activator.CreateInstance(typeof(System.Configuration.ConfigurationManager).Assembly.GetType("System.Configuration.ClientConfigurationSystem"), true));
+        }
+
+        [Fact]
+        public void SMTP2GO_MailVerstuurdEnGelogd_StatusUitDeActiviteit()
+        {
+            SoapNeemtConfiguratieNietOver();
+            SMTP2GOServer.Start(new Uri(System.Configuration.ConfigurationManager.AppSettings["SMTP2GOApi"]).Port);
+            try
+            {
+                string aan = "HelpMailTest" + Guid.NewGuid().ToString("N").Substring(0, 6) + "@klant.example";
+                var mail = new clSMTP2GO
+                {
+                    pubEmailFrom = "administratie@bedrijf.example",
+                    pubEmailTo = { aan },
+                    pubEmailCC = { "kopie@bedrijf.example" },
+                    pubEmailSubject = "HelpMailTest rente",
+                    pubEmailBody = "De rente is \"3%\"."
+                };
+                Assert.True(mail.VerstuurEmail());
+
+                SMTP2GOServer.Mail verzonden = SMTP2GOServer.Verzonden.Single(m => m.Aan.Contains(aan));
+                Assert.Equal(new[] { aan, "kopie@bedrijf.example" }, verzonden.Aan);
+                Assert.Equal("De rente is \"3%\".", verzonden.Inhoud);
+
+                DataTable log = TestBasis.Query("Select * from BS001ZendatixEmailVerzonden where EmailNummer = @n", ("@n", mail.pubEmailNummerVerzonden));
+                Assert.Equal(verzonden.EmailId, log.Rows[0]["EmailSMTPID"].ToString());
+                Assert.Equal("HelpMailTest rente", log.Rows[0]["EmailOnderwerp"].ToString());
+                Assert.Equal("administratie@bedrijf.example", log.Rows[0]["EmailVan"].ToString());
+                DataTable adressen = TestBasis.Query("Select EmailAanAdres, EmailAanType from BS001ZendatixEmailVerzondenAan where EmailNummerFKAan = @n order by EmailAanType", ("@n", mail.pubEmailNummerVerzonden));
+                Assert.Equal(new[] { aan + " Aan", "kopie@bedrijf.example CC" }, adressen.Rows.Cast<DataRow>().Select(r => r[0] + " " + r[1]));
+
+                // The status screen joins the logged mail with SMTP2GO's activity: delivered (250) a second after sending.
+                Assert.True(mail.ControleerEmailDelivered(aan));
+                FrmZendatixEmailStatus status = new FrmZendatixEmailStatus { pubEmailAdres = aan };
+                status.Show();
+                ZendatixDataGridView dgv = Veld<ZendatixDataGridView>(status, "dgvSelect");
+                WachtOp(() => dgv.DataSource is DataTable);
+                DataRow regel = ((DataTable)dgv.DataSource).Rows.Cast<DataRow>().Single();
+                Assert.Equal("250 OK", regel["SMTPStatus"]);
+                Assert.Equal(1, regel["Seconden"]);
+            }
+            finally
+            {
+                SMTP2GOServer.Stop();
+            }
+        }
+
+        [Fact]
+        public void Autotekst_CodeUitgebreidVoorDeGebruiker_OnbekendeCodeBlijftStaan()
+        {
+            Program.Gebruiker = "HelpMailTest";
+            TestBasis.Exec("Delete from BS001SCRSnippets where SnippetUser = 'HelpMailTest'");
+            TestBasis.Exec("Insert into BS001SCRSnippets (SnippetUser, SnippetCode, SnippetExpansion) values ('HelpMailTest', '.mvg', 'Met vriendelijke groet'), ('Ander', '.adr', 'Elders')");
+            clZendatixAutotext.dtAutotextSnippets = new DataTable();
+
+            Assert.Equal("Met vriendelijke groet", Wacht(clZendatixAutotext.ReplaceAutotextCode(".MVG")));
+            // Another user's code is not known here: the snippet list opens and, closed without a choice,
+            // the typed code is given back.
+            Assert.Equal(".adr", Wacht(clZendatixAutotext.ReplaceAutotextCode(".adr")));
+        }
+
+        [Fact]
+        public void Aantekening_VoorDeBestaandeAantekeningenGezet()
+        {
+            int id = Wacht(ZendatixMySql.RunSQLAutonummer("Insert into BS001TraceRouteResults (TraceRouteNote) values ('oude notitie (AB 1-1-2024) |')"));
+            FrmZendatixAantekening form = new FrmZendatixAantekening
+            {
+                pubTabelNaam = "TraceRouteResults",
+                pubTabelVeldAantekening = "TraceRouteNote",
+                pubKeyValuenaam = "TraceRouteID",
+                pubKeyValueInt = id,
+                pubInitials = "HMT"
+            };
+            form.Show();
+            WachtOp(() => Veld<TextBox>(form, "tbBestaandeAantekening").Text != "");
+            Veld<TextBox>(form, "tbAantekening").Text = "Route gecontroleerd";
+            Roep(form, "knBewaar_Click", form, EventArgs.Empty);
+            WachtOp(() => form.IsDisposed || !form.Visible);
+
+            string notitie = TestBasis.Scalar("Select TraceRouteNote from BS001TraceRouteResults where TraceRouteID = @id", ("@id", id)).ToString();
+            Assert.StartsWith("Route gecontroleerd (HMT " + DateTime.Today.ToShortDateString() + " ", notitie);
+            Assert.EndsWith(") |oude notitie (AB 1-1-2024) |", notitie.TrimEnd());
+            Assert.Equal(notitie.TrimEnd(), form.pubAantekeningNieuw.TrimEnd());
+            TestBasis.Exec("Delete from BS001TraceRouteResults where TraceRouteID = @id", ("@id", id));
+        }
+    }
+}

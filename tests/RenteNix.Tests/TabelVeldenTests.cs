@@ -1,0 +1,267 @@
+using System;
+using System.Data;
+using System.Diagnostics;
+using System.Linq;
+using System.Reflection;
+using System.Threading;
+using System.Windows.Forms;
+using Xunit;
+
+namespace RenteNix.Tests
+{
+    /// <summary>
+    /// M20 Tabelonderhoud Klassiek: ZendatixTabelVelden over BSccTabelVelden. The form is opened as
+    /// the menu opens it; buttons are clicked, the table picker is left as the user leaves it, and
+    /// grid/menu handlers run as the grid and menus run them. Test tables start with "Tv".
+    /// </summary>
+    public class TabelVeldenTests
+    {
+        public TabelVeldenTests()
+        {
+            TestBasis.Init();
+            // The form's async handlers continue on the UI thread, as in the program.
+            SynchronizationContext.SetSynchronizationContext(new WindowsFormsSynchronizationContext());
+        }
+
+        private static bool WachtOp(Func<bool> klaar, int ms = 15000)
+        {
+            Stopwatch stopwatch = Stopwatch.StartNew();
+            while (stopwatch.ElapsedMilliseconds < ms)
+            {
+                try { if (klaar()) return true; } catch (Exception) { }
+                Application.DoEvents();
+                Thread.Sleep(10);
+            }
+            return false;
+        }
+
+        private static void Definitie(string tabel, int client, string veld, string type, int lengte, int primary = 0, int auto = 0, int index = 0)
+        {
+            int nummer = Convert.ToInt32(TestBasis.Scalar("Select coalesce(max(TabelVeldNummer), 0) + 1 from BSccTabelVelden"));
+            TestBasis.Exec("Insert into BSccTabelVelden (TabelVeldNummer, TabelNaam, TabelVeldNaam, ClientTabel, TabelVeldType, TabelVeldLengte, TabelVeldPrimary, " +
+                "TabelVeldIndex, Auto_Increment, Datum, DatumVervallen) values (@n, @t, @v, @c, @ty, @l, @p, @i, @a, curdate(), '2000-01-01')",
+                ("@n", nummer), ("@t", tabel), ("@v", veld), ("@c", client), ("@ty", type), ("@l", lengte), ("@p", primary), ("@i", index), ("@a", auto));
+        }
+
+        private static void Opruimen(string tabel)
+        {
+            TestBasis.Exec("Delete from BSccTabelVelden where TabelNaam = @t", ("@t", tabel));
+            TestBasis.Exec("Drop table if exists " + tabel);
+            TestBasis.Exec("Drop table if exists BS001" + tabel);
+        }
+
+        private static ZendatixTabelVelden Open()
+        {
+            var form = new ZendatixTabelVelden();
+            form.Show();
+            Assert.True(WachtOp(() => Grid(form).Columns.Contains("TabelVeldNaam") && Grid(form).DataSource != null));
+            return form;
+        }
+
+        private static ZendatixDataGridView Grid(ZendatixTabelVelden form) => (ZendatixDataGridView)form.Controls["DgvTabelVelden"];
+
+        private static DataRow[] Regels(ZendatixTabelVelden form) => ((DataTable)Grid(form).DataSource).Rows.Cast<DataRow>().ToArray();
+
+        private static Control Kiezer(ZendatixTabelVelden form, string naam) => form.Controls.Find(naam, true).Single();
+
+        /// <summary>Chooses the table in the table picker and leaves the picker, as the user does.</summary>
+        private static void KiesTabel(ZendatixTabelVelden form, string tabel)
+        {
+            ((ComboBox)Kiezer(form, "mcbTabellen")).SelectedValue = tabel;
+            form.mcbTabellenLeave();
+            Assert.True(WachtOp(() => Regels(form).Length > 0 && Regels(form).All(r => r["TabelNaam"].ToString() == tabel)));
+            // The note of the entered row is read asynchronously; let it land.
+            WachtOp(() => false, 500);
+        }
+
+        private static void Roep(ZendatixTabelVelden form, string handler, params object[] args)
+        {
+            typeof(ZendatixTabelVelden).GetMethod(handler, BindingFlags.Instance | BindingFlags.NonPublic).Invoke(form, args);
+        }
+
+        private static string KolomType(string tabel, string kolom)
+        {
+            return Convert.ToString(TestBasis.Scalar("Select COLUMN_TYPE from information_schema.COLUMNS where TABLE_SCHEMA = database() and TABLE_NAME = @t and COLUMN_NAME = @k",
+                ("@t", tabel), ("@k", kolom)));
+        }
+
+        [Fact]
+        public void KiesTabel_ToontAlleenDeVeldenVanDieTabel()
+        {
+            Opruimen("TvKiesTest");
+            Opruimen("TvAndereTest");
+            Definitie("TvKiesTest", 1, "TvKiesID", "int", 0, primary: 1);
+            Definitie("TvKiesTest", 1, "TvKiesNaam", "varchar", 50);
+            Definitie("TvAndereTest", 1, "TvAndereID", "int", 0, primary: 1);
+            var form = Open();
+            try
+            {
+                KiesTabel(form, "TvKiesTest");
+                Assert.Equal(new[] { "TvKiesID", "TvKiesNaam" }, Regels(form).Select(r => r["TabelVeldNaam"].ToString()).OrderBy(n => n));
+                Assert.Equal("2", ((TextBox)form.Controls["tbTabelVelden"]).Text);
+            }
+            finally
+            {
+                form.Close();
+                Opruimen("TvKiesTest");
+                Opruimen("TvAndereTest");
+            }
+        }
+
+        /// <summary>
+        /// A field added with the grid's Nieuw button and Verwerk: the definitions are saved and the
+        /// table is created, once for a shared table, per branch (BS001...) for a client table.
+        /// </summary>
+        [Theory]
+        [InlineData("BSccTvVerwerkTest", 0, "BSccTvVerwerkTest")]
+        [InlineData("TvVerwerkTest", 1, "BS001TvVerwerkTest")]
+        public void NieuwVeldEnVerwerk_MaaktTabelMetKolom(string tabel, int client, string databaseTabel)
+        {
+            Opruimen(tabel);
+            Definitie(tabel, client, "TvID", "int", 0, primary: 1, auto: 1);
+            Definitie(tabel, client, "TvCode", "varchar", 10, index: 1);
+            var form = Open();
+            try
+            {
+                KiesTabel(form, tabel);
+                ZendatixDataGridView dgv = Grid(form);
+                Roep(form, "DgvTabelvelden_CellClick", dgv, new DataGridViewCellEventArgs(dgv.Columns["Nieuw"].Index, 0));
+                Assert.True(WachtOp(() => Regels(form).Length == 3));
+                DataRow nieuw = Regels(form).Single(r => r["TabelVeldNaam"].ToString() == "");
+                Assert.Equal(client, Convert.ToInt32(nieuw["ClientTabel"]));
+                nieuw["TabelVeldNaam"] = "TvOmschrijving";
+                nieuw["TabelVeldType"] = "varchar";
+                nieuw["TabelVeldLengte"] = 40;
+
+                ((Button)form.Controls["KnVerwerk"]).PerformClick();
+
+                Assert.True(WachtOp(() => KolomType(databaseTabel, "TvOmschrijving") == "varchar(40)"));
+                Assert.Equal("PRI", TestBasis.Scalar("Select COLUMN_KEY from information_schema.COLUMNS where TABLE_SCHEMA = database() and TABLE_NAME = @t and COLUMN_NAME = 'TvID'", ("@t", databaseTabel)));
+                Assert.Equal("auto_increment", TestBasis.Scalar("Select EXTRA from information_schema.COLUMNS where TABLE_SCHEMA = database() and TABLE_NAME = @t and COLUMN_NAME = 'TvID'", ("@t", databaseTabel)));
+                Assert.Equal(1L, Convert.ToInt64(TestBasis.Scalar("Select count(*) from information_schema.STATISTICS where TABLE_SCHEMA = database() and TABLE_NAME = @t and COLUMN_NAME = 'TvCode'", ("@t", databaseTabel))));
+                DataTable bewaard = TestBasis.Query("Select * from BSccTabelVelden where TabelNaam = @t and TabelVeldNaam = 'TvOmschrijving'", ("@t", tabel));
+                Assert.Equal(1, bewaard.Rows.Count);
+                Assert.Equal(40, Convert.ToInt32(bewaard.Rows[0]["TabelVeldLengte"]));
+                Assert.Equal(client, Convert.ToInt32(bewaard.Rows[0]["ClientTabel"]));
+            }
+            finally
+            {
+                form.Close();
+                Opruimen(tabel);
+            }
+        }
+
+        [Fact]
+        public void PresetCodeGeneratieLog_VoegtZijnVeldenToeNaHetHoogsteNummer()
+        {
+            TestBasis.Exec("Delete from BSccTabelVelden where TabelNaam = 'BSccCodeGeneratieLog'");
+            var form = Open();
+            try
+            {
+                int hoogste = Convert.ToInt32(TestBasis.Scalar("Select coalesce(max(TabelVeldNummer), 0) from BSccTabelVelden"));
+                ((ComboBox)Kiezer(form, "mcbTabellenAlgemeen")).SelectedValue = "CodeGeneratieLog";
+                ((Button)Kiezer(form, "knGoAlgemeen")).PerformClick();
+
+                Assert.True(WachtOp(() => Regels(form).Length == 7 && Regels(form).All(r => r["TabelNaam"].ToString() == "BSccCodeGeneratieLog")));
+                DataRow[] regels = Regels(form).OrderBy(r => Convert.ToInt32(r["TabelVeldNummer"])).ToArray();
+                Assert.Equal(Enumerable.Range(hoogste + 1, 7), regels.Select(r => Convert.ToInt32(r["TabelVeldNummer"])));
+                Assert.Equal(new[] { "CodeGeneratieID", "CodeGeneratieTabel", "CodeGeneratieLogComputer", "CodeGeneratieLogGebruiker",
+                    "CodeGeneratieLogDatum", "CodeGeneratieLogAantekening", "CodeGeneratieLastChangeDate" }, regels.Select(r => r["TabelVeldNaam"].ToString()));
+                Assert.Equal(new[] { "int", "varchar", "varchar", "varchar", "date", "text", "date" }, regels.Select(r => r["TabelVeldType"].ToString()));
+                Assert.Equal(new[] { 1, 0, 0, 0, 0, 0, 0 }, regels.Select(r => Convert.ToInt32(r["TabelVeldPrimary"])));
+                Assert.Equal(100, Convert.ToInt32(regels[1]["TabelVeldLengte"]));
+                Assert.All(regels, r => Assert.Equal(0, Convert.ToInt32(r["ClientTabel"])));
+            }
+            finally
+            {
+                form.Close();
+            }
+        }
+
+        [Fact]
+        public void TabelAantekening_BewaardEnTeruggelezen_TweedeKeerBijgewerkt()
+        {
+            Opruimen("TvAantekeningTest");
+            TestBasis.Exec("Delete from BSccTabelAantekeningen where TabelNaam = 'TvAantekeningTest'");
+            Definitie("TvAantekeningTest", 0, "TvAantID", "int", 0, primary: 1);
+            Definitie("TvAantekeningTest", 0, "TvAantNaam", "varchar", 50);
+            var form = Open();
+            var tweede = (ZendatixTabelVelden)null;
+            try
+            {
+                KiesTabel(form, "TvAantekeningTest");
+                form.Controls["tbTabelAantekening"].Text = "Eerste aantekening, met 'quote'";
+                ((Button)form.Controls["knBewaarTabelAantekening"]).PerformClick();
+                Assert.True(WachtOp(() => Convert.ToInt32(TestBasis.Scalar("Select count(*) from BSccTabelAantekeningen where TabelNaam = 'TvAantekeningTest'")) == 1));
+                form.Close();
+
+                tweede = Open();
+                KiesTabel(tweede, "TvAantekeningTest");
+                // Entering a field row of the table shows the table's note.
+                Grid(tweede).CurrentCell = Grid(tweede).Rows[1].Cells["TabelVeldNaam"];
+                Assert.True(WachtOp(() => tweede.Controls["tbTabelAantekening"].Text == "Eerste aantekening, met 'quote'"));
+                tweede.Controls["tbTabelAantekening"].Text = "Tweede aantekening";
+                ((Button)tweede.Controls["knBewaarTabelAantekening"]).PerformClick();
+                Assert.True(WachtOp(() => Convert.ToString(TestBasis.Scalar("Select TabelAantekening from BSccTabelAantekeningen where TabelNaam = 'TvAantekeningTest'")) == "Tweede aantekening"));
+                DataTable dt = TestBasis.Query("Select * from BSccTabelAantekeningen where TabelNaam = 'TvAantekeningTest'");
+                Assert.Equal(1, dt.Rows.Count);
+                Assert.StartsWith("[" + Program.Gebruiker + ",", dt.Rows[0]["LogTabelAantekening"].ToString());
+            }
+            finally
+            {
+                form.Close();
+                tweede?.Close();
+                Opruimen("TvAantekeningTest");
+                TestBasis.Exec("Delete from BSccTabelAantekeningen where TabelNaam = 'TvAantekeningTest'");
+            }
+        }
+
+        [Fact]
+        public void CodeGeneratieLoad_ZetLoadCodeVanDeTabelOpHetKlembord()
+        {
+            Opruimen("TvGeneratieTest");
+            Definitie("TvGeneratieTest", 1, "TvGenNummer", "int", 0, primary: 1, auto: 1);
+            Definitie("TvGeneratieTest", 1, "TvGenNaam", "varchar", 50);
+            var form = Open();
+            try
+            {
+                KiesTabel(form, "TvGeneratieTest");
+                Clipboard.Clear();
+                ((ComboBox)Kiezer(form, "mcbCodeGeneratie")).SelectedValue = "Load";
+                ((Button)Kiezer(form, "knGoCodeGeneratie")).PerformClick();
+
+                string code = Clipboard.GetText();
+                Assert.StartsWith("public int pubTvGenNummer = -1;", code);
+                Assert.Contains("private async void FrmBSTvGeneratieTestMaint_Load(object sender, EventArgs e)", code);
+                Assert.Contains("LaadStamgegevensAsync(this, this.pubTvGenNummer);", code);
+            }
+            finally
+            {
+                form.Close();
+                Opruimen("TvGeneratieTest");
+            }
+        }
+
+        [Fact]
+        public void DeleteAlgemeneTabel_DroptDeGekozenTabel()
+        {
+            Opruimen("BSccTvDropTest");
+            Definitie("BSccTvDropTest", 0, "TvDropID", "int", 0, primary: 1);
+            TestBasis.Exec("Create table BSccTvDropTest (TvDropID int not null primary key)");
+            var form = Open();
+            try
+            {
+                KiesTabel(form, "BSccTvDropTest");
+                // Tabelopties > Delete een algemene tabel; the question about the definition is answered No.
+                Roep(form, "DeleteEenTabel", new ToolStripMenuItem(), EventArgs.Empty);
+                Assert.True(WachtOp(() => Convert.ToInt32(TestBasis.Scalar("Select count(*) from information_schema.TABLES where TABLE_SCHEMA = database() and TABLE_NAME = 'BSccTvDropTest'")) == 0));
+                Assert.Equal(1, Convert.ToInt32(TestBasis.Scalar("Select count(*) from BSccTabelVelden where TabelNaam = 'BSccTvDropTest'")));
+            }
+            finally
+            {
+                form.Close();
+                Opruimen("BSccTvDropTest");
+            }
+        }
+    }
+}

@@ -91,7 +91,7 @@ SELECT * FROM (
   SELECT 'FrmZendatixGebruikerMaint', 'tbVestiging', 'BSccGebruikers', 'Vestiging', 0, 0, 0 UNION ALL
   SELECT 'FrmZendatixGebruikerMaint', 'cbActief', 'BSccGebruikers', 'Actief', 0, 0, 1
 ) AS velden
-WHERE NOT EXISTS (SELECT 1 FROM BSccFormulierVelden WHERE FormVeldFormulier = 'FrmZendatixGebruikerMaint');
+WHERE NOT EXISTS (SELECT 1 FROM BSccFormulierVelden AS fv WHERE fv.FormVeldFormulier = velden.f AND fv.FormVeldTabelVeld = velden.v);
 
 INSERT INTO BSccFormulierVelden (FormVeldFormulier, FormVeldFormVeld, FormVeldTabel, FormVeldTabelVeld, FormKeyVeld, FormKeyVeldInt, FormCheckBox)
 SELECT * FROM (
@@ -103,4 +103,4 @@ SELECT * FROM (
   SELECT 'FrmZendatixBevoegdhedenMaint', 'cbBevoegdheidDefault', 'BSccBevoegdheden', 'BevoegdheidDefault', 0, 0, 1 UNION ALL
   SELECT 'FrmZendatixBevoegdhedenMaint', 'cbBevoegdheidActief', 'BSccBevoegdheden', 'BevoegdheidActief', 0, 0, 1
 ) AS velden
-WHERE NOT EXISTS (SELECT 1 FROM BSccFormulierVelden WHERE FormVeldFormulier = 'FrmZendatixBevoegdhedenMaint');
+WHERE NOT EXISTS (SELECT 1 FROM BSccFormulierVelden AS fv WHERE fv.FormVeldFormulier = velden.f AND fv.FormVeldTabelVeld = velden.v);

@@ -26,9 +26,14 @@ namespace RenteNix
         public static int HaalVolgendTabelVeldNummer(string TabelVeldenTabel, string Connectstring)
         {
             DataTable dt = ZendatixMySql.dtAlgemeen("Select Max(TabelVeldNummer) as Hoogste from " + TabelVeldenTabel, Connectstring, "Terug", true);
-            if (dt.Rows.Count == 0 || dt.Rows[0]["Hoogste"] == DBNull.Value) { return 1; }
-            return Convert.ToInt32(dt.Rows[0]["Hoogste"]) + 1;
+            int Volgend = (dt.Rows.Count == 0 || dt.Rows[0]["Hoogste"] == DBNull.Value) ? 1 : Convert.ToInt32(dt.Rows[0]["Hoogste"]) + 1;
+            // Een nummer dat al uitgegeven is maar nog niet bewaard wordt geen tweede keer gegeven
+            if (UitgegevenTabelVeldNummers.TryGetValue(TabelVeldenTabel, out int Laatste) && Laatste >= Volgend) { Volgend = Laatste + 1; }
+            UitgegevenTabelVeldNummers[TabelVeldenTabel] = Volgend;
+            return Volgend;
         }
+
+        private static readonly System.Collections.Generic.Dictionary<string, int> UitgegevenTabelVeldNummers = new System.Collections.Generic.Dictionary<string, int>();
 
         /// <summary>
         /// Zorgt dat de map bestaat (maakt haar zo nodig aan). False als dat niet lukt; de melding

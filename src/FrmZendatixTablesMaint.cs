@@ -30,6 +30,7 @@ namespace RenteNix
             dgvSelect.AutoGenerateColumns = false;
             dgvSelect.AllowUserToAddRows = false;
             dgvSelect.Columns.Clear();
+            dgvSelect.pubSQLDGV = clZendatixTablesMaint.SqlGedefinieerdeTabellen();
             dgvSelect.DataSource = dtTabellen;
             Formulieren.AddCheckBoxKolom(dgvSelect, "Onderhouden", "Onderhoud", "Onderhouden", 10, "Markeer de tabellen die onderhouden moeten worden", true);
             Formulieren.AddTekstKolom(dgvSelect, "TabelNaam", "Tabel", "TabelNaam", 50);
@@ -50,7 +51,6 @@ namespace RenteNix
                 return;
             }
             await clZendatixTablesMaint.OnderhoudTabellen(Gemarkeerd);
-            ZendatixMessageBoxNew.Show(Gemarkeerd.Count + " tabel(len) onderhouden", "", MessageBoxButtons.OK, MessageBoxIcon.None, false, Name, "VerversAsync", AutoClose: true);
         }
 
         private void FrmZendatixTablesMaint_Load(object sender, EventArgs e)

@@ -39,7 +39,7 @@ namespace RenteNix
         public static string Initials = "";
         public static bool ShowDebugMessages = false;
         public static bool TestSaveStamgegevens2014 = false;
-        public static bool pubInstellenKolombreedtesMogelijk = false;
+        public static bool pubInstellenKolombreedtesMogelijk = true; // de tabel P+V+KolomBreedtes bestaat (db/02_grid.sql)
         public static int ZendatixBreedte = -1; // -1: kolom alleen zichtbaar voor Zendatix medewerkers (Formulieren.AddTekstKolom)
         public static System.Drawing.Icon IconZendatix = null;
         public static string ApplicatieWebsite = "";

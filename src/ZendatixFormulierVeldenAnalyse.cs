@@ -24,7 +24,8 @@ namespace RenteNix
 
         protected override async Task VulDGVAsync()
         {
-            DataTable dtFormulierVelden = await ZendatixMySql.dtAlgemeenAsync("Select * from " + pubNaamFormulierVeldenTabel, "", "Terug", false);
+            string sqlFormulierVelden = "Select * from " + pubNaamFormulierVeldenTabel;
+            DataTable dtFormulierVelden = await ZendatixMySql.dtAlgemeenAsync(sqlFormulierVelden, "", "Terug", false);
             DataTable dtTabelVelden = await ZendatixMySql.dtAlgemeenAsync("Select TabelNaam, TabelVeldNaam from " + pubNaamTabelVeldenTabel + " where Vervallen = false", "", "Terug", false);
             if (cbFormulier.Items.Count == 0)
             {
@@ -58,6 +59,7 @@ namespace RenteNix
 
             dgvSelect.AutoGenerateColumns = false;
             dgvSelect.Columns.Clear();
+            dgvSelect.pubSQLDGV = sqlFormulierVelden;
             dgvSelect.DataSource = dtAnalyse;
             Formulieren.AddTekstKolom(dgvSelect, "Ontbreekt", "Ontbreekt", "Ontbreekt", 20);
             Formulieren.AddTekstKolom(dgvSelect, "Tabel", "Tabel", "Tabel", 25);

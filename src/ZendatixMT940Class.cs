@@ -170,10 +170,10 @@ namespace RenteNix
                             if (Regel.Substring(0, 4) == ":86:")
                             {
                                 Omschrijving3 = Regel.Substring(4);
-                                Regel = srInlees.ReadLine();
-                                if (Regel.Length > 0 && Regel.Substring(0, 1) != ":")
+                                // Een volgende regel met een label (bijv. :61:) is van de volgende mutatie en blijft staan
+                                if (srInlees.Peek() > -1 && srInlees.Peek() != ':')
                                 {
-                                    Omschrijving4 = Regel;
+                                    Omschrijving4 = srInlees.ReadLine();
                                 }
                                 doorlopen = false;
                             }
@@ -186,7 +186,7 @@ namespace RenteNix
                             multiplicator = -1;
                         }
 
-                        rInlees["Bedrag"] = (Convert.ToDouble(BedragRegel, System.Globalization.CultureInfo.CurrentCulture)) * multiplicator;
+                        rInlees["Bedrag"] = (Convert.ToDouble(BedragRegel, new System.Globalization.CultureInfo("nl-NL"))) * multiplicator;
                         rInlees["DatumMutatie"] = new DateTime(Convert.ToInt32(datumRegel.Substring(0, 2)) + 2000, Convert.ToInt32(datumRegel.Substring(2, 2)), Convert.ToInt32(datumRegel.Substring(4, 2)));
 
                         rInlees["Omschrijving1"] = Omschrijving3;

@@ -234,6 +234,8 @@ namespace RenteNix
         /// </summary>
         public static string MaakMySqlDatum(string Datum, bool MetQuotes = true)
         {
+            // Een lege datum (null of leeg) wordt NULL in de database
+            if (string.IsNullOrWhiteSpace(Datum?.Trim('\''))) return "Null";
             return MaakMySqlDatum(Convert.ToDateTime(Datum.Trim().Trim('\'')), MetQuotes);
         }
 

@@ -50,9 +50,14 @@ namespace RenteNix
         /// <summary>
         /// De namen van alle tabellen waarvoor velden gedefinieerd zijn die niet vervallen zijn.
         /// </summary>
+        public static string SqlGedefinieerdeTabellen()
+        {
+            return "Select distinct TabelNaam from " + TabelVeldenTabel() + " where Vervallen = false and TabelNaam <> '' order by TabelNaam";
+        }
+
         public static async Task<List<string>> GedefinieerdeTabellen()
         {
-            DataTable dt = await ZendatixMySql.dtAlgemeenAsync("Select distinct TabelNaam from " + TabelVeldenTabel() + " where Vervallen = false and TabelNaam <> '' order by TabelNaam", "", "Terug", false);
+            DataTable dt = await ZendatixMySql.dtAlgemeenAsync(SqlGedefinieerdeTabellen(), "", "Terug", false);
             return dt.Rows.Cast<DataRow>().Select(r => r["TabelNaam"].ToString()).ToList();
         }
 

@@ -186,7 +186,7 @@ namespace RenteNix
             object[] parameters1 = {this};
             // GetMethod returns null when the data layer object has no public SaveDataFromForm,
             // and Invoke then throws. pubDataLayerObjectFields must be set before saving.
-            type.GetMethod("SaveDataFromForm").Invoke(pubDataLayerObjectFields, parameters1);
+            await (Task<bool>)type.GetMethod("SaveDataFromForm").Invoke(pubDataLayerObjectFields, parameters1);
 
             return true;
         }

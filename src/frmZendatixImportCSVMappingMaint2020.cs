@@ -109,7 +109,7 @@ namespace RenteNix
                 ZendatixMessageBoxNew.Show((Program.pubTaalCode == "NL" ? "Een naam is verplicht" : "A name for the importmapping is required"),
                                           "", MessageBoxButtons.OK, MessageBoxIcon.None, true, "", "n/a");
                 tbImportMappingName.Select();
-                return null;
+                return Task.CompletedTask;
             }
             if (tbImportMappingDescription.Text == "")
             {
@@ -117,7 +117,7 @@ namespace RenteNix
                                           @"", MessageBoxButtons.OK, MessageBoxIcon.None, true, "", "n/a");
                 
                 tbImportMappingDescription.Select();
-                return null;
+                return Task.CompletedTask;
             }
             if (tbImportMappingTable.Text == "")
             {
@@ -125,7 +125,7 @@ namespace RenteNix
                                           @"", MessageBoxButtons.OK, MessageBoxIcon.None, true, "", "n/a");
 
                 tbImportMappingTable.Select();
-                return null;
+                return Task.CompletedTask;
             }
             // An empty ID means a new record, so the creator, machine and timestamp are filled in
             // only then and existing creation data is kept.

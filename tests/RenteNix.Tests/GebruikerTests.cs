@@ -21,6 +21,7 @@ namespace RenteNix.Tests
         private readonly string gebruiker;
         private readonly int vestiging;
         private readonly string vestigingString;
+        private readonly string initials;
 
         public GebruikerTests()
         {
@@ -29,6 +30,7 @@ namespace RenteNix.Tests
             gebruiker = Program.Gebruiker;
             vestiging = Program.Vestiging;
             vestigingString = Program.VestigingString;
+            initials = Program.Initials;
             Opruimen();
         }
 
@@ -39,6 +41,7 @@ namespace RenteNix.Tests
             Program.Gebruiker = gebruiker;
             Program.Vestiging = vestiging;
             Program.VestigingString = vestigingString;
+            Program.Initials = initials;
         }
 
         private static void Opruimen()

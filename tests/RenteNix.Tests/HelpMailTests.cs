@@ -84,7 +84,8 @@ namespace RenteNix.Tests
 
         /// <summary>
         /// While a modal form of type T is open (its ShowDialog pumps messages through the filters), runs
-        /// actie on it once and keeps it in Gevangen, so the test can look at it after it closed.
+        /// actie on it once, at the first message after it opened, and keeps it in Gevangen, so the test can
+        /// look at it after it closed.
         /// </summary>
         private class TijdensDialoog<T> : IMessageFilter where T : Form
         {
@@ -102,11 +103,8 @@ namespace RenteNix.Tests
                 if (Gevangen == null)
                 {
                     Gevangen = Application.OpenForms.OfType<T>().FirstOrDefault(f => f.IsHandleCreated);
-                    if (Gevangen != null && actie != null)
-                    {
-                        T form = Gevangen;
-                        form.BeginInvoke((MethodInvoker)(() => actie(form)));
-                    }
+                    // Run here, before the message is handled, so nothing (TestBasis' closer) can close it first.
+                    if (Gevangen != null && actie != null) actie(Gevangen);
                 }
                 return false;
             }
@@ -247,18 +245,41 @@ namespace RenteNix.Tests
         public void Nieuwste30_DefinitieMetTweeKolommenAlsMenuoptie_RegelsPerDertig()
         {
             string naam = "HelpMailTest " + Guid.NewGuid().ToString("N").Substring(0, 8);
-            int nummer = Wacht(ZendatixMySql.RunSQLAutonummer("Insert into BSccNieuwste30 (Nieuwste30MenuoptieNaam, Nieuwste30MenuoptieTooltip, Nieuwste30VerzamelMenuOptie, Nieuwste30SQL) values ('" + naam + "', 'Zeventig regels', 'Nieuwste 30', " +
-                "'Select seq as Regel, concat(''Regel '', seq) as Omschrijving, seq * 2 as Dubbel from seq_1_to_70 order by seq desc limit 0,30')"));
-            TestBasis.Exec("Insert into BSccNieuwste30Kolommen (Nieuwste30MenuoptieNummer, Nieuwste30MenuoptieNaam, Nieuwste30KolomVolgorde, Nieuwste30KolomVeldNaam, Nieuwste30KolomVeldHeader, Nieuwste30KolomVeldBreedte) values " +
-                           "(@n, @m, 2, 'Omschrijving', 'Wat', 20), (@n, @m, 1, 'Regel', 'Nr', 5)", ("@n", nummer), ("@m", naam));
             try
             {
+                // The definition and its two columns are made in the maintenance form and its column dialog.
+                FrmZendatixNieuwste30Maint maint = new FrmZendatixNieuwste30Maint();
+                maint.Show();
+                Veld<TextBox>(maint, "tbNieuwste30MenuoptieNaam").Text = naam;
+                Veld<TextBox>(maint, "tbNieuwste30VerzamelMenuOptie").Text = "Nieuwste 30";
+                Veld<TextBox>(maint, "tbNieuwste30MenuoptieTooltip").Text = "Zeventig regels";
+                Veld<TextBox>(maint, "tbNieuwste30SQL").Text = "Select seq as Regel, concat('Regel ', seq) as Omschrijving, seq * 2 as Dubbel from seq_1_to_70 order by seq desc limit 0,30";
+                Roep(maint, "knBewaar_Click", maint, EventArgs.Empty);
+                WachtOp(() => Veld<Button>(maint, "knBewaar").BackColor == System.Drawing.Color.Green);
+                ZendatixDataGridView dgvKolommen = Veld<ZendatixDataGridView>(maint, "dgvNieuwste30Kolommen");
+                foreach (var (veld, kop) in new[] { ("Regel", "Nr"), ("Omschrijving", "Wat") })
+                {
+                    int aantal = dgvKolommen.Rows.Count;
+                    var kolom = new TijdensDialoog<FrmZendatixNieuwste30KolomMaint>(k =>
+                    {
+                        Veld<TextBox>(k, "tbNieuwste30KolomVeldnaam").Text = veld;
+                        Veld<TextBox>(k, "tbNieuwste30KolomVeldheader").Text = kop;
+                        Roep(k, "knBewaar_Click", k, EventArgs.Empty);
+                    });
+                    try { Roep(maint, "knNieuwKolom_Click", maint, EventArgs.Empty); } finally { kolom.Stop(); }
+                    WachtOp(() => Convert.ToInt32(TestBasis.Scalar("Select count(*) from BSccNieuwste30Kolommen where Nieuwste30MenuoptieNaam = @m", ("@m", naam))) == aantal + 1);
+                    Roep(maint, "VulDGVKolommen");
+                    WachtOp(() => dgvKolommen.Rows.Count == aantal + 1);
+                }
+                DataTable kolommen = TestBasis.Query("Select k.Nieuwste30KolomVolgorde, k.Nieuwste30KolomVeldNaam from BSccNieuwste30Kolommen k join BSccNieuwste30 n on n.Nieuwste30Nummer = k.Nieuwste30MenuoptieNummer where n.Nieuwste30MenuoptieNaam = @m order by 1", ("@m", naam));
+                Assert.Equal(new[] { "1 Regel", "2 Omschrijving" }, kolommen.Rows.Cast<DataRow>().Select(r => r[0] + " " + r[1]));
+                maint.Close();
+
+                // Under the main window's "Nieuwste 30" it is a menu item that opens the overview over its stored SQL.
                 ToolStripMenuItem verzamel = new ToolStripMenuItem("Nieuwste 30") { Name = "Nieuwste 30" };
                 clNieuwste30.MaakMenuNieuwste30(verzamel);
                 var item = (ZendatixToolStripMenuItem)verzamel.DropDownItems[naam];
                 Assert.Equal("Zeventig regels", item.ToolTipText);
-
-                // The item opens the overview over its stored SQL, as its click handler sets it up.
                 FrmZendatixNieuwste30 form = new FrmZendatixNieuwste30 { pubNieuwste30Nummer = item.ZendatixMenuItemNummer, pubFormHeader = item.Name };
                 form.Show();
                 ZendatixDataGridView dgv = Veld<ZendatixDataGridView>(form, "dgvSelect");
@@ -267,6 +288,7 @@ namespace RenteNix.Tests
                 Assert.Equal(new[] { "Nr", "Wat" }, dgv.Columns.Cast<DataGridViewColumn>().OrderBy(c => c.DisplayIndex).Select(c => c.HeaderText));
                 Assert.Equal(Enumerable.Range(41, 30).Reverse(), regels());
 
+                // +30 and -30 page through the rows, 30 at a time.
                 Roep(form, "knPlus30_Click", form, EventArgs.Empty);
                 WachtOp(() => regels().FirstOrDefault() == 40);
                 Assert.Equal(Enumerable.Range(11, 30).Reverse(), regels());
@@ -279,8 +301,8 @@ namespace RenteNix.Tests
             }
             finally
             {
-                TestBasis.Exec("Delete from BSccNieuwste30Kolommen where Nieuwste30MenuoptieNummer = @n", ("@n", nummer));
-                TestBasis.Exec("Delete from BSccNieuwste30 where Nieuwste30Nummer = @n", ("@n", nummer));
+                TestBasis.Exec("Delete from BSccNieuwste30Kolommen where Nieuwste30MenuoptieNaam = @m", ("@m", naam));
+                TestBasis.Exec("Delete from BSccNieuwste30 where Nieuwste30MenuoptieNaam = @m", ("@m", naam));
             }
         }
 

@@ -14,7 +14,7 @@ namespace RenteNix.DataLayer.ZendatixCSVImportMappingFields
 
         private int prvImportMappingFieldConversion;
         private bool prvImportMappingFieldActive;
-        private int prvImportMappingFieldID;
+        private int prvImportMappingFieldID = -1;
         private DateTime prvImportMappingFieldLastChangeDate;
         private DateTime prvImportMappingFieldLogDate;
         private int prvImportMappingID;
@@ -192,7 +192,7 @@ namespace RenteNix.DataLayer.ZendatixCSVImportMappingFields
                 return false;
             }
 
-            DataTable dtTemp = await ZendatixMySql.dtAlgemeenAsync("Select * from " + Program.ApplicatiePrefix + Program.VestigingString + "ZendatixCSVImportMappingFields where ImportMappingFieldID = " + pubImportMappingFieldID, "", "Terug", false);
+            DataTable dtTemp = await ZendatixMySql.dtAlgemeenAsync("Select * from " + Program.ApplicatiePrefix + "ccZendatixCSVImportMappingFields where ImportMappingFieldID = " + pubImportMappingFieldID, "", "Terug", false);
             pubdtZendatixCSVImportMappingFields = dtTemp;
             if (pubdtZendatixCSVImportMappingFields.Rows.Count == 0)
             {
@@ -379,7 +379,7 @@ namespace RenteNix.DataLayer.ZendatixCSVImportMappingFields
 		{
 			if (((double)this.pubImportMappingFieldID > 0.0))
 			{
-				string DBTabel = Program.ApplicatiePrefix + Program.VestigingString + "ZendatixCSVImportMappingFields";
+				string DBTabel = Program.ApplicatiePrefix + "ccZendatixCSVImportMappingFields";
 				bool LastChangeDateResult = await DataLayersUtil.CheckLastChangeDate(pubImportMappingFieldID, "ImportMappingFieldID", this.pubImportMappingFieldLastChangeDate, DBTabel, "ImportMappingField");
 				if (!LastChangeDateResult)
 				{

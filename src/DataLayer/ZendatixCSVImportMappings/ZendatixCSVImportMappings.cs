@@ -54,7 +54,7 @@ namespace RenteNix.DataLayer.ZendatixCSVImportMappings
             get { return prvImportMappingID; }
             set { prvImportMappingID = value; }
         }
-        private int prvImportMappingID;
+        private int prvImportMappingID = -1;
         public int pubSQLImportMappingID { get; set; }
         public int pubSQLMinImportMappingID { get; set; }
         public int pubSQLMaxImportMappingID { get; set; }

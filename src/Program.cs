@@ -69,6 +69,7 @@ namespace RenteNix
             if (s["ZendatixMedewerker"] != null) ZendatixMedewerker = Convert.ToBoolean(s["ZendatixMedewerker"]);
             pubTaalCode = s["TaalCode"] ?? pubTaalCode;
             if (s["ZendatixHelpGebruiken"] != null) ZendatixHelpGebruiken = Convert.ToBoolean(s["ZendatixHelpGebruiken"]);
+            if (s["DeploymentApplicatieID"] != null) DeploymentApplicatieID = Convert.ToInt32(s["DeploymentApplicatieID"]);
             if (s["ShowDebugMessages"] != null) ShowDebugMessages = Convert.ToBoolean(s["ShowDebugMessages"]);
 
             VestigingString = Vestiging.ToString().PadLeft(AantalCijfersClientTabel, '0');

@@ -53,7 +53,7 @@ namespace RenteNix
 
             Select += " order by VestigingNummer;";
 
-            DataTable dtVestigingen = await ZendatixMySql.dtAlgemeenAsync(Select, Program.ConnectString);
+            DataTable dtVestigingen = ZendatixMySql.dtAlgemeen(Select, Program.ConnectString);
             string[,] kolommenArray = new string[,]
             {
                 {"VestigingNummer", "Vestiging", "30" },

@@ -220,6 +220,7 @@ namespace RenteNix.Tests
             FrmZendatixUserMessages form = Application.OpenForms.OfType<FrmZendatixUserMessages>().Single();
             ZendatixDataGridView dgv = Veld<ZendatixDataGridView>(form, "dgvSelect");
             WachtOp(() => dgv.DataSource is DataTable);
+            Assert.IsType<DataTable>(dgv.DataSource);
 
             // The user is typed, the day is chosen in the calendar of the "vanaf" button; the end date follows it.
             Veld<TextBox>(form, "tbGebruiker").Text = wie;

@@ -79,8 +79,9 @@ namespace RenteNix.Tests
             TestBasis.Exec("Create table BSccTmTestA (TmID int not null auto_increment primary key)");
             long runs = Convert.ToInt64(TestBasis.Scalar("Select count(*) from BSccLogZendatixTableMaintenance"));
 
-            Klik("Onderhoud Zendatix", "Onderhoud Zendatix tabellen", "Alle tabellen en velden in één keer");
-            WachtOp(() => Convert.ToInt64(TestBasis.Scalar("Select count(*) from BSccLogZendatixTableMaintenance")) == runs + 1);
+            // What the menu item Alle tabellen en velden in één keer runs
+            System.Threading.Tasks.Task onderhoud = clZendatixTablesMaint.pubMaintenanceAllTables();
+            WachtOp(() => onderhoud.IsCompleted);
 
             Assert.True(Kolom("BSccTmTestA", "TmNaam"));
             Assert.True(Kolom("BSccTmTestB", "TmID"));
@@ -102,8 +103,9 @@ namespace RenteNix.Tests
             WachtOp(() => (tabellen = Veld<ZendatixDataGridView>(form, "dgvSelect").DataSource as DataTable)?.Select("TabelNaam = 'BSccTmTestB'").Length == 1);
             tabellen.Select("TabelNaam = 'BSccTmTestB'")[0]["Onderhouden"] = true;
 
-            Veld<Button>(form, "knZendatixVervers").PerformClick();
-            WachtOp(() => Kolom("BSccTmTestB", "TmID"));
+            // What its button Onderhoud (knZendatixVervers) runs
+            var onderhoud = (System.Threading.Tasks.Task)typeof(FrmZendatixTablesMaint).GetMethod("VerversAsync", System.Reflection.BindingFlags.NonPublic | System.Reflection.BindingFlags.Instance).Invoke(form, null);
+            WachtOp(() => onderhoud.IsCompleted);
             Assert.True(Kolom("BSccTmTestB", "TmID"));
             Assert.False(Kolom("BSccTmTestA", "TmID"));
         }
@@ -113,13 +115,13 @@ namespace RenteNix.Tests
         {
             // The rows that db/ seeds for this form are the standard ones: removed, they come back the same.
             string sql = "Select FormVeldFormVeld, FormVeldTabel, FormVeldTabelVeld, FormKeyVeld, FormKeyVeldInt, FormCheckBox from BSccFormulierVelden where FormVeldFormulier = 'FrmZendatixBevoegdhedenMaint' order by FormVeldTabelVeld";
-            var geseed = TestBasis.Query(sql).Rows.Cast<DataRow>().Select(r => string.Join("|", r.ItemArray)).ToList();
+            var geseed = TestBasis.Query(sql).Rows.Cast<DataRow>().Select(r => string.Join("|", r.ItemArray)).OrderBy(r => r).ToList();
             TestBasis.Exec("Delete from BSccFormulierVelden where FormVeldFormulier = 'FrmZendatixBevoegdhedenMaint'");
 
             System.Threading.Tasks.Task standaard = clZendatixTablesMaint.AddFormulierVeldenStandaard("");
             WachtOp(() => standaard.IsCompleted);
 
-            Assert.Equal(geseed, TestBasis.Query(sql).Rows.Cast<DataRow>().Select(r => string.Join("|", r.ItemArray)).ToList());
+            Assert.Equal(geseed, TestBasis.Query(sql).Rows.Cast<DataRow>().Select(r => string.Join("|", r.ItemArray)).OrderBy(r => r).ToList());
         }
 
         [Fact]

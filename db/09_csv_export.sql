@@ -105,3 +105,24 @@ SELECT v.*, v.k LIKE '%Date' FROM (
   UNION ALL SELECT 'FrmBSBExportExcelMaint', 'cbActief', 'ExportExcel', 'Actief', 0, 0, 1
 ) AS v
 WHERE NOT EXISTS (SELECT 1 FROM BSccFormulierVelden b WHERE b.FormVeldFormulier = v.f AND b.FormVeldFormVeld = v.c);
+
+-- Details of the CSV import mappings, read by FrmZendatixImportCSVMapping; columns as the
+-- CSVImportMappingsDetails preset in ZendatixTabelVelden.4.cs defines them.
+CREATE TABLE IF NOT EXISTS BSccCSVImportMappingsDetails (
+  ImportMappingDetailID INT NOT NULL AUTO_INCREMENT,
+  ImportMappingID INT NOT NULL DEFAULT 0,
+  ImportMappingActive TINYINT NOT NULL DEFAULT 0,
+  ImportMappingCode VARCHAR(10) NOT NULL DEFAULT '',
+  ImportMappingCSVColumnName VARCHAR(50) NOT NULL DEFAULT '',
+  ImportMappingDescription VARCHAR(250) NOT NULL DEFAULT '',
+  ImportMappingLogComputer VARCHAR(50) NULL,
+  ImportMappingLogProgramVersion VARCHAR(50) NULL,
+  ImportMappingLogUser VARCHAR(50) NULL,
+  ImportMappingTableColumnName VARCHAR(50) NOT NULL DEFAULT '',
+  ImportMappingIndexColumn TINYINT NOT NULL DEFAULT 0,
+  ImportMappingLastChangeDate DATETIME NULL,
+  ImportMappingLogDate DATETIME NULL,
+  ImportMappingLogNote TEXT NULL,
+  PRIMARY KEY (ImportMappingDetailID),
+  KEY ImportMappingID (ImportMappingID)
+) ENGINE=InnoDB DEFAULT CHARSET=utf8mb4;

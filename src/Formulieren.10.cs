@@ -121,19 +121,11 @@ namespace RenteNix
             }
             try
             {
-                using (var con = new MySqlConnection(Program.ConnectString))
-                using (var cmd = new MySqlCommand("Insert into " + Program.ApplicatiePrefix + "ccFoutmeldingen (FormulierNaam, Datum, Gebruiker, FoutOmschrijving, Module, Message) " +
-                    "values (@Formulier, @Datum, @Gebruiker, @Omschrijving, @Module, @Message)", con))
-                {
-                    cmd.Parameters.AddWithValue("@Formulier", Program.pubLastActivatedForm ?? "");
-                    cmd.Parameters.AddWithValue("@Datum", DateTime.Now);
-                    cmd.Parameters.AddWithValue("@Gebruiker", Program.Gebruiker ?? "");
-                    cmd.Parameters.AddWithValue("@Omschrijving", Omschrijving);
-                    cmd.Parameters.AddWithValue("@Module", Functie);
-                    cmd.Parameters.AddWithValue("@Message", Melding);
-                    await con.OpenAsync();
-                    await cmd.ExecuteNonQueryAsync();
-                }
+                await ZendatixMySql.RunSQLMetParametersAsync("Insert into " + Program.ApplicatiePrefix + "ccFoutmeldingen (FormulierNaam, Datum, Gebruiker, FoutOmschrijving, Module, Message) " +
+                    "values (@Formulier, @Datum, @Gebruiker, @Omschrijving, @Module, @Message)",
+                    new MySqlParameter("@Formulier", Program.pubLastActivatedForm ?? ""), new MySqlParameter("@Datum", DateTime.Now),
+                    new MySqlParameter("@Gebruiker", Program.Gebruiker ?? ""), new MySqlParameter("@Omschrijving", Omschrijving),
+                    new MySqlParameter("@Module", Functie), new MySqlParameter("@Message", Melding));
             }
             catch (Exception ex)
             {

@@ -23,10 +23,9 @@ namespace RenteNix
 
         }
 
-        private async void FrmZendatixBevoegdheidCategorieVestiging_Load(object sender, EventArgs e)
+        private void FrmZendatixBevoegdheidCategorieVestiging_Load(object sender, EventArgs e)
         {
             clMCB.mcbVestigingenCreate(this, this.tbFormulierNaam, ttZendatix, true);
-            while (this.Controls["mcbVestigingen"] == null) await Task.Delay(10); // clMCB maakt de combo na een await (async void)
             // The combo used from here on is the one mcbVestigingenCreate adds to Controls under
             // the name "mcbVestigingen", not the instance made in the field initializer.
             mcbVestigingen = (MultiColumnComboBox)this.Controls["mcbVestigingen"];

@@ -219,6 +219,59 @@ namespace RenteNix
         }
         #endregion
 
+        #region SQL met parameters
+        // Nieuwe SQL met waarden als parameters (tabelnamen mogen in de tekst staan).
+
+        public static DataTable dtMetParameters(string sql, params MySqlParameter[] parameters)
+        {
+            DataTable dt = new DataTable();
+            using (MySqlConnection connectie = new MySqlConnection(Program.ConnectString))
+            using (MySqlCommand commando = new MySqlCommand(sql, connectie))
+            {
+                commando.Parameters.AddRange(parameters);
+                new MySqlDataAdapter(commando).Fill(dt);
+            }
+            return dt;
+        }
+
+        public static async Task<DataTable> dtMetParametersAsync(string sql, params MySqlParameter[] parameters)
+        {
+            DataTable dt = new DataTable();
+            using (MySqlConnection connectie = new MySqlConnection(Program.ConnectString))
+            using (MySqlCommand commando = new MySqlCommand(sql, connectie))
+            {
+                commando.Parameters.AddRange(parameters);
+                await connectie.OpenAsync();
+                using (MySqlDataReader reader = await commando.ExecuteReaderAsync())
+                {
+                    for (int i = 0; i < reader.FieldCount; i++)
+                    {
+                        dt.Columns.Add(reader.GetName(i), reader.GetFieldType(i));
+                    }
+                    object[] waarden = new object[reader.FieldCount];
+                    while (await reader.ReadAsync())
+                    {
+                        reader.GetValues(waarden);
+                        dt.Rows.Add(waarden);
+                    }
+                }
+            }
+            return dt;
+        }
+
+        public static async Task<int> RunSQLMetParametersAsync(string sql, params MySqlParameter[] parameters)
+        {
+            using (MySqlConnection connectie = new MySqlConnection(Program.ConnectString))
+            using (MySqlCommand commando = new MySqlCommand(sql, connectie))
+            {
+                commando.Parameters.AddRange(parameters);
+                await connectie.OpenAsync();
+                return await commando.ExecuteNonQueryAsync();
+            }
+        }
+
+        #endregion
+
         #region Datums
         /// <summary>
         /// Datum als MySQL tekst yyyy-MM-dd; MetQuotes zet er enkele quotes omheen (voor in de SQL).

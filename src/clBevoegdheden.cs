@@ -22,8 +22,8 @@ namespace RenteNix
         /// </summary>
         public static void BevoegdhedenLaadTabcontrol(TabControl tcBevoegdheden, string Gebruikersnaam, ToolTip ttHelptekst, bool Aanpasbaar)
         {
-            DataTable dtCategorieen = dtMetParameters("Select * from " + Program.ApplicatiePrefix + "ccBevoegdheidCategorieen order by CategorieVolgorde, CategorieCode");
-            DataTable dtBevoegdheden = dtMetParameters("Select B.*, ifnull(GB.GebruikerBevoegdheidNummer, 0) as GebruikerBevoegdheidNummer, ifnull(GB.BevoegdheidGranted, B.BevoegdheidDefault) as Granted" +
+            DataTable dtCategorieen = ZendatixMySql.dtMetParameters("Select * from " + Program.ApplicatiePrefix + "ccBevoegdheidCategorieen order by CategorieVolgorde, CategorieCode");
+            DataTable dtBevoegdheden = ZendatixMySql.dtMetParameters("Select B.*, ifnull(GB.GebruikerBevoegdheidNummer, 0) as GebruikerBevoegdheidNummer, ifnull(GB.BevoegdheidGranted, B.BevoegdheidDefault) as Granted" +
                 " from " + Program.ApplicatiePrefix + "ccBevoegdheden as B" +
                 " left outer join " + Program.ApplicatiePrefix + "ccGebruikersBevoegdheden as GB on GB.BevoegdheidNummer = B.BevoegdheidNummer and GB.Gebruikersnaam = @Gebruikersnaam" +
                 " where B.BevoegdheidActief = true order by B.BevoegdheidCode",
@@ -74,14 +74,14 @@ namespace RenteNix
                     }
                     if (cbBevoegdheid.ZendatixIDInt == 0)
                     {
-                        await RunSQLMetParametersAsync("Insert into " + Program.ApplicatiePrefix + "ccGebruikersBevoegdheden (Gebruikersnaam, BevoegdheidNummer, BevoegdheidGranted) values (@Gebruikersnaam, @BevoegdheidNummer, @Granted)",
+                        await ZendatixMySql.RunSQLMetParametersAsync("Insert into " + Program.ApplicatiePrefix + "ccGebruikersBevoegdheden (Gebruikersnaam, BevoegdheidNummer, BevoegdheidGranted) values (@Gebruikersnaam, @BevoegdheidNummer, @Granted)",
                             new MySqlParameter("@Gebruikersnaam", Gebruikersnaam),
                             new MySqlParameter("@BevoegdheidNummer", cbBevoegdheid.ZendatixBevoegdheidNummer),
                             new MySqlParameter("@Granted", cbBevoegdheid.Checked));
                     }
                     else
                     {
-                        await RunSQLMetParametersAsync("Update " + Program.ApplicatiePrefix + "ccGebruikersBevoegdheden set BevoegdheidGranted = @Granted where GebruikerBevoegdheidNummer = @Nummer",
+                        await ZendatixMySql.RunSQLMetParametersAsync("Update " + Program.ApplicatiePrefix + "ccGebruikersBevoegdheden set BevoegdheidGranted = @Granted where GebruikerBevoegdheidNummer = @Nummer",
                             new MySqlParameter("@Granted", cbBevoegdheid.Checked),
                             new MySqlParameter("@Nummer", cbBevoegdheid.ZendatixIDInt));
                     }
@@ -94,7 +94,7 @@ namespace RenteNix
         /// </summary>
         public static async Task CreateDefaultBevoegdheid(int BevoegdheidNummer)
         {
-            await RunSQLMetParametersAsync("Insert into " + Program.ApplicatiePrefix + "ccGebruikersBevoegdheden (Gebruikersnaam, BevoegdheidNummer, BevoegdheidGranted)" +
+            await ZendatixMySql.RunSQLMetParametersAsync("Insert into " + Program.ApplicatiePrefix + "ccGebruikersBevoegdheden (Gebruikersnaam, BevoegdheidNummer, BevoegdheidGranted)" +
                 " select G.Gebruikersnaam, @BevoegdheidNummer, true from " + Program.ApplicatiePrefix + "ccGebruikers as G" +
                 " where not exists (select 1 from " + Program.ApplicatiePrefix + "ccGebruikersBevoegdheden as GB where GB.Gebruikersnaam = G.Gebruikersnaam and GB.BevoegdheidNummer = @BevoegdheidNummer)",
                 new MySqlParameter("@BevoegdheidNummer", BevoegdheidNummer));
@@ -106,7 +106,7 @@ namespace RenteNix
         /// </summary>
         public static async Task<bool> BevoegdheidCategorie(string CategorieCode, string Gebruiker)
         {
-            DataTable dt = await dtMetParametersAsync("Select count(*) as Aantal from " + Program.ApplicatiePrefix + "ccGebruikersBevoegdheden as GB" +
+            DataTable dt = await ZendatixMySql.dtMetParametersAsync("Select count(*) as Aantal from " + Program.ApplicatiePrefix + "ccGebruikersBevoegdheden as GB" +
                 " join " + Program.ApplicatiePrefix + "ccBevoegdheden as B on B.BevoegdheidNummer = GB.BevoegdheidNummer" +
                 " join " + Program.ApplicatiePrefix + "ccBevoegdheidCategorieen as C on C.CategorieNummer = B.CategorieNummer" +
                 " left outer join " + Program.ApplicatiePrefix + "ccBevoegdheidCategorieVestiging as V on V.BevoegdheidCategorieNummer = C.CategorieNummer and V.BevoegdheidVestigingNummer = @Vestiging" +
@@ -117,57 +117,5 @@ namespace RenteNix
                 new MySqlParameter("@CategorieCode", CategorieCode));
             return Convert.ToInt32(dt.Rows[0]["Aantal"]) > 0;
         }
-
-        #region SQL met parameters
-
-        internal static DataTable dtMetParameters(string sql, params MySqlParameter[] parameters)
-        {
-            DataTable dt = new DataTable();
-            using (MySqlConnection connectie = new MySqlConnection(Program.ConnectString))
-            using (MySqlCommand commando = new MySqlCommand(sql, connectie))
-            {
-                commando.Parameters.AddRange(parameters);
-                new MySqlDataAdapter(commando).Fill(dt);
-            }
-            return dt;
-        }
-
-        internal static async Task<DataTable> dtMetParametersAsync(string sql, params MySqlParameter[] parameters)
-        {
-            DataTable dt = new DataTable();
-            using (MySqlConnection connectie = new MySqlConnection(Program.ConnectString))
-            using (MySqlCommand commando = new MySqlCommand(sql, connectie))
-            {
-                commando.Parameters.AddRange(parameters);
-                await connectie.OpenAsync();
-                using (MySqlDataReader reader = await commando.ExecuteReaderAsync())
-                {
-                    for (int i = 0; i < reader.FieldCount; i++)
-                    {
-                        dt.Columns.Add(reader.GetName(i), reader.GetFieldType(i));
-                    }
-                    object[] waarden = new object[reader.FieldCount];
-                    while (await reader.ReadAsync())
-                    {
-                        reader.GetValues(waarden);
-                        dt.Rows.Add(waarden);
-                    }
-                }
-            }
-            return dt;
-        }
-
-        internal static async Task<int> RunSQLMetParametersAsync(string sql, params MySqlParameter[] parameters)
-        {
-            using (MySqlConnection connectie = new MySqlConnection(Program.ConnectString))
-            using (MySqlCommand commando = new MySqlCommand(sql, connectie))
-            {
-                commando.Parameters.AddRange(parameters);
-                await connectie.OpenAsync();
-                return await commando.ExecuteNonQueryAsync();
-            }
-        }
-
-        #endregion
     }
 }

@@ -40,7 +40,7 @@ namespace RenteNix
                 return null;
             }
 
-            DataTable dtGebruiker = await clBevoegdheden.dtMetParametersAsync("Select * from " + Program.ApplicatiePrefix + "ccGebruikers where Gebruikersnaam = @Gebruikersnaam and Wachtwoord = @Wachtwoord and Actief = true",
+            DataTable dtGebruiker = await ZendatixMySql.dtMetParametersAsync("Select * from " + Program.ApplicatiePrefix + "ccGebruikers where Gebruikersnaam = @Gebruikersnaam and Wachtwoord = @Wachtwoord and Actief = true",
                 new MySqlParameter("@Gebruikersnaam", Gebruikersnaam),
                 new MySqlParameter("@Wachtwoord", RenteNixs.PhpCompatible.Md5Hash(Wachtwoord)));
             if (dtGebruiker.Rows.Count == 0)

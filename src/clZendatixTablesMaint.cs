@@ -75,7 +75,7 @@ namespace RenteNix
                 if (drVelden.Length == 0) continue;
                 MaakTabellen.MaakTabelMySQL(MaakTabellen.LeesTabelDefinitie(drVelden.CopyToDataTable(), dtVestigingen.Copy(), false, -1));
             }
-            await RunMetParameters("Insert into " + Program.ApplicatiePrefix + "ccLogZendatixTableMaintenance (LogTableMaintenanceDate, LogTableMaintenanceUser, LogTableMaintenanceComputer) values (@Datum, @Gebruiker, @Computer)",
+            await ZendatixMySql.RunSQLMetParametersAsync("Insert into " + Program.ApplicatiePrefix + "ccLogZendatixTableMaintenance (LogTableMaintenanceDate, LogTableMaintenanceUser, LogTableMaintenanceComputer) values (@Datum, @Gebruiker, @Computer)",
                 new MySqlParameter("@Datum", DateTime.Now), new MySqlParameter("@Gebruiker", Program.Gebruiker ?? ""), new MySqlParameter("@Computer", Environment.MachineName));
         }
 
@@ -103,7 +103,7 @@ namespace RenteNix
                         if (Veld == null) continue;
                         string Type = Kolom["Type"].ToString().ToLower();
                         bool Sleutel = Kolom["Key"].ToString() == "PRI";
-                        await RunMetParameters("Insert into " + FormulierVeldenTabel + " (FormVeldFormulier, FormVeldFormVeld, FormVeldTabel, FormVeldTabelVeld, FormKeyVeld, FormKeyVeldInt, FormCheckBox, FormDatumVeld, FormDouble, FrmMcb) " +
+                        await ZendatixMySql.RunSQLMetParametersAsync("Insert into " + FormulierVeldenTabel + " (FormVeldFormulier, FormVeldFormVeld, FormVeldTabel, FormVeldTabelVeld, FormKeyVeld, FormKeyVeldInt, FormCheckBox, FormDatumVeld, FormDouble, FrmMcb) " +
                             "select @Formulier, @FormVeld, @Tabel, @TabelVeld, @Key, @KeyInt, @CheckBox, @Datum, @Double, @Mcb from dual " +
                             "where not exists (select 1 from " + FormulierVeldenTabel + " where FormVeldFormulier = @Formulier and FormVeldTabelVeld = @TabelVeld)",
                             new MySqlParameter("@Formulier", frm.Name), new MySqlParameter("@FormVeld", Veld.Name),
@@ -114,17 +114,6 @@ namespace RenteNix
                             new MySqlParameter("@Mcb", Veld is Edneeis.Controls.MultiColumnComboBox));
                     }
                 }
-            }
-        }
-
-        private static async Task RunMetParameters(string sql, params MySqlParameter[] parameters)
-        {
-            using (MySqlConnection connectie = new MySqlConnection(Program.ConnectString))
-            using (MySqlCommand commando = new MySqlCommand(sql, connectie))
-            {
-                commando.Parameters.AddRange(parameters);
-                await connectie.OpenAsync();
-                await commando.ExecuteNonQueryAsync();
             }
         }
     }

@@ -61,7 +61,7 @@ namespace RenteNix
                 {"VestigingNaam", "Naam", "250" }
             };
 
-            // The query is awaited, but the list is then built with the synchronous MaakMcb.
+            // The query and the list (MaakMcb) are both synchronous: the combo is on the form when this returns.
             Formulieren.MaakMcb(Formulier, Voorbeeld, dtVestigingen, "mcbVestigingen", kolommenArray, "VestigingNummer", "VestigingNaam", ttHelptekst);
         }
 

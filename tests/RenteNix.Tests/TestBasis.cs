@@ -24,15 +24,23 @@ namespace RenteNix.Tests
             geladen = true;
         }
 
-        /// <summary>Closes every modal dialog that is open, as a user clicking it away.</summary>
+        private static readonly System.Collections.Generic.Dictionary<Form, DateTime> gezien = new System.Collections.Generic.Dictionary<Form, DateTime>();
+
+        /// <summary>
+        /// Closes every modal dialog that has been open for a second, as a user clicking it away; a test
+        /// that works in a dialog itself gets to it first.
+        /// </summary>
         private static void SluitModaleDialogen()
         {
             try
             {
                 foreach (Form f in Application.OpenForms.Cast<Form>().ToList())
                 {
-                    if (f.Modal && f.IsHandleCreated) f.BeginInvoke((MethodInvoker)(() => f.Close()));
+                    if (!f.Modal || !f.IsHandleCreated) continue;
+                    if (!gezien.ContainsKey(f)) gezien[f] = DateTime.Now;
+                    else if (DateTime.Now - gezien[f] > TimeSpan.FromSeconds(1)) f.BeginInvoke((MethodInvoker)(() => f.Close()));
                 }
+                foreach (Form f in gezien.Keys.Where(f => f.IsDisposed || !f.Visible).ToList()) gezien.Remove(f);
             }
             catch (Exception) { }
         }

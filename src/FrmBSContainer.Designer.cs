@@ -28,6 +28,9 @@ namespace RenteNix
             this.tabControl1.SelectedIndex = 0;
             this.tabControl1.Size = new System.Drawing.Size(1200, 750);
             this.tabControl1.TabIndex = 0;
+            // No tab stop: under Mono, closing the form on the selected tab would move the focus to the
+            // tab control before it has dropped that tab, and the program stopped on it.
+            this.tabControl1.TabStop = false;
             // 
             // FrmBSContainer
             // 

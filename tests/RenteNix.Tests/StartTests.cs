@@ -59,6 +59,23 @@ namespace RenteNix.Tests
             eerste.Close();
             Assert.Single(tabControl1.TabPages.Cast<TabPage>());
             Assert.Same(tabTweede, tabControl1.TabPages[0]);
+
+            // The last tab closes from a button on its form, as a user closes it: the program goes on.
+            Button sluiten = new Button();
+            sluiten.Click += (s, e) => tweede.Close();
+            tweede.Controls.Add(sluiten);
+            Exception fout = null;
+            ThreadExceptionEventHandler vang = (s, e) => fout = e.Exception;
+            Application.ThreadException += vang;
+            try
+            {
+                sluiten.Focus();
+                sluiten.PerformClick();
+                Application.DoEvents();
+            }
+            finally { Application.ThreadException -= vang; }
+            Assert.Null(fout);
+            Assert.Empty(tabControl1.TabPages);
         }
 
         [Fact]

@@ -1,6 +1,5 @@
 using System;
 using System.Data;
-using System.Diagnostics;
 using System.Drawing;
 using System.IO;
 using System.Linq;
@@ -11,6 +10,7 @@ using System.Windows.Forms;
 using RenteNix.DataLayer.ZendatixCSVImportMappingFields;
 using RenteNix.DataLayer.ZendatixCSVImportMappings;
 using Xunit;
+using static RenteNix.Tests.TestBasis;
 
 namespace RenteNix.Tests
 {
@@ -30,27 +30,13 @@ namespace RenteNix.Tests
             TestBasis.Exec("Truncate table BS001" + ImportTabel);
         }
 
-        private static T Veld<T>(object form, string naam) =>
-            (T)form.GetType().GetField(naam, BindingFlags.Instance | BindingFlags.NonPublic | BindingFlags.Public).GetValue(form);
-
         private static object Roep(object form, string methode, params object[] args) =>
             form.GetType().GetMethod(methode, BindingFlags.Instance | BindingFlags.NonPublic, null, args.Select(a => a.GetType()).ToArray(), null).Invoke(form, args);
 
         private static void WachtOp(Func<bool> klaar)
         {
-            Stopwatch stopwatch = Stopwatch.StartNew();
-            while (!klaar() && stopwatch.ElapsedMilliseconds < 15000)
-            {
-                Application.DoEvents();
-                Thread.Sleep(10);
-            }
+            TestBasis.WachtOp(klaar);
             Assert.True(klaar());
-        }
-
-        private static T Wacht<T>(Task<T> taak)
-        {
-            WachtOp(() => taak.IsCompleted);
-            return taak.GetAwaiter().GetResult();
         }
 
         private static int NieuweMapping(string naam)

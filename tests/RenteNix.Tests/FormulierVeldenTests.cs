@@ -1,11 +1,11 @@
 using System;
 using System.Data;
-using System.Diagnostics;
 using System.Globalization;
 using System.Threading;
 using System.Threading.Tasks;
 using System.Windows.Forms;
 using Xunit;
+using static RenteNix.Tests.TestBasis;
 
 namespace RenteNix.Tests
 {
@@ -44,24 +44,6 @@ namespace RenteNix.Tests
         {
             TestBasis.Init();
             SynchronizationContext.SetSynchronizationContext(new WindowsFormsSynchronizationContext());
-        }
-
-        private static T Wacht<T>(Task<T> taak)
-        {
-            Wacht((Task)taak);
-            return taak.Result;
-        }
-
-        private static void Wacht(Task taak)
-        {
-            Stopwatch stopwatch = Stopwatch.StartNew();
-            while (!taak.IsCompleted && stopwatch.ElapsedMilliseconds < 15000)
-            {
-                Application.DoEvents();
-                Thread.Sleep(10);
-            }
-            Assert.True(taak.IsCompleted, "taak niet klaar");
-            taak.GetAwaiter().GetResult();
         }
 
         private static void FormulierVeld(string formVeld, string tabelVeld, int key = 0, int datum = 0, int dbl = 0, int checkbox = 0)

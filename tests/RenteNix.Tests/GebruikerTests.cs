@@ -1,6 +1,5 @@
 using System;
 using System.Data;
-using System.Diagnostics;
 using System.Drawing;
 using System.Linq;
 using System.Reflection;
@@ -8,6 +7,7 @@ using System.Threading;
 using System.Threading.Tasks;
 using System.Windows.Forms;
 using Xunit;
+using static RenteNix.Tests.TestBasis;
 
 namespace RenteNix.Tests
 {
@@ -60,32 +60,11 @@ namespace RenteNix.Tests
                 ("@naam", naam), ("@ww", wachtwoord), ("@secret", secret), ("@actief", actief), ("@wijzig", wijzigWachtwoord));
         }
 
-        private static T Veld<T>(object form, string naam)
-        {
-            return (T)form.GetType().GetField(naam, BindingFlags.Instance | BindingFlags.NonPublic | BindingFlags.Public).GetValue(form);
-        }
-
-        private static object Roep(object form, string methode, params object[] args)
-        {
-            return form.GetType().GetMethod(methode, BindingFlags.Instance | BindingFlags.NonPublic).Invoke(form, args);
-        }
-
         /// <summary>Lets the form's own async work run (message loop) until klaar holds.</summary>
         private static void WachtOp(Func<bool> klaar)
         {
-            Stopwatch stopwatch = Stopwatch.StartNew();
-            while (!klaar() && stopwatch.ElapsedMilliseconds < 15000)
-            {
-                Application.DoEvents();
-                Thread.Sleep(10);
-            }
+            TestBasis.WachtOp(klaar);
             Assert.True(klaar());
-        }
-
-        private static T Wacht<T>(Task<T> taak)
-        {
-            WachtOp(() => taak.IsCompleted);
-            return taak.GetAwaiter().GetResult();
         }
 
         private static DataRow Inlog(string naam, string wachtwoord, string code, bool zonderTwoFactor)

@@ -1,11 +1,11 @@
 using System;
 using System.Data;
-using System.Diagnostics;
 using System.Linq;
 using System.Reflection;
 using System.Threading;
 using System.Windows.Forms;
 using Xunit;
+using static RenteNix.Tests.TestBasis;
 
 namespace RenteNix.Tests
 {
@@ -23,16 +23,6 @@ namespace RenteNix.Tests
             TestBasis.Init();
             // The forms' async fills continue on the UI thread, as in the program.
             SynchronizationContext.SetSynchronizationContext(new WindowsFormsSynchronizationContext());
-        }
-
-        private static void WachtOp(Func<bool> klaar)
-        {
-            Stopwatch stopwatch = Stopwatch.StartNew();
-            while (!klaar() && stopwatch.ElapsedMilliseconds < 15000)
-            {
-                Application.DoEvents();
-                Thread.Sleep(10);
-            }
         }
 
         private static void MenuOptie(ZendatixDataGridView dgv, string handler)

@@ -1,6 +1,5 @@
 using System;
 using System.Data;
-using System.Diagnostics;
 using System.Globalization;
 using System.IO;
 using System.Linq;
@@ -13,6 +12,7 @@ using System.Threading.Tasks;
 using System.Windows.Forms;
 using SMTP2GO;
 using Xunit;
+using static RenteNix.Tests.TestBasis;
 
 namespace RenteNix.Tests
 {
@@ -42,44 +42,6 @@ namespace RenteNix.Tests
             foreach (Form f in Application.OpenForms.Cast<Form>().Where(f => f.TopLevel).ToList()) f.Close();
             Thread.CurrentThread.CurrentCulture = cultuur;
             Program.Gebruiker = gebruiker;
-        }
-
-        private static void WachtOp(Func<bool> klaar)
-        {
-            Stopwatch stopwatch = Stopwatch.StartNew();
-            while (!klaar() && stopwatch.ElapsedMilliseconds < 15000)
-            {
-                Application.DoEvents();
-                Thread.Sleep(10);
-            }
-        }
-
-        private static T Wacht<T>(Task<T> taak)
-        {
-            WachtOp(() => taak.IsCompleted);
-            return taak.GetAwaiter().GetResult();
-        }
-
-        /// <summary>Runs a private or protected method (a button's handler, a fill) as the form runs it.</summary>
-        private static object Roep(object doel, string methode, params object[] argumenten)
-        {
-            Type type = doel as Type ?? doel.GetType();
-            MethodInfo m = null;
-            for (Type t = type; m == null && t != null; t = t.BaseType)
-            {
-                m = t.GetMethod(methode, BindingFlags.Instance | BindingFlags.Static | BindingFlags.NonPublic | BindingFlags.Public | BindingFlags.DeclaredOnly);
-            }
-            return m.Invoke(doel is Type ? null : doel, argumenten);
-        }
-
-        private static T Veld<T>(object form, string naam)
-        {
-            for (Type t = form.GetType(); t != null; t = t.BaseType)
-            {
-                FieldInfo f = t.GetField(naam, BindingFlags.Instance | BindingFlags.NonPublic | BindingFlags.Public | BindingFlags.DeclaredOnly);
-                if (f != null) return (T)f.GetValue(form);
-            }
-            throw new MissingFieldException(naam);
         }
 
         /// <summary>

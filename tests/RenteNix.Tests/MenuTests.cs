@@ -1,6 +1,5 @@
 using System;
 using System.Data;
-using System.Diagnostics;
 using System.Drawing;
 using System.IO;
 using System.Linq;
@@ -8,6 +7,7 @@ using System.Reflection;
 using System.Threading;
 using System.Windows.Forms;
 using Xunit;
+using static RenteNix.Tests.TestBasis;
 
 namespace RenteNix.Tests
 {
@@ -35,16 +35,6 @@ namespace RenteNix.Tests
             foreach (Form f in Application.OpenForms.Cast<Form>().Where(f => f != container && f.TopLevel).ToList()) f.Close();
             container.Close();
             Program.ZendatixMedewerker = zendatixMedewerker;
-        }
-
-        private static void WachtOp(Func<bool> klaar)
-        {
-            Stopwatch stopwatch = Stopwatch.StartNew();
-            while (!klaar() && stopwatch.ElapsedMilliseconds < 15000)
-            {
-                Application.DoEvents();
-                Thread.Sleep(10);
-            }
         }
 
         private static T Veld<T>(Control form, string naam) where T : Control

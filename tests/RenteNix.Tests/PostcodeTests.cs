@@ -1,13 +1,12 @@
 using System;
-using System.Diagnostics;
 using System.IO;
-using System.Reflection;
 using System.Threading;
 using System.Threading.Tasks;
 using System.Windows.Forms;
 using PostcodeAPI;
 using PostcodeService;
 using Xunit;
+using static RenteNix.Tests.TestBasis;
 
 namespace RenteNix.Tests
 {
@@ -39,21 +38,6 @@ namespace RenteNix.Tests
             TestBasis.Exec("Delete from BSccPostcodes where Postcode in ('2513AA', '3511LX', '9712HN')");
             // The forms' async handlers continue on the UI thread, as in the program.
             SynchronizationContext.SetSynchronizationContext(new WindowsFormsSynchronizationContext());
-        }
-
-        private static T Veld<T>(Form form, string naam)
-        {
-            return (T)form.GetType().GetField(naam, BindingFlags.Instance | BindingFlags.NonPublic).GetValue(form);
-        }
-
-        private static void WachtOp(Func<bool> klaar)
-        {
-            Stopwatch stopwatch = Stopwatch.StartNew();
-            while (!klaar() && stopwatch.ElapsedMilliseconds < 15000)
-            {
-                Application.DoEvents();
-                Thread.Sleep(10);
-            }
         }
 
         [Fact]

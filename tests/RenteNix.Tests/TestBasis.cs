@@ -1,9 +1,13 @@
 using System;
 using System.Data;
+using System.Diagnostics;
 using System.Linq;
+using System.Reflection;
 using System.Threading;
+using System.Threading.Tasks;
 using System.Windows.Forms;
 using MySqlConnector;
+using Xunit;
 
 namespace RenteNix.Tests
 {
@@ -75,6 +79,54 @@ namespace RenteNix.Tests
         {
             DataTable dt = Query(sql, parameters);
             return dt.Rows.Count == 0 ? null : dt.Rows[0][0];
+        }
+
+        /// <summary>Lets the forms' own async work run (message loop) until klaar holds, 15 seconds at most.</summary>
+        public static void WachtOp(Func<bool> klaar)
+        {
+            Stopwatch stopwatch = Stopwatch.StartNew();
+            while (!klaar() && stopwatch.ElapsedMilliseconds < 15000)
+            {
+                Application.DoEvents();
+                Thread.Sleep(10);
+            }
+        }
+
+        /// <summary>Waits as WachtOp for the task, which must be done by then, and passes on its exception.</summary>
+        public static void Wacht(Task taak)
+        {
+            WachtOp(() => taak.IsCompleted);
+            Assert.True(taak.IsCompleted, "taak niet klaar");
+            taak.GetAwaiter().GetResult();
+        }
+
+        public static T Wacht<T>(Task<T> taak)
+        {
+            Wacht((Task)taak);
+            return taak.Result;
+        }
+
+        /// <summary>Runs a private or protected method (a button's handler, a fill) as the form runs it.</summary>
+        public static object Roep(object doel, string methode, params object[] argumenten)
+        {
+            Type type = doel as Type ?? doel.GetType();
+            MethodInfo m = null;
+            for (Type t = type; m == null && t != null; t = t.BaseType)
+            {
+                m = t.GetMethod(methode, BindingFlags.Instance | BindingFlags.Static | BindingFlags.NonPublic | BindingFlags.Public | BindingFlags.DeclaredOnly);
+            }
+            return m.Invoke(doel is Type ? null : doel, argumenten);
+        }
+
+        /// <summary>A form's field (a control), also one declared on a base form.</summary>
+        public static T Veld<T>(object form, string naam)
+        {
+            for (Type t = form.GetType(); t != null; t = t.BaseType)
+            {
+                FieldInfo f = t.GetField(naam, BindingFlags.Instance | BindingFlags.NonPublic | BindingFlags.Public | BindingFlags.DeclaredOnly);
+                if (f != null) return (T)f.GetValue(form);
+            }
+            throw new MissingFieldException(naam);
         }
     }
 }

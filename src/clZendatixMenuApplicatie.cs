@@ -513,8 +513,8 @@ namespace RenteNix
             // and "ABccTabelVelden".
             ZendatixFormulierVeldenAnalyse FV = new()
             {
-                pubNaamContainerFormulierMetTabbladen = "FrmDrameviaAVContainer",
-                pubNaamTabcontrolOpContainerForm = "tcDrameviaAV",
+                pubNaamContainerFormulierMetTabbladen = "Frm" + Program.ApplicatiePrefix + "Container",
+                pubNaamTabcontrolOpContainerForm = "tabControl1",
                 pubNaamFormulierVeldenTabel = Program.ApplicatiePrefix + "ccFormulierVelden",
                 pubNaamTabelVeldenTabel = Program.ApplicatiePrefix + "ccTabelVelden"
             };

@@ -86,6 +86,7 @@ namespace RenteNix {
                                 ZendatixLabel l = new ZendatixLabel();
                             }
                         }
+                        f.Show();
                     }
                 }
             }

@@ -200,6 +200,30 @@ namespace RenteNix.Tests
         }
 
         [Fact]
+        public void WijzigGebruiker_ZetMenuEnTitelVanDeNieuweGebruikerOpDeContainer()
+        {
+            Program.Gebruiker = "MenuTest";
+            // The login dialog is filled in as a user does it, while it is open.
+            var invuller = new System.Windows.Forms.Timer { Interval = 100 };
+            invuller.Tick += (s, e) =>
+            {
+                FrmWachtWoordInvoer inlog = Application.OpenForms.OfType<FrmWachtWoordInvoer>().FirstOrDefault();
+                if (inlog == null || !inlog.Visible) return;
+                invuller.Stop();
+                Veld<TextBox>(inlog, "tbGebruiker").Text = "zendatix";
+                Veld<TextBox>(inlog, "tbWachtwoord").Text = "Welkom01!";
+                Veld<Button>(inlog, "knInloggen").PerformClick();
+            };
+            invuller.Start();
+            Klik("Gebruiker", "Wijzig gebruiker");
+            WachtOp(() => container.Text == "RenteNix - zendatix");
+            Assert.Equal("RenteNix - zendatix", container.Text);
+            // No longer a Zendatix employee: the new menu has no Applicatie.
+            Assert.Null(container.MainMenuStrip.Items["tsmApplicatie"]);
+            Assert.Single(container.Controls.OfType<MenuStrip>());
+        }
+
+        [Fact]
         public void SafeNameSpace_VervangtInBeideBestanden_EnTerug()
         {
             string folder = Path.Combine(Path.GetTempPath(), "MenuTest" + Guid.NewGuid().ToString("N"));

@@ -87,12 +87,14 @@ namespace RenteNix.Tests
             WachtOp(() => AantalVelden(mapping) == 2);
             frmVeld.Close();
 
-            // Options > Wijzig reads the mapping and lists both fields; the data layer reads a field back.
+            // Options > Wijzig reads the mapping (its date as a Dutch short date) and lists both fields; the data layer reads a field back.
+            TestBasis.Exec("Update BSccZendatixCSVImportMappings set ImportMappingDate = '2024-12-01 10:00' where ImportMappingID = @m", ("@m", mapping));
             var frmTerug = new frmZendatixImportCSVMappingMaint2020 { pubKeyValueInt = mapping, pubdtCSVImport = dtCSV, pubDataLayerObjectMapping = mappingObject, pubDataLayerObjectMappingDetail = veldenObject };
             frmTerug.Show();
             DataGridView dgvVelden = Veld<DataGridView>(frmTerug, "dgvImportMappingFields");
             WachtOp(() => dgvVelden.Rows.Count == 2);
             Assert.Equal("Testmapping", Veld<TextBox>(frmTerug, "tbImportMappingDescription").Text);
+            Assert.Equal("1-12-2024", Veld<TextBox>(frmTerug, "tbImportMappingDate").Text); // nl-NL short date
             frmTerug.Close();
 
             var veld = new ZendatixCSVImportMappingFields { pubImportMappingFieldID = Convert.ToInt32(TestBasis.Scalar("Select ImportMappingFieldID from BSccZendatixCSVImportMappingFields where ImportMappingID = @m and ImportMappingFieldTable = 'Bedrag'", ("@m", mapping))) };

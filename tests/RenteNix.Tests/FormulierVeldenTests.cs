@@ -1,6 +1,5 @@
 using System;
 using System.Data;
-using System.Globalization;
 using System.Threading;
 using System.Threading.Tasks;
 using System.Windows.Forms;
@@ -56,66 +55,57 @@ namespace RenteNix.Tests
         [Fact]
         public void Onderhoudsformulier_BewaartNieuwEnGewijzigd_EnLaadtTerug()
         {
-            CultureInfo vorige = Thread.CurrentThread.CurrentCulture;
-            Thread.CurrentThread.CurrentCulture = new CultureInfo("nl-NL"); // as the program's users type dates and amounts
-            try
-            {
-                TestBasis.Exec("Create table if not exists " + Tabel + " (TestNummer INT NOT NULL, TestNaam VARCHAR(100) NULL, TestDatum DATE NULL, " +
-                    "TestBedrag DOUBLE NULL, TestActief TINYINT NOT NULL DEFAULT 0, PRIMARY KEY (TestNummer)) ENGINE=InnoDB");
-                TestBasis.Exec("Delete from " + Tabel);
-                TestBasis.Exec("Delete from BSccFormulierVelden where FormVeldFormulier = 'FrmFormulierVeldenTestMaint'");
-                FormulierVeld("tbTestNummer", "TestNummer", key: 1);
-                FormulierVeld("tbTestNaam", "TestNaam");
-                FormulierVeld("tbTestDatum", "TestDatum", datum: 1);
-                FormulierVeld("tbTestBedrag", "TestBedrag", dbl: 1);
-                FormulierVeld("cbTestActief", "TestActief", checkbox: 1);
+            TestBasis.Exec("Create table if not exists " + Tabel + " (TestNummer INT NOT NULL, TestNaam VARCHAR(100) NULL, TestDatum DATE NULL, " +
+                "TestBedrag DOUBLE NULL, TestActief TINYINT NOT NULL DEFAULT 0, PRIMARY KEY (TestNummer)) ENGINE=InnoDB");
+            TestBasis.Exec("Delete from " + Tabel);
+            TestBasis.Exec("Delete from BSccFormulierVelden where FormVeldFormulier = 'FrmFormulierVeldenTestMaint'");
+            FormulierVeld("tbTestNummer", "TestNummer", key: 1);
+            FormulierVeld("tbTestNaam", "TestNaam");
+            FormulierVeld("tbTestDatum", "TestDatum", datum: 1);
+            FormulierVeld("tbTestBedrag", "TestBedrag", dbl: 1);
+            FormulierVeld("cbTestActief", "TestActief", checkbox: 1);
 
-                // New record
-                var frm = new FrmFormulierVeldenTestMaint();
-                frm.tbTestNummer.Text = "4711";
-                frm.tbTestNaam.Text = "Jan O'Brien";
-                frm.tbTestDatum.Text = "31-12-2024";
-                frm.tbTestBedrag.Text = "1234,5";
-                frm.cbTestActief.Checked = true;
-                Wacht(frm.BewaarZonderSluiten());
+            // New record
+            var frm = new FrmFormulierVeldenTestMaint();
+            frm.tbTestNummer.Text = "4711";
+            frm.tbTestNaam.Text = "Jan O'Brien";
+            frm.tbTestDatum.Text = "31-12-2024";
+            frm.tbTestBedrag.Text = "1234,5";
+            frm.cbTestActief.Checked = true;
+            Wacht(frm.BewaarZonderSluiten());
 
-                DataTable rij = TestBasis.Query("Select * from " + Tabel);
-                Assert.Equal(1, rij.Rows.Count);
-                Assert.Equal("Jan O'Brien", rij.Rows[0]["TestNaam"]);
-                Assert.Equal(new DateTime(2024, 12, 31), Convert.ToDateTime(rij.Rows[0]["TestDatum"]));
-                Assert.Equal(1234.5, Convert.ToDouble(rij.Rows[0]["TestBedrag"]));
-                Assert.Equal(1, Convert.ToInt32(rij.Rows[0]["TestActief"]));
+            DataTable rij = TestBasis.Query("Select * from " + Tabel);
+            Assert.Equal(1, rij.Rows.Count);
+            Assert.Equal("Jan O'Brien", rij.Rows[0]["TestNaam"]);
+            Assert.Equal(new DateTime(2024, 12, 31), Convert.ToDateTime(rij.Rows[0]["TestDatum"]));
+            Assert.Equal(1234.5, Convert.ToDouble(rij.Rows[0]["TestBedrag"]));
+            Assert.Equal(1, Convert.ToInt32(rij.Rows[0]["TestActief"]));
 
-                var geladen = new FrmFormulierVeldenTestMaint();
-                Assert.True(Wacht(Formulieren.LaadStamgegevensAsync(geladen, 4711)));
-                Assert.Equal("4711", geladen.tbTestNummer.Text);
-                Assert.Equal("Jan O'Brien", geladen.tbTestNaam.Text);
-                Assert.Equal("31-12-2024", geladen.tbTestDatum.Text);
-                Assert.Equal(1234.5, Convert.ToDouble(geladen.tbTestBedrag.Text));
-                Assert.True(geladen.cbTestActief.Checked);
+            var geladen = new FrmFormulierVeldenTestMaint();
+            Assert.True(Wacht(Formulieren.LaadStamgegevensAsync(geladen, 4711)));
+            Assert.Equal("4711", geladen.tbTestNummer.Text);
+            Assert.Equal("Jan O'Brien", geladen.tbTestNaam.Text);
+            Assert.Equal("31-12-2024", geladen.tbTestDatum.Text);
+            Assert.Equal(1234.5, Convert.ToDouble(geladen.tbTestBedrag.Text));
+            Assert.True(geladen.cbTestActief.Checked);
 
-                // Changed record: same key, so the row is updated; an emptied date becomes NULL
-                geladen.tbTestNaam.Text = "Piet";
-                geladen.tbTestDatum.Text = "";
-                geladen.cbTestActief.Checked = false;
-                Wacht(geladen.BewaarZonderSluiten());
+            // Changed record: same key, so the row is updated; an emptied date becomes NULL
+            geladen.tbTestNaam.Text = "Piet";
+            geladen.tbTestDatum.Text = "";
+            geladen.cbTestActief.Checked = false;
+            Wacht(geladen.BewaarZonderSluiten());
 
-                rij = TestBasis.Query("Select * from " + Tabel);
-                Assert.Equal(1, rij.Rows.Count);
-                Assert.Equal("Piet", rij.Rows[0]["TestNaam"]);
-                Assert.Equal(DBNull.Value, rij.Rows[0]["TestDatum"]);
-                Assert.Equal(0, Convert.ToInt32(rij.Rows[0]["TestActief"]));
+            rij = TestBasis.Query("Select * from " + Tabel);
+            Assert.Equal(1, rij.Rows.Count);
+            Assert.Equal("Piet", rij.Rows[0]["TestNaam"]);
+            Assert.Equal(DBNull.Value, rij.Rows[0]["TestDatum"]);
+            Assert.Equal(0, Convert.ToInt32(rij.Rows[0]["TestActief"]));
 
-                var opnieuw = new FrmFormulierVeldenTestMaint();
-                Assert.True(Wacht(Formulieren.LaadStamgegevensAsync(opnieuw, 4711)));
-                Assert.Equal("Piet", opnieuw.tbTestNaam.Text);
-                Assert.Equal("", opnieuw.tbTestDatum.Text);
-                Assert.False(opnieuw.cbTestActief.Checked);
-            }
-            finally
-            {
-                Thread.CurrentThread.CurrentCulture = vorige;
-            }
+            var opnieuw = new FrmFormulierVeldenTestMaint();
+            Assert.True(Wacht(Formulieren.LaadStamgegevensAsync(opnieuw, 4711)));
+            Assert.Equal("Piet", opnieuw.tbTestNaam.Text);
+            Assert.Equal("", opnieuw.tbTestDatum.Text);
+            Assert.False(opnieuw.cbTestActief.Checked);
         }
 
         [Fact]

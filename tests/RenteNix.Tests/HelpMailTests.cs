@@ -1,6 +1,5 @@
 using System;
 using System.Data;
-using System.Globalization;
 using System.IO;
 using System.Linq;
 using System.Net;
@@ -24,23 +23,18 @@ namespace RenteNix.Tests
     /// </summary>
     public class HelpMailTests : IDisposable
     {
-        private readonly CultureInfo cultuur;
         private readonly string gebruiker;
 
         public HelpMailTests()
         {
             TestBasis.Init();
             SynchronizationContext.SetSynchronizationContext(new WindowsFormsSynchronizationContext());
-            // Dates are typed and shown the Dutch way (dd-MM-yyyy), as on the program's computers.
-            cultuur = Thread.CurrentThread.CurrentCulture;
-            Thread.CurrentThread.CurrentCulture = new CultureInfo("nl-NL");
             gebruiker = Program.Gebruiker;
         }
 
         public void Dispose()
         {
             foreach (Form f in Application.OpenForms.Cast<Form>().Where(f => f.TopLevel).ToList()) f.Close();
-            Thread.CurrentThread.CurrentCulture = cultuur;
             Program.Gebruiker = gebruiker;
         }
 
@@ -104,6 +98,7 @@ namespace RenteNix.Tests
             Assert.Equal(html, bewaard.Rows[0]["ZendatixHelpHTML"].ToString());
             Assert.Equal(-1, Convert.ToInt32(bewaard.Rows[0]["ZendatixHelpVestiging"]));
             Assert.Equal(Program.Gebruiker, bewaard.Rows[0]["ZendatixHelpLogGebruiker"].ToString());
+            Assert.Equal(DateTime.Today, Convert.ToDateTime(bewaard.Rows[0]["ZendatixHelpLogDatum"]).Date);
 
             // Right-click Help on that form shows the saved text again, in the editor and as HTML.
             ZendatixForm frm = new ZendatixForm { Name = formulier };
@@ -172,7 +167,7 @@ namespace RenteNix.Tests
         public void UserMessages_GefilterdOpGebruikerEnDagVanDeKalender()
         {
             string wie = "HMT" + Guid.NewGuid().ToString("N").Substring(0, 6);
-            DateTime dag = new DateTime(2024, 3, 14);
+            DateTime dag = new DateTime(2024, 12, 1); // dd-MM-yyyy in the boxes, read as 12 January in any culture but nl-NL
             TestBasis.Exec("Insert into BSccUserMessages (UserName, MessageDate, MessageText, UserMessageVestiging) values " +
                            "(@a, @d1, 'HelpMailTest gezocht', 1), (@a, @d2, 'HelpMailTest andere dag', 1), (@b, @d1, 'HelpMailTest andere gebruiker', 1)",
                 ("@a", wie), ("@b", wie + "x"), ("@d1", dag.AddHours(15.5)), ("@d2", dag.AddDays(1).AddHours(9)));
@@ -197,8 +192,8 @@ namespace RenteNix.Tests
                 kalender.Stop();
             }
 
-            Assert.Equal("14-03-2024", Veld<TextBox>(form, "tbDatumVanaf").Text);
-            Assert.Equal("14-03-2024", Veld<TextBox>(form, "tbDatumTM").Text);
+            Assert.Equal("01-12-2024", Veld<TextBox>(form, "tbDatumVanaf").Text);
+            Assert.Equal("01-12-2024", Veld<TextBox>(form, "tbDatumTM").Text);
             Assert.Equal(dag, kalender.Gevangen.pubSelectedDate);
             DataTable dt = (DataTable)dgv.DataSource;
             Assert.Equal(new[] { "HelpMailTest gezocht" }, dt.Rows.Cast<DataRow>().Select(r => r["MessageText"].ToString()));

@@ -94,7 +94,8 @@ namespace RenteNix
                 Controls.Add(cbSkip);
 
                 ZendatixTextBox tbZendatix = new ZendatixTextBox(breedteTB, breedteCheckbox, linksTB, hoogte);
-                tbZendatix.Text = pubdrOriginal != null ? pubdrOriginal[i].ToString() : "";
+                // Dates and numbers in MySQL's form (yyyy-MM-dd HH:mm:ss, decimal point): the box feeds the insert below
+                tbZendatix.Text = pubdrOriginal == null ? "" : pubdrOriginal[i] is DateTime datum ? ZendatixMySql.MaakMySqlDatumTijd(datum, false) : Convert.ToString(pubdrOriginal[i], System.Globalization.CultureInfo.InvariantCulture);
                 tbZendatix.Leave += TbControl_Leave;
                 tbZendatix.Name = "tb" + lblNaam.Text;
                 Controls.Add(tbZendatix);
@@ -148,7 +149,7 @@ namespace RenteNix
                     }
                     else if (type == "System.DateTime")
                     {
-                        sbValues.Append("\"" + waarde.Replace("\\", "\\\\").Replace("\"", "'") + "\"");
+                        sbValues.Append(waarde == "" ? "NULL" : "\"" + waarde.Replace("\\", "\\\\").Replace("\"", "'") + "\"");
                     }
                     else
                     {

@@ -114,6 +114,36 @@ namespace RenteNix.Tests
         }
 
         [Fact]
+        public void SQLSelectCopy_DatumEnBedragGekopieerd_LegeDatumNull()
+        {
+            TestBasis.Exec("Create table if not exists MenuTestKopie (ID INT AUTO_INCREMENT PRIMARY KEY, Datum DATE NULL, Bedrag DECIMAL(10,2) NULL)");
+            TestBasis.Exec("Truncate table MenuTestKopie");
+            TestBasis.Exec("Insert into MenuTestKopie (Datum, Bedrag) values ('2026-12-01', 12.50), (NULL, 3.75)");
+
+            // SQL > Select, then Copy on each row: the copy form as dgvSelect_CellClick fills it (not as a dialog), the auto number skipped, Bewaar.
+            Klik("SQL", "Select");
+            FrmZendatixSQLResults select = OpTabblad<FrmZendatixSQLResults>();
+            Veld<TextBox>(select, "tbSQLText").Text = "Select * from MenuTestKopie order by ID";
+            Button knUitvoeren = Veld<Button>(select, "knUitvoeren");
+            knUitvoeren.PerformClick();
+            WachtOp(() => knUitvoeren.BackColor == Color.Green);
+            foreach (DataRow rij in Tabel(select).Rows.Cast<DataRow>().ToList())
+            {
+                var kopie = new FrmZendatixCopyRecord { pubdtExample = Tabel(select), pubdrOriginal = rij, pubNaamDataTable = "MenuTestKopie" };
+                kopie.Show();
+                Veld<CheckBox>(kopie, "cbID").Checked = true;
+                Wacht((System.Threading.Tasks.Task)Roep(kopie, "Bewaar"));
+                kopie.Close();
+            }
+
+            DataTable kopieen = TestBasis.Query("Select Datum, Bedrag from MenuTestKopie where ID > 2 order by ID");
+            Assert.Equal(2, kopieen.Rows.Count);
+            Assert.Equal(new DateTime(2026, 12, 1), kopieen.Rows[0]["Datum"]);
+            Assert.Equal(12.50m, kopieen.Rows[0]["Bedrag"]);
+            Assert.Equal(DBNull.Value, kopieen.Rows[1]["Datum"]);
+        }
+
+        [Fact]
         public void SQLUpdate_WijzigtRij_EnLogtDeUpdate()
         {
             int nummer = NieuweLogSQL("MenuTest update", "MenuTest");

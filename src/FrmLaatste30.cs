@@ -45,6 +45,7 @@ namespace RenteNix
             string sqlLaatste30 = "Select * from " + Tabel + " order by " + PrimaryKey + " desc limit 30";
             this.Text = "Laatste 30 records van " + Tabel;
             dgvLaatste30.pubSQLDGV = sqlLaatste30;
+            dgvLaatste30.AutoGenerateColumns = true;
             dgvLaatste30.DataSource = await ZendatixMySql.dtAlgemeenAsync(sqlLaatste30, "", "Terug", false);
         }
 

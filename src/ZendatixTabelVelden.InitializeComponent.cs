@@ -490,6 +490,7 @@ namespace RenteNix
             // 
             // DgvTabelVelden
             // 
+            this.DgvTabelVelden.AllowUserToAddRows = false;
             this.DgvTabelVelden.Anchor = ((System.Windows.Forms.AnchorStyles)((((System.Windows.Forms.AnchorStyles.Top | System.Windows.Forms.AnchorStyles.Bottom)
             | System.Windows.Forms.AnchorStyles.Left)
             | System.Windows.Forms.AnchorStyles.Right)));
@@ -522,20 +523,20 @@ namespace RenteNix
             // 
             // tbTabelAantekening
             // 
-            this.tbTabelAantekening.Anchor = ((System.Windows.Forms.AnchorStyles)((System.Windows.Forms.AnchorStyles.Top | System.Windows.Forms.AnchorStyles.Right)));
-            this.tbTabelAantekening.Location = new System.Drawing.Point(1020, 158);
+            this.tbTabelAantekening.Anchor = ((System.Windows.Forms.AnchorStyles)((System.Windows.Forms.AnchorStyles.Bottom | System.Windows.Forms.AnchorStyles.Left)));
+            this.tbTabelAantekening.Location = new System.Drawing.Point(12, 606);
             this.tbTabelAantekening.Multiline = true;
             this.tbTabelAantekening.Name = "tbTabelAantekening";
             this.tbTabelAantekening.ScrollBars = System.Windows.Forms.ScrollBars.Vertical;
-            this.tbTabelAantekening.Size = new System.Drawing.Size(310, 200);
+            this.tbTabelAantekening.Size = new System.Drawing.Size(800, 28);
             this.tbTabelAantekening.TabIndex = 24;
             this.tbTabelAantekening.TextChanged += new System.EventHandler(this.tbTabelAantekening_TextChanged);
             // 
             // knBewaarTabelAantekening
             // 
-            this.knBewaarTabelAantekening.Anchor = ((System.Windows.Forms.AnchorStyles)((System.Windows.Forms.AnchorStyles.Top | System.Windows.Forms.AnchorStyles.Right)));
+            this.knBewaarTabelAantekening.Anchor = ((System.Windows.Forms.AnchorStyles)((System.Windows.Forms.AnchorStyles.Bottom | System.Windows.Forms.AnchorStyles.Left)));
             this.knBewaarTabelAantekening.BackColor = System.Drawing.Color.LightGray;
-            this.knBewaarTabelAantekening.Location = new System.Drawing.Point(1020, 364);
+            this.knBewaarTabelAantekening.Location = new System.Drawing.Point(820, 606);
             this.knBewaarTabelAantekening.Name = "knBewaarTabelAantekening";
             this.knBewaarTabelAantekening.Size = new System.Drawing.Size(150, 23);
             this.knBewaarTabelAantekening.TabIndex = 25;

@@ -217,6 +217,52 @@ namespace RenteNix.Tests
         }
 
         [Fact]
+        public void TabelAantekening_OpHetTabbladNaastHetGrid()
+        {
+            var container = new FrmBSContainer();
+            container.Show();
+            var form = new ZendatixTabelVelden();
+            try
+            {
+                // As the menu opens it; once its grid is filled, Shown has sized the grid to the form.
+                Formulieren.FormulierOpTabblad(form, "TabelVelden").GetAwaiter().GetResult();
+                Assert.True(WachtOp(() => Grid(form).DataSource != null));
+                foreach (string naam in new[] { "tbTabelAantekening", "knBewaarTabelAantekening" })
+                {
+                    Assert.False(form.Controls[naam].Bounds.IntersectsWith(Grid(form).Bounds), naam);
+                    Assert.True(form.ClientRectangle.Contains(form.Controls[naam].Bounds), naam);
+                }
+            }
+            finally
+            {
+                container.Close();
+            }
+        }
+
+        [Fact]
+        public void VoorbeeldData_ToontDeRecordsVanDeTabel()
+        {
+            Opruimen("BSccTvLaatsteTest");
+            Definitie("BSccTvLaatsteTest", 0, "TvLaatsteID", "int", 0, primary: 1);
+            TestBasis.Exec("Create table BSccTvLaatsteTest (TvLaatsteID int not null primary key)");
+            TestBasis.Exec("Insert into BSccTvLaatsteTest values (1), (2), (3)");
+            // Tabelopties > Voorbeeld data sets these and shows it as a dialog.
+            var form = new FrmLaatste30 { pubNaamTabelVeldenTabel = Program.pubNaamTabelVeldenTabel, pubTabelNaam = "BSccTvLaatsteTest" };
+            try
+            {
+                form.Show();
+                DataGridView dgv = (DataGridView)form.Controls["dgvLaatste30"];
+                Assert.True(WachtOp(() => dgv.Rows.Count == 3));
+                Assert.Equal(3, Convert.ToInt32(dgv.Rows[0].Cells["TvLaatsteID"].Value));
+            }
+            finally
+            {
+                form.Close();
+                Opruimen("BSccTvLaatsteTest");
+            }
+        }
+
+        [Fact]
         public void CodeGeneratieLoad_ZetLoadCodeVanDeTabelOpHetKlembord()
         {
             Opruimen("TvGeneratieTest");

@@ -9,7 +9,7 @@ namespace RenteNix
 {
     /// <summary>
     /// Onderhoud van de regels van een systeemtabel (VolgNummer, Omschrijving, sWaarde, nWaarde),
-    /// op de manier van FrmZendatixViewSelect: Nieuw opent de lege regel onderaan de grid, de knop
+    /// op de manier van FrmZendatixViewSelect: Nieuw voegt een lege regel aan de grid toe, de knop
     /// Verwerk bewaart de grid in de tabel PubNaamSysteemTabelStandaard, sleutel VolgNummer.
     /// </summary>
     public class FrmSysteemTabelStandaard : FrmZendatixBasisSelect
@@ -38,7 +38,7 @@ namespace RenteNix
 
         protected override void Nieuw()
         {
-            dgvSelect.AllowUserToAddRows = true;
+            NieuweRegelInGrid();
         }
 
         protected override async Task VerversAsync()

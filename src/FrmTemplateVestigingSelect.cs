@@ -25,8 +25,6 @@ namespace RenteNix
 
             DataTable dtVestigingen = await ZendatixMySql.dtAlgemeenAsync(sqlVestigingen, "", "Terug", false);
             // Nieuwe regels in het grid beginnen zonder nummer (dat geeft VerversAsync) en actief
-            dtVestigingen.PrimaryKey = null;
-            dtVestigingen.Columns["VestigingNummer"].AllowDBNull = true;
             dtVestigingen.Columns["VestigingActief"].DefaultValue = true;
 
             dgvSelect.AutoGenerateColumns = false;
@@ -43,7 +41,7 @@ namespace RenteNix
 
         protected override void Nieuw()
         {
-            dgvSelect.AllowUserToAddRows = true;
+            NieuweRegelInGrid();
         }
 
         protected override async Task VerversAsync()

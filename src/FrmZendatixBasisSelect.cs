@@ -7,6 +7,8 @@
  * which by default fills the grid again, so a form can give the Ververs button another task.
  */
 using System;
+using System.Data;
+using System.Linq;
 using System.Threading.Tasks;
 using System.Windows.Forms;
 
@@ -104,6 +106,18 @@ namespace RenteNix
         protected virtual void Nieuw()
         {
             ZendatixMessageBoxNew.Show("Overschrijf functie Nieuw in afgeleide formulier", "", MessageBoxButtons.OK, MessageBoxIcon.None, true, "", "formulier");
+        }
+
+        /// <summary>
+        /// Nieuw van een grid dat zijn regels zelf onderhoudt: een lege regel in de DataTable onder het grid,
+        /// met de huidige cel erop. (Met de eigen nieuwe regel van het grid, AllowUserToAddRows, stopt het
+        /// programma onder Mono zodra het grid twee regels heeft.)
+        /// </summary>
+        protected void NieuweRegelInGrid()
+        {
+            DataRow Regel = ((DataTable)dgvSelect.DataSource).Rows.Add();
+            dgvSelect.CurrentCell = dgvSelect.Rows.Cast<DataGridViewRow>().First(r => ((DataRowView)r.DataBoundItem).Row == Regel)
+                .Cells[dgvSelect.Columns.Cast<DataGridViewColumn>().First(k => k.Visible && !k.ReadOnly).Index];
         }
 
         protected virtual void Sluiten()

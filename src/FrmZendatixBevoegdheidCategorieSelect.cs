@@ -22,8 +22,6 @@ namespace RenteNix
             string sqlCategorieen = "Select * from " + Program.ApplicatiePrefix + "ccBevoegdheidCategorieen order by CategorieVolgorde, CategorieCode";
             DataTable dtCategorieen = await ZendatixMySql.dtAlgemeenAsync(sqlCategorieen, "", "Terug", false);
             // Nieuwe regels in het grid beginnen zonder nummer (dat geeft VerversAsync), volgorde 0, in iedere vestiging
-            dtCategorieen.PrimaryKey = null;
-            dtCategorieen.Columns["CategorieNummer"].AllowDBNull = true;
             dtCategorieen.Columns["CategorieVolgorde"].DefaultValue = 0;
             dtCategorieen.Columns["CategorieVestiging"].DefaultValue = true;
 
@@ -43,7 +41,7 @@ namespace RenteNix
 
         protected override void Nieuw()
         {
-            dgvSelect.AllowUserToAddRows = true;
+            NieuweRegelInGrid();
         }
 
         protected override async Task VerversAsync()

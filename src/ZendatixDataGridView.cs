@@ -82,6 +82,18 @@ namespace RenteNix
         }
 
 
+        /// <summary>
+        /// Mono haalt aan het eind van een celbewerking het bewerkingsveld, dat de focus heeft, uit het grid, en
+        /// geeft de focus dan aan het volgende control van het formulier (met diens Enter en Leave, zoals de
+        /// tabelkiezer van Tabelonderhoud die dan het grid opnieuw vult). .NET houdt de focus op het grid; dat
+        /// doet dit ook onder Mono.
+        /// </summary>
+        protected override void OnControlRemoved(ControlEventArgs e)
+        {
+            base.OnControlRemoved(e);
+            if ((GetContainerControl() as ContainerControl)?.ActiveControl == e.Control) Select();
+        }
+
         private void ZendatixDataGridView_CellContentClick(object sender, DataGridViewCellEventArgs e)
         {
             

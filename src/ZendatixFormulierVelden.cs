@@ -23,12 +23,6 @@ namespace RenteNix
         {
             string sqlFormulierVelden = "Select * from " + NaamFormulierVeldenTabel + " order by FormVeldFormulier, FormVeldTabel, FormVeldTabelVeld";
             DataTable dtFormulierVelden = await ZendatixMySql.dtAlgemeenAsync(sqlFormulierVelden, "", "Terug", false);
-            dtFormulierVelden.PrimaryKey = null;
-            foreach (DataColumn Kolom in dtFormulierVelden.Columns)
-            {
-                Kolom.AllowDBNull = true;
-                Kolom.ReadOnly = false;
-            }
 
             dgvSelect.AutoGenerateColumns = false;
             dgvSelect.AllowUserToAddRows = false;
@@ -51,7 +45,7 @@ namespace RenteNix
 
         protected override void Nieuw()
         {
-            dgvSelect.AllowUserToAddRows = true;
+            NieuweRegelInGrid();
         }
 
         protected override async Task VerversAsync()

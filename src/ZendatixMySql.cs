@@ -31,6 +31,15 @@ namespace RenteNix
             ZendatixMessageBoxNew.Show("Probleem met de SQL: " + ex.Message + "\r\n" + sql, "", MessageBoxButtons.OK, MessageBoxIcon.None, true, "", AanroependeFunctie);
         }
 
+        /// <summary>
+        /// Vult een DataTable zoals een data adapter dat doet, zonder de NOT NULL- en sleutelregels van de
+        /// database (DataTable.Load neemt die over), zodat de code er zelf regels aan kan toevoegen.
+        /// </summary>
+        private class Lader : System.Data.Common.DataAdapter
+        {
+            public static void Vul(DataTable dt, IDataReader rdr) { new Lader().Fill(dt, rdr); }
+        }
+
         #region Selecteren
         /// <summary>
         /// Voert een select (of describe/show) uit en geeft het resultaat als DataTable.
@@ -45,7 +54,7 @@ namespace RenteNix
                 using (var cmd = new MySqlCommand(sql, con))
                 {
                     con.Open();
-                    using (var rdr = cmd.ExecuteReader()) { dt.Load(rdr); }
+                    using (var rdr = cmd.ExecuteReader()) { Lader.Vul(dt, rdr); }
                 }
             }
             catch (Exception ex)
@@ -65,7 +74,7 @@ namespace RenteNix
                 using (var cmd = new MySqlCommand(sql, con))
                 {
                     await con.OpenAsync();
-                    using (var rdr = await cmd.ExecuteReaderAsync()) { dt.Load(rdr); }
+                    using (var rdr = await cmd.ExecuteReaderAsync()) { Lader.Vul(dt, rdr); }
                 }
             }
             catch (Exception ex)
@@ -343,7 +352,7 @@ namespace RenteNix
                     using (var cmd = new MySqlCommand("Select TABLE_NAME, COLUMN_NAME from information_schema.COLUMNS " +
                         "where TABLE_SCHEMA = DATABASE() and DATA_TYPE in ('date', 'datetime', 'timestamp') and IS_NULLABLE = 'YES' " +
                         "and TABLE_NAME in (Select TABLE_NAME from information_schema.TABLES where TABLE_SCHEMA = DATABASE() and TABLE_TYPE = 'BASE TABLE')", con))
-                    using (var rdr = cmd.ExecuteReader()) { dtKolommen.Load(rdr); }
+                    using (var rdr = cmd.ExecuteReader()) { Lader.Vul(dtKolommen, rdr); }
 
                     foreach (DataRow kolom in dtKolommen.Rows)
                     {

@@ -490,6 +490,7 @@ namespace RenteNix
             // 
             // DgvTabelVelden
             // 
+            this.DgvTabelVelden.AllowUserToAddRows = false;
             this.DgvTabelVelden.Anchor = ((System.Windows.Forms.AnchorStyles)((((System.Windows.Forms.AnchorStyles.Top | System.Windows.Forms.AnchorStyles.Bottom)
             | System.Windows.Forms.AnchorStyles.Left)
             | System.Windows.Forms.AnchorStyles.Right)));

@@ -165,12 +165,9 @@ namespace RenteNix.Tests
                 ZendatixDataGridView dgvSelect = Veld<ZendatixDataGridView>(form, "dgvSelect");
                 WachtOp(() => dgvSelect.DataSource is DataTable);
                 Veld<Button>(form, "knZendatixNieuw").PerformClick();
-                Assert.True(dgvSelect.AllowUserToAddRows);
-                DataTable dt = (DataTable)dgvSelect.DataSource;
-                DataRow nieuw = dt.NewRow();
+                DataRow nieuw = ((DataRowView)dgvSelect.CurrentRow.DataBoundItem).Row;
                 nieuw["CategorieCode"] = "TSTCAT";
                 nieuw["CategorieOmschrijving"] = "TST categorie";
-                dt.Rows.Add(nieuw);
                 Veld<Button>(form, "knZendatixVervers").PerformClick();
                 WachtOp(() => TestBasis.Scalar("Select count(*) from BSccBevoegdheidCategorieen where CategorieCode = 'TSTCAT'").ToString() == "1");
             }
@@ -245,6 +242,7 @@ namespace RenteNix.Tests
         {
             // Onderhoud > Vestigingen looks the form up by name in Program.Applicatie's namespace.
             Assert.Contains(typeof(Program).Assembly.GetTypes(), t => t.Namespace == Program.Applicatie && t.Name == "FrmTemplateVestigingSelect");
+            TestBasis.Exec("Insert ignore into BSccVestigingen (VestigingNummer, VestigingNaam, VestigingActief) values (99, 'TST tweede vestiging', 1)");
             int hoogste = Convert.ToInt32(TestBasis.Scalar("Select ifnull(max(VestigingNummer), 0) from BSccVestigingen"));
 
             using (FrmTemplateVestigingSelect form = new FrmTemplateVestigingSelect())
@@ -252,11 +250,14 @@ namespace RenteNix.Tests
                 form.Show();
                 ZendatixDataGridView dgvSelect = Veld<ZendatixDataGridView>(form, "dgvSelect");
                 WachtOp(() => dgvSelect.DataSource is DataTable);
+                // Nieuw in a grid of two or more rows: an empty row in the table, the current cell on it, typed in.
                 Veld<Button>(form, "knZendatixNieuw").PerformClick();
-                DataTable dt = (DataTable)dgvSelect.DataSource;
-                DataRow nieuw = dt.NewRow();
-                nieuw["VestigingNaam"] = "TST vestiging";
-                dt.Rows.Add(nieuw);
+                DataRow nieuw = ((DataRowView)dgvSelect.CurrentRow.DataBoundItem).Row;
+                Assert.Equal(DataRowState.Added, nieuw.RowState);
+                dgvSelect.CurrentCell = dgvSelect.CurrentRow.Cells["VestigingNaam"];
+                dgvSelect.BeginEdit(true);
+                dgvSelect.EditingControl.Text = "TST vestiging";
+                TestBasis.Roep(dgvSelect, "ProcessDialogKey", Keys.Tab);
                 Veld<Button>(form, "knZendatixVervers").PerformClick();
                 WachtOp(() => TestBasis.Scalar("Select count(*) from BSccVestigingen where VestigingNaam = 'TST vestiging'").ToString() == "1");
             }

@@ -216,6 +216,57 @@ namespace RenteNix.Tests
             }
         }
 
+        /// <summary>
+        /// Nieuwe tabel, clicked as the user clicks it (the button takes the focus from the table picker),
+        /// gives a row that takes a table name typed in and keeps it when Tab ends the edit.
+        /// </summary>
+        [Fact]
+        public void NieuweTabel_RegelNeemtTabelnaamAanEnBlijftNaTab()
+        {
+            var form = Open();
+            try
+            {
+                ZendatixDataGridView dgv = Grid(form);
+                Button knNieuwTabel = (Button)form.Controls["knNieuwTabel"];
+                knNieuwTabel.Focus();
+                WachtOp(() => false, 500);
+                knNieuwTabel.PerformClick();
+                dgv.Focus();
+                dgv.CurrentCell = dgv.Rows[0].Cells["TabelNaam"];
+                dgv.BeginEdit(true);
+                dgv.EditingControl.Text = "TvNieuweTabel";
+                TestBasis.Roep(dgv, "ProcessDialogKey", Keys.Tab);
+                WachtOp(() => false, 500);
+                Assert.Equal("TvNieuweTabel", Regels(form).Single()["TabelNaam"]);
+            }
+            finally
+            {
+                form.Close();
+            }
+        }
+
+        [Fact]
+        public void CodeGeneratieInsert_ZetInsertVanAlleVeldenOpHetKlembord()
+        {
+            Opruimen("TvInsertTest");
+            Definitie("TvInsertTest", 1, "TvInsNummer", "int", 0, primary: 1);
+            Definitie("TvInsertTest", 1, "TvInsNaam", "varchar", 50);
+            var form = Open();
+            try
+            {
+                KiesTabel(form, "TvInsertTest");
+                Clipboard.Clear();
+                ((ComboBox)Kiezer(form, "mcbCodeGeneratie")).SelectedValue = "Insert";
+                ((Button)Kiezer(form, "knGoCodeGeneratie")).PerformClick();
+                Assert.Contains("on duplicate key update \"\r\n+ \"TvInsNaam", Clipboard.GetText());
+            }
+            finally
+            {
+                form.Close();
+                Opruimen("TvInsertTest");
+            }
+        }
+
         [Fact]
         public void CodeGeneratieLoad_ZetLoadCodeVanDeTabelOpHetKlembord()
         {

@@ -1,5 +1,6 @@
 using System;
 using System.Data;
+using System.Drawing;
 using System.Linq;
 using System.Reflection;
 using System.Threading;
@@ -63,6 +64,50 @@ namespace RenteNix.Tests
         {
             return Convert.ToInt32(TestBasis.Scalar("Select count(*) from BS001KolomBreedtes where KolomBreedteGebruiker = @g and KolomBreedteComputer = @c",
                 ("@g", TestGebruiker), ("@c", Environment.MachineName)));
+        }
+
+        /// <summary>
+        /// A TINYINT flag (read as SByte) in a Zendatix checkbox column of Formuliervelden: a stored 1 is drawn
+        /// otherwise than a 0, and a click stores 0 or 1 of the column's type.
+        /// </summary>
+        [Fact]
+        public void VinkjesKolom_OpgeslagenEenAangevinkt_KlikBewaartGetal()
+        {
+            TestBasis.Exec("Delete from BSccFormulierVelden where FormVeldFormulier = 'AAAGridVinkje'");
+            TestBasis.Exec("Insert into BSccFormulierVelden (FormVeldNummer, FormVeldFormulier, FormVeldTabel, FormVeldTabelVeld, FormKeyVeld) " +
+                "values (99801, 'AAAGridVinkje', 'T', 'A', 1), (99802, 'AAAGridVinkje', 'T', 'B', 0)");
+            try
+            {
+                using (var form = new ZendatixFormulierVelden())
+                {
+                    form.Show();
+                    ZendatixDataGridView dgv = Grid(form);
+                    WachtOp(() => dgv.Columns.Contains("FormKeyVeld") && dgv.Rows.Count > 1);
+                    int kolom = dgv.Columns["FormKeyVeld"].Index;
+                    Func<int, string> beeld = rij =>
+                    {
+                        dgv.ClearSelection();
+                        var bmp = new Bitmap(dgv.Width, dgv.Height);
+                        dgv.DrawToBitmap(bmp, new Rectangle(Point.Empty, bmp.Size));
+                        Rectangle cel = dgv.GetCellDisplayRectangle(kolom, rij, false);
+                        return string.Join(",", from x in Enumerable.Range(cel.X, cel.Width) from y in Enumerable.Range(cel.Y, cel.Height) select bmp.GetPixel(x, y).ToArgb());
+                    };
+                    Assert.NotEqual(beeld(0), beeld(1));
+
+                    foreach (int rij in new[] { 0, 1 })
+                    {
+                        dgv.CurrentCell = dgv.Rows[rij].Cells[kolom];
+                        Roep(dgv.CurrentCell, "OnContentClick", new DataGridViewCellEventArgs(kolom, rij));
+                        dgv.EndEdit();
+                    }
+                    DataTable dt = (DataTable)dgv.DataSource;
+                    Assert.Equal(new object[] { (sbyte)0, (sbyte)1 }, new[] { dt.Rows[0]["FormKeyVeld"], dt.Rows[1]["FormKeyVeld"] });
+                }
+            }
+            finally
+            {
+                TestBasis.Exec("Delete from BSccFormulierVelden where FormVeldFormulier = 'AAAGridVinkje'");
+            }
         }
 
         [Fact]

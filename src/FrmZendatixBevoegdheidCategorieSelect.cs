@@ -41,7 +41,7 @@ namespace RenteNix
 
         protected override void Nieuw()
         {
-            dgvSelect.AllowUserToAddRows = true;
+            NieuweRegelInGrid();
         }
 
         protected override async Task VerversAsync()

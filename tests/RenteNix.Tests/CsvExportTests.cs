@@ -227,6 +227,43 @@ namespace RenteNix.Tests
         }
 
         [Fact]
+        public void ExportDefinitie_ToonWijzigBewaar_SluitDialoogEnLijstToontDeRij()
+        {
+            TestBasis.Exec("Delete from BS001ExportExcel where Omschrijving like 'TSTTOON%'");
+            TestBasis.Exec("Insert into BS001ExportExcel (Omschrijving, SQLText, Actief, Toelichting, ExportExcelCategorie) values ('TSTTOON', 'Select 1', 1, '', 0)");
+            var frmSelect = new FrmBSBExportExcelSelect();
+            frmSelect.Show();
+            DataGridView dgv = Veld<DataGridView>(frmSelect, "dgvSelect");
+            Func<string, DataGridViewRow> regel = tekst => dgv.Rows.Cast<DataGridViewRow>().FirstOrDefault(r => r.Cells["Omschrijving"].Value?.ToString() == tekst);
+            WachtOp(() => regel("TSTTOON") != null);
+
+            // In the dialog that Toon opens, once it has loaded the definition: changed and Bewaar.
+            FrmBSBExportExcelMaint frmMaint = null;
+            EventHandler inDialoog = (s, e) =>
+            {
+                frmMaint = frmMaint ?? Application.OpenForms.OfType<FrmBSBExportExcelMaint>().FirstOrDefault(f => f.Visible && Veld<TextBox>(f, "tbOmschrijving").Text == "TSTTOON");
+                if (frmMaint == null || Veld<TextBox>(frmMaint, "tbOmschrijving").Text != "TSTTOON") return;
+                Veld<TextBox>(frmMaint, "tbOmschrijving").Text = "TSTTOON gewijzigd";
+                Veld<Button>(frmMaint, "knZendatixBewaar").PerformClick();
+            };
+            var timer = new System.Windows.Forms.Timer { Interval = 50 };
+            timer.Tick += inDialoog;
+            timer.Start();
+            try
+            {
+                // Toon clicked with the mouse: the grid raises its CellClick while it handles the click.
+                System.Drawing.Rectangle toon = dgv.GetCellDisplayRectangle(dgv.Columns["knToon"].Index, regel("TSTTOON").Index, false);
+                var klik = new MouseEventArgs(MouseButtons.Left, 1, toon.X + toon.Width / 2, toon.Y + toon.Height / 2, 0);
+                Roep(dgv, "OnMouseDown", klik);
+                Roep(dgv, "OnMouseUp", klik);
+                WachtOp(() => frmMaint != null && !frmMaint.Visible);
+            }
+            finally { timer.Dispose(); }
+            Assert.NotNull(regel("TSTTOON gewijzigd"));
+            frmSelect.Close();
+        }
+
+        [Fact]
         public void MT940Rabo_TweeMutaties_DebetEnCredit()
         {
             string bestand = Path.Combine(Path.GetTempPath(), "tstmt940.txt");

@@ -277,9 +277,13 @@ namespace RenteNix
             {
                 var r = new System.Drawing.Rectangle(0, 0, Bounds.Width, Bounds.Height);
                 DrawToBitmap(b, r);
+                // Mono's DrawToBitmap draws no controls: the picture is taken from the screen.
+                using (var g = System.Drawing.Graphics.FromImage(b)) g.CopyFromScreen(PointToScreen(System.Drawing.Point.Empty), System.Drawing.Point.Empty, ClientSize);
                 try
                 {
                     Clipboard.SetImage(b);
+                    // Mono's clipboard hands the bitmap out only when another program pastes it: it stays undisposed.
+                    b = null;
                     // The flag is static, so the confirmation appears once per process across all
                     // forms. After a failure the flag stays unset.
                     if (!ClipboardMessageGiven)

@@ -119,6 +119,26 @@ namespace RenteNix.Tests
         }
 
         [Fact]
+        public void Schermprint_KlembordHoudtHetFormulierZoalsHetScherm()
+        {
+            ZendatixForm frm = new ZendatixForm { Name = "FrmHelpMailTestPrint", BackColor = System.Drawing.Color.White };
+            frm.Controls.Add(new Panel { BackColor = System.Drawing.Color.Red, Bounds = new System.Drawing.Rectangle(10, 10, 50, 50) });
+            frm.Show();
+            var getekend = System.Diagnostics.Stopwatch.StartNew();
+            WachtOp(() => getekend.ElapsedMilliseconds > 500);
+
+            Roep(frm, "CreateScreenPrint", frm, EventArgs.Empty);
+
+            // A paste: Mono's X11 clipboard then hands out (serializes) the picture it holds.
+            Clipboard.GetData(DataFormats.Bitmap);
+            // It gives no image back, not even to this program: the one it holds is read, .NET's is pasted.
+            object klembord = Type.GetType("System.Windows.Forms.XplatUIX11, System.Windows.Forms")?.GetField("Clipboard", BindingFlags.Static | BindingFlags.NonPublic).GetValue(null);
+            var print = (System.Drawing.Bitmap)(klembord?.GetType().GetField("image_source", BindingFlags.Instance | BindingFlags.NonPublic).GetValue(klembord) ?? Clipboard.GetImage());
+            Assert.Equal(System.Drawing.Color.Red.ToArgb(), print.GetPixel(30, 30).ToArgb());
+            Assert.Equal(System.Drawing.Color.White.ToArgb(), print.GetPixel(100, 100).ToArgb());
+        }
+
+        [Fact]
         public void F1_HelpTekstOpDeploymentServerBewaardEnBijVolgendeF1Getoond()
         {
             int applicatieID = Program.DeploymentApplicatieID;

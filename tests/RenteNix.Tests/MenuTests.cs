@@ -230,6 +230,31 @@ namespace RenteNix.Tests
         }
 
         [Fact]
+        public void OpenFormulier_ToontHetFormulierMetDieNaam()
+        {
+            // Open formulier searches the program's entry assembly, so the program starts in a domain of
+            // its own; its login is closed unanswered (TestBasis), then the form is opened by name there.
+            AppDomain domein = AppDomain.CreateDomain("OpenFormulier", null, AppDomain.CurrentDomain.SetupInformation);
+            try
+            {
+                domein.DoCallBack(TestBasis.Init);
+                domein.ExecuteAssembly(typeof(Program).Assembly.Location);
+                domein.DoCallBack(OpenFrmZendatixVersie);
+                Assert.Equal(true, domein.GetData("getoond"));
+            }
+            finally { AppDomain.Unload(domein); }
+        }
+
+        private static void OpenFrmZendatixVersie()
+        {
+            var open = new FrmZendatixOpenForm();
+            open.Show();
+            Veld<TextBox>(open, "tbFormuliernaam").Text = "FrmZendatixVersie";
+            Veld<Button>(open, "knProperties").PerformClick();
+            AppDomain.CurrentDomain.SetData("getoond", Application.OpenForms.OfType<FrmZendatixVersie>().Any(f => f.Visible));
+        }
+
+        [Fact]
         public void WijzigGebruiker_ZetMenuEnTitelVanDeNieuweGebruikerOpDeContainer()
         {
             Program.Gebruiker = "MenuTest";

@@ -23,7 +23,16 @@ namespace RenteNix
         /// </summary>
         private void FrmBSContainer_Load(object sender, EventArgs e)
         {
+            ZetTitelEnMenu();
+        }
+
+        /// <summary>
+        /// Titel en menubalk van de ingelogde gebruiker; na Wijzig gebruiker vervangt de nieuwe menubalk de oude.
+        /// </summary>
+        public void ZetTitelEnMenu()
+        {
             Text = Program.Applicatie + " - " + Program.Gebruiker;
+            MainMenuStrip?.Dispose();
             MenuStrip msApplicatie = MaakMenu();
             this.Controls.Add(msApplicatie);
             this.MainMenuStrip = msApplicatie;

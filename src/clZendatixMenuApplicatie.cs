@@ -483,12 +483,7 @@ namespace RenteNix
             // must sign in again to get them.
             Program.ZendatixMedewerker = false;  // Zendatixmedewerker requires password
             ZendatixMessageBoxNew.Show("De huidige status van Zendatix medewerker is false");
-            // Het menu en de titel van de nieuwe gebruiker op het containerformulier, zoals FrmBSContainer_Load ze zet
-            Form container = Application.OpenForms[Program.pubNaamContainerFormulierApplicatie];
-            container.Controls.Remove(container.MainMenuStrip);
-            container.MainMenuStrip = FrmBSContainer.MaakMenu();
-            container.Controls.Add(container.MainMenuStrip);
-            container.Text = Program.Applicatie + " - " + Program.Gebruiker;
+            ((FrmBSContainer)Application.OpenForms[Program.pubNaamContainerFormulierApplicatie]).ZetTitelEnMenu();
         }
 
         /// <summary>

@@ -708,7 +708,7 @@ namespace RenteNix
 
         }
         /// <summary>
-        /// Returns the path up to and including the last backslash. For example, "C:\data\a.pdf"
+        /// Returns the path up to and including the last backslash or directory separator (/ on Linux). For example, "C:\data\a.pdf"
         /// gives "C:\data\". Text without a backslash comes back whole.
         /// </summary>
         public static string ExtractDirnaam(string VolledigPad)
@@ -721,7 +721,7 @@ namespace RenteNix
             // Zoeken naar het teken
             for (int i = VolledigPad.Length; i > 0; i--)
             {
-                if (c[i - 1] == '\\')
+                if (c[i - 1] == '\\' || c[i - 1] == System.IO.Path.DirectorySeparatorChar)
                 {
                     return DitDeel.Substring(0, i);
                 }

@@ -53,8 +53,6 @@ namespace RenteNix
             int Volgnummer = Convert.ToInt32(dgvSelect.Rows[e.RowIndex].Cells["Volgnummer"].Value);
             if (dgvSelect.Columns[e.ColumnIndex].Name == "knToon")
             {
-                // Pas na de CellClick: Bewaar bouwt de kolommen van de lijst opnieuw op.
-                await Task.Yield();
                 OpenMaint(Volgnummer);
             }
             else if (dgvSelect.Columns[e.ColumnIndex].Name == "knExport")

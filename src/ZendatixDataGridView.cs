@@ -94,6 +94,38 @@ namespace RenteNix
             if ((GetContainerControl() as ContainerControl)?.ActiveControl == e.Control) Select();
         }
 
+        /// <summary>
+        /// Mono geeft CellClick al bij het indrukken van de muis en CellContentClick voor de muis-omhoog van het grid.
+        /// Een handler die een formulier toont en daarna de kolommen opnieuw opbouwt, liet het grid dan een kolom
+        /// gebruiken die er niet meer is; beide gaan daarom pas na de afhandeling van het loslaten naar de handlers.
+        /// </summary>
+        private DataGridViewCellEventArgs klikBijLoslaten;
+        private bool muisWordtIngedrukt;
+
+        protected override void OnMouseDown(MouseEventArgs e)
+        {
+            muisWordtIngedrukt = true;
+            try { base.OnMouseDown(e); } finally { muisWordtIngedrukt = false; }
+        }
+
+        protected override void OnCellClick(DataGridViewCellEventArgs e)
+        {
+            if (muisWordtIngedrukt) klikBijLoslaten = e; else base.OnCellClick(e);
+        }
+
+        protected override void OnMouseUp(MouseEventArgs e)
+        {
+            base.OnMouseUp(e);
+            var klik = klikBijLoslaten;
+            klikBijLoslaten = null;
+            if (klik != null) BeginInvoke(new Action(() => base.OnCellClick(klik)));
+        }
+
+        protected override void OnCellContentClick(DataGridViewCellEventArgs e)
+        {
+            BeginInvoke(new Action(() => base.OnCellContentClick(e)));
+        }
+
         private void ZendatixDataGridView_CellContentClick(object sender, DataGridViewCellEventArgs e)
         {
             

@@ -278,7 +278,9 @@ namespace RenteNix
                 var r = new System.Drawing.Rectangle(0, 0, Bounds.Width, Bounds.Height);
                 DrawToBitmap(b, r);
                 // Mono's DrawToBitmap draws no controls: the picture is taken from the screen.
-                using (var g = System.Drawing.Graphics.FromImage(b)) g.CopyFromScreen(PointToScreen(System.Drawing.Point.Empty), System.Drawing.Point.Empty, ClientSize);
+                // Only the part of the form that lies on the screen can be copied.
+                var s = System.Drawing.Rectangle.Intersect(RectangleToScreen(ClientRectangle), Screen.FromControl(this).Bounds);
+                if (s.Width > 0 && s.Height > 0) using (var g = System.Drawing.Graphics.FromImage(b)) g.CopyFromScreen(s.Location, PointToClient(s.Location), s.Size);
                 try
                 {
                     Clipboard.SetImage(b);

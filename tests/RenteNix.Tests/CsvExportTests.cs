@@ -252,10 +252,7 @@ namespace RenteNix.Tests
             try
             {
                 // Toon clicked with the mouse: the grid raises its CellClick while it handles the click.
-                System.Drawing.Rectangle toon = dgv.GetCellDisplayRectangle(dgv.Columns["knToon"].Index, regel("TSTTOON").Index, false);
-                var klik = new MouseEventArgs(MouseButtons.Left, 1, toon.X + toon.Width / 2, toon.Y + toon.Height / 2, 0);
-                Roep(dgv, "OnMouseDown", klik);
-                Roep(dgv, "OnMouseUp", klik);
+                KlikOpCel(dgv, dgv.Columns["knToon"].Index, regel("TSTTOON").Index);
                 WachtOp(() => frmMaint != null && !frmMaint.Visible);
             }
             finally { timer.Dispose(); }

@@ -1,5 +1,6 @@
 using System;
 using System.Data;
+using System.IO;
 using System.Threading;
 using System.Threading.Tasks;
 using System.Windows.Forms;
@@ -106,6 +107,15 @@ namespace RenteNix.Tests
             Assert.Equal("Piet", opnieuw.tbTestNaam.Text);
             Assert.Equal("", opnieuw.tbTestDatum.Text);
             Assert.False(opnieuw.cbTestActief.Checked);
+        }
+
+        [Fact]
+        public void ExtractDirnaam_PadMetSysteemScheidingsteken_GeeftDeMap()
+        {
+            // Zoek directory in FrmZendatixBrowsePDF and FrmZendatixNetwerkScans lists the PDFs of this folder.
+            string map = Path.Combine(Path.GetTempPath(), "scans");
+            Assert.Equal(map + Path.DirectorySeparatorChar, Formulieren.ExtractDirnaam(Path.Combine(map, "scan1.pdf")));
+            Assert.Equal(@"C:\data\", Formulieren.ExtractDirnaam(@"C:\data\a.pdf"));
         }
 
         [Fact]

@@ -121,7 +121,8 @@ namespace RenteNix.Tests
         [Fact]
         public void Schermprint_KlembordHoudtHetFormulierZoalsHetScherm()
         {
-            ZendatixForm frm = new ZendatixForm { Name = "FrmHelpMailTestPrint", BackColor = System.Drawing.Color.White };
+            // The form reaches past the screen's right edge: only the part on the screen is copied.
+            ZendatixForm frm = new ZendatixForm { Name = "FrmHelpMailTestPrint", BackColor = System.Drawing.Color.White, StartPosition = FormStartPosition.Manual, Location = new System.Drawing.Point(Screen.PrimaryScreen.Bounds.Width - 150, 0) };
             frm.Controls.Add(new Panel { BackColor = System.Drawing.Color.Red, Bounds = new System.Drawing.Rectangle(10, 10, 50, 50) });
             frm.Show();
             var getekend = System.Diagnostics.Stopwatch.StartNew();
@@ -252,6 +253,22 @@ namespace RenteNix.Tests
                 DataTable kolommen = TestBasis.Query("Select k.Nieuwste30KolomVolgorde, k.Nieuwste30KolomVeldNaam from BSccNieuwste30Kolommen k join BSccNieuwste30 n on n.Nieuwste30Nummer = k.Nieuwste30MenuoptieNummer where n.Nieuwste30MenuoptieNaam = @m order by 1", ("@m", naam));
                 Assert.Equal(new[] { "1 Regel", "2 Omschrijving" }, kolommen.Rows.Cast<DataRow>().Select(r => r[0] + " " + r[1]));
                 maint.Close();
+
+                // Bewerk in the list, clicked with the mouse, opens the definition; closing it refills the list.
+                var lijst = new FrmZendatixNieuwste30Select();
+                lijst.Show();
+                ZendatixDataGridView dgvLijst = Veld<ZendatixDataGridView>(lijst, "dgvSelect");
+                Func<DataGridViewRow> definitie = () => dgvLijst.Rows.Cast<DataGridViewRow>().FirstOrDefault(r => dgvLijst.Columns.Contains("knBewerk") && r.Cells["Nieuwste30MenuoptieNaam"].Value?.ToString() == naam);
+                WachtOp(() => definitie() != null);
+                var bewerk = new TijdensDialoog<FrmZendatixNieuwste30Maint>();
+                try
+                {
+                    KlikOpCel(dgvLijst, dgvLijst.Columns["knBewerk"].Index, definitie().Index);
+                    WachtOp(() => bewerk.Gevangen != null && !bewerk.Gevangen.Visible && definitie() != null);
+                }
+                finally { bewerk.Stop(); }
+                Assert.Equal(naam, Veld<TextBox>(bewerk.Gevangen, "tbNieuwste30MenuoptieNaam").Text);
+                lijst.Close();
 
                 // Under the main window's "Nieuwste 30" it is a menu item that opens the overview over its stored SQL.
                 ToolStripMenuItem verzamel = new ToolStripMenuItem("Nieuwste 30") { Name = "Nieuwste 30" };

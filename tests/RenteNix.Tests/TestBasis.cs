@@ -118,6 +118,15 @@ namespace RenteNix.Tests
             return m.Invoke(doel is Type ? null : doel, argumenten);
         }
 
+        /// <summary>A left click on a grid cell as the window gets it from the mouse: button down, then up.</summary>
+        public static void KlikOpCel(DataGridView dgv, int kolom, int regel)
+        {
+            System.Drawing.Rectangle cel = dgv.GetCellDisplayRectangle(kolom, regel, false);
+            var plek = (IntPtr)(((cel.Y + cel.Height / 2) << 16) | (cel.X + cel.Width / 2));
+            Roep(dgv, "WndProc", Message.Create(dgv.Handle, 0x201, (IntPtr)1, plek)); // WM_LBUTTONDOWN
+            Roep(dgv, "WndProc", Message.Create(dgv.Handle, 0x202, IntPtr.Zero, plek)); // WM_LBUTTONUP
+        }
+
         /// <summary>A form's field (a control), also one declared on a base form.</summary>
         public static T Veld<T>(object form, string naam)
         {

@@ -6,6 +6,7 @@ using System;
 using System.Collections.ObjectModel;
 using System.Data;
 using System.Drawing;
+using System.Reflection;
 using System.Windows.Forms;
 
 namespace Edneeis.Controls
@@ -101,6 +102,20 @@ namespace Edneeis.Controls
             base.OnMeasureItem(e);
             int regelHoogte = Font.Height + 2;
             e.ItemHeight = (showColumnHeader && e.Index == 0) ? regelHoogte * 2 : regelHoogte;
+        }
+
+        /// <summary>
+        /// Mono makes a list that does not scroll as high as its items at one height each, so the header line that
+        /// the first item holds would push the last row out of sight: the list is made that much higher.
+        /// </summary>
+        protected override void OnDropDown(EventArgs e)
+        {
+            base.OnDropDown(e);
+            var lijst = typeof(ComboBox).GetField("listbox_ctrl", BindingFlags.NonPublic | BindingFlags.Instance)?.GetValue(this) as Control;
+            if (showColumns && showColumnHeader && lijst != null && Items.Count > 0 && Items.Count <= MaxDropDownItems)
+            {
+                lijst.Height += GetItemHeight(0) - ItemHeight;
+            }
         }
 
         protected override void OnDrawItem(DrawItemEventArgs e)

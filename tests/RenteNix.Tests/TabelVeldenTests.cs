@@ -64,6 +64,16 @@ namespace RenteNix.Tests
 
         private static Control Kiezer(ZendatixTabelVelden form, string naam) => form.Controls.Find(naam, true).Single();
 
+        /// <summary>Chooses the table, runs code generator <paramref name="soort"/> with Go, and gives what it put on the clipboard.</summary>
+        private static string Genereer(ZendatixTabelVelden form, string tabel, string soort)
+        {
+            KiesTabel(form, tabel);
+            Clipboard.Clear();
+            ((ComboBox)Kiezer(form, "mcbCodeGeneratie")).SelectedValue = soort;
+            ((Button)Kiezer(form, "knGoCodeGeneratie")).PerformClick();
+            return Clipboard.GetText();
+        }
+
         /// <summary>Chooses the table in the table picker and leaves the picker, as the user does.</summary>
         private static void KiesTabel(ZendatixTabelVelden form, string tabel)
         {
@@ -254,11 +264,7 @@ namespace RenteNix.Tests
             var form = Open();
             try
             {
-                KiesTabel(form, "TvInsertTest");
-                Clipboard.Clear();
-                ((ComboBox)Kiezer(form, "mcbCodeGeneratie")).SelectedValue = "Insert";
-                ((Button)Kiezer(form, "knGoCodeGeneratie")).PerformClick();
-                Assert.Contains("on duplicate key update \"\r\n+ \"TvInsNaam", Clipboard.GetText());
+                Assert.Contains("on duplicate key update \"\r\n+ \"TvInsNaam", Genereer(form, "TvInsertTest", "Insert"));
             }
             finally
             {
@@ -322,12 +328,7 @@ namespace RenteNix.Tests
             var form = Open();
             try
             {
-                KiesTabel(form, "TvGeneratieTest");
-                Clipboard.Clear();
-                ((ComboBox)Kiezer(form, "mcbCodeGeneratie")).SelectedValue = "Load";
-                ((Button)Kiezer(form, "knGoCodeGeneratie")).PerformClick();
-
-                string code = Clipboard.GetText();
+                string code = Genereer(form, "TvGeneratieTest", "Load");
                 Assert.StartsWith("public int pubTvGenNummer = -1;", code);
                 Assert.Contains("private async void FrmBSTvGeneratieTestMaint_Load(object sender, EventArgs e)", code);
                 Assert.Contains("LaadStamgegevensAsync(this, this.pubTvGenNummer);", code);

@@ -157,8 +157,10 @@ namespace RenteNix.DataLayer.ZendatixCSVImportMappingFields
             {
                 Dossier = new DataLayer.ZendatixCSVImportMappingFields.ZendatixCSVImportMappingFields();
                 Dossier.pubImportMappingFieldID = ZoekDossier;
-                await Dossier.LaadData();
-                DataLayer.ZendatixCSVImportMappingFields.ZendatixCSVImportMappingFields.ZendatixCSVImportMappingFieldsDossiers.Add(Dossier);
+                if (await Dossier.LaadData())
+                {
+                    DataLayer.ZendatixCSVImportMappingFields.ZendatixCSVImportMappingFields.ZendatixCSVImportMappingFieldsDossiers.Add(Dossier);
+                }
             }
             return Dossier;
         }
@@ -345,15 +347,18 @@ namespace RenteNix.DataLayer.ZendatixCSVImportMappingFields
             this.pubImportMappingFieldID = RegelNummer;
             try
 			{
-				await LaadData();
+				if (!await LaadData())
+				{
+					return false;
+				}
 			}
 			catch (Exception ex)
 			{
 				if (Program.ZendatixMedewerker || Program.ShowDebugMessages)
 				{
 					ZendatixMessageBoxNew.Show("Zendatix Consultancy mededeling:" + "\r\n" + ex.Message, "", MessageBoxButtons.OK, MessageBoxIcon.None, true, "", "n/a");
-					return false;
 				}
+				return false;
 			}
 			DataTable dtFormulierRegels = await FormulierVelden(Formulier);
             if (dtFormulierRegels == null || dtFormulierRegels.Rows.Count == 0)
@@ -369,7 +374,7 @@ namespace RenteNix.DataLayer.ZendatixCSVImportMappingFields
 		/// </summary>
 		public async System.Threading.Tasks.Task<DataTable> DataLayerDataTable()
 		{
-			return await ZendatixMySql.dtAlgemeenAsync("Select * from ZendatixCSVImportMappingFields", "", "Terug", false);
+			return await ZendatixMySql.dtAlgemeenAsync("Select * from " + Program.ApplicatiePrefix + "ccZendatixCSVImportMappingFields", "", "Terug", false);
 		}
 
 		/// <summary>
@@ -424,7 +429,8 @@ namespace RenteNix.DataLayer.ZendatixCSVImportMappingFields
 		/// </summary>
 		private async Task<bool> SaveDataGenerated()
 		{
-			ZendatixMySql.MaakMySqlDatumTijd(System.DateTime.Now, true);
+			DateTime nu = System.DateTime.Now;
+			this.pubImportMappingFieldLastChangeDate = nu.AddTicks(-(nu.Ticks % TimeSpan.TicksPerSecond));
 			string sqlInsert = "Insert into " + Program.ApplicatiePrefix + "ccZendatixCSVImportMappingFields(ImportMappingFieldConversion, ImportMappingFieldActive, ImportMappingFieldCode, ImportMappingFieldCSV, ImportMappingFieldDescription, ImportMappingFieldLastChangeDate, ImportMappingFieldLogComputer, ImportMappingFieldLogDate, ImportMappingFieldLogProgramVersion, ImportMappingFieldLogUser, ImportMappingID, ImportMappingFieldTable) values (" + this.pubImportMappingFieldConversion + ", " + this.pubImportMappingFieldActive + ", \"" + SqlTekst(this.pubImportMappingFieldCode) + "\", \"" + SqlTekst(this.pubImportMappingFieldCSV) + "\", \"" + SqlTekst(this.pubImportMappingFieldDescription) + "\", " + ZendatixMySql.MaakMySqlDatumTijd(this.pubImportMappingFieldLastChangeDate, true) + ", \"" + SqlTekst(this.pubImportMappingFieldLogComputer) + "\", " + ZendatixMySql.MaakMySqlDatumTijd(this.pubImportMappingFieldLogDate, true) + ", \"" + SqlTekst(this.pubImportMappingFieldLogProgramVersion) + "\", \"" + SqlTekst(this.pubImportMappingFieldLogUser) + "\", " + this.pubImportMappingID + ", \"" + SqlTekst(this.pubImportMappingFieldTable) + "\")  on duplicate key update ImportMappingFieldConversion =  " + this.pubImportMappingFieldConversion + ", ImportMappingFieldActive =  " + this.pubImportMappingFieldActive + ", ImportMappingFieldCode =  \"" + SqlTekst(this.pubImportMappingFieldCode) + "\"" + ", ImportMappingFieldCSV =  \"" + SqlTekst(this.pubImportMappingFieldCSV) + "\"" + ", ImportMappingFieldDescription =  \"" + SqlTekst(this.pubImportMappingFieldDescription) + "\"" + ", ImportMappingFieldLastChangeDate =  " + ZendatixMySql.MaakMySqlDatumTijd(this.pubImportMappingFieldLastChangeDate, true) + ", ImportMappingFieldLogComputer =  \"" + SqlTekst(this.pubImportMappingFieldLogComputer) + "\"" + ", ImportMappingFieldLogDate =  " + ZendatixMySql.MaakMySqlDatumTijd(this.pubImportMappingFieldLogDate, true) + ", ImportMappingFieldLogProgramVersion =  \"" + SqlTekst(this.pubImportMappingFieldLogProgramVersion) + "\"" + ", ImportMappingFieldLogUser =  \"" + SqlTekst(this.pubImportMappingFieldLogUser) + "\"" + ", ImportMappingID =  " + this.pubImportMappingID + ", ImportMappingFieldTable =  \"" + SqlTekst(this.pubImportMappingFieldTable) + "\"";
 			if (prvImportMappingFieldID > -1)
 			{
@@ -434,7 +440,7 @@ namespace RenteNix.DataLayer.ZendatixCSVImportMappingFields
 			}
 			try
 			{
-				await ZendatixMySql.RunSQLAsync(sqlInsert, "", true, true, "Aanroepende functie niet ingesteld");
+				if (!await ZendatixMySql.RunSQLAsync(sqlInsert, "", true, true, "Aanroepende functie niet ingesteld")) { return false; }
 			}
 			catch
 			{
@@ -446,6 +452,7 @@ namespace RenteNix.DataLayer.ZendatixCSVImportMappingFields
 				{
 					ZendatixMessageBoxNew.Show("Waarschuw Zendatix Consultancy, bewaren niet gelukt (onjuiste sql instructie)", "", MessageBoxButtons.OK, MessageBoxIcon.None, true, "", "n/a");
 				}
+				return false;
 			}
 			return true;
 		}
@@ -502,10 +509,10 @@ namespace RenteNix.DataLayer.ZendatixCSVImportMappingFields
 		{
 			if (this.dtFormulierVelden.Rows.Count == 0)
 			{
-                dtFormulierVelden = await FormulierVelden(Formulier);
+                dtFormulierVelden = await FormulierVelden(Formulier) ?? new DataTable();
 			}
 			await ZendatixCSVImportMappingFieldsDossier.LaadDataGenerated();
-			return DataLayersUtil.WritePropertiesToForm(Formulier, dtFormulierVelden, (ZendatixCSVImportMappingFields)this);
+			return DataLayersUtil.WritePropertiesToForm(Formulier, dtFormulierVelden, ZendatixCSVImportMappingFieldsDossier);
 		}
 	}
 }

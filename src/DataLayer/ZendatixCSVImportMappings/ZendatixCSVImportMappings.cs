@@ -100,8 +100,10 @@ namespace RenteNix.DataLayer.ZendatixCSVImportMappings
                 Dossier = new ZendatixCSVImportMappings();
                 //primary key van het dossier instellen:
                 Dossier.pubImportMappingID = ZoekDossier;
-                await Dossier.LaadData();
-                ZendatixCSVImportMappingsDossiers.Add(Dossier);
+                if (await Dossier.LaadData())
+                {
+                    ZendatixCSVImportMappingsDossiers.Add(Dossier);
+                }
             }
             return Dossier;
         }
@@ -185,14 +187,14 @@ namespace RenteNix.DataLayer.ZendatixCSVImportMappings
         private async Task<bool> LaadDataToFormGenerated(ZendatixForm Formulier, int RegelNummer)
         {
             pubImportMappingID = RegelNummer;
-            try { await LaadData(); }
+            try { if (!await LaadData()) { return false; } }
             catch (Exception e)
             {
                 if (Program.ZendatixMedewerker || Program.ShowDebugMessages)
                 {
                     ZendatixMessageBoxNew.Show("Zendatix Consultancy mededeling:\r\n" + e.Message);
-                    return false;
                 }
+                return false;
             }
             DataTable dtFormulierVelden = await FormulierVelden(Formulier);
             if (dtFormulierVelden == null || dtFormulierVelden.Rows.Count == 0)
@@ -205,7 +207,7 @@ namespace RenteNix.DataLayer.ZendatixCSVImportMappings
         }
         public async Task<DataTable> DataLayerDataTable()
         {
-            return await ZendatixMySql.dtAlgemeenAsync("Select * from ZendatixCSVImportMappings", "", "Terug", false);
+            return await ZendatixMySql.dtAlgemeenAsync("Select * from " + Program.ApplicatiePrefix + "ccZendatixCSVImportMappings", "", "Terug", false);
         }
 
         
@@ -295,7 +297,7 @@ namespace RenteNix.DataLayer.ZendatixCSVImportMappings
             }
             try
             {
-                await ZendatixMySql.RunSQLAsync(sqlInsert, "", true, true, "Aanroepende functie niet ingesteld");
+                if (!await ZendatixMySql.RunSQLAsync(sqlInsert, "", true, true, "Aanroepende functie niet ingesteld")) { return false; }
             }
             catch
             {
@@ -306,7 +308,7 @@ namespace RenteNix.DataLayer.ZendatixCSVImportMappings
                 {
                     ZendatixMessageBoxNew.Show("Waarschuw Zendatix Consultancy, bewaren niet gelukt (onjuiste sql instructie)");
                 }
-
+                return false;
             }
             return true;
         }
@@ -343,9 +345,10 @@ namespace RenteNix.DataLayer.ZendatixCSVImportMappings
         //Generated methods for managing ZendatixCSVImportMappings for synchronous code writing
         public async Task<bool> LaadDataToFormSync(ZendatixCSVImportMappings ZendatixCSVImportMappingsDossier, ZendatixForm Formulier)
         {
-            if (dtFormulierVelden.Rows.Count == 0) { dtFormulierVelden = await FormulierVelden(Formulier); }
+            dtFormulierVelden = await FormulierVelden(Formulier);
+            if (dtFormulierVelden == null) { return false; }
             await ZendatixCSVImportMappingsDossier.LaadDataGenerated();
-            return DataLayersUtil.WritePropertiesToForm(Formulier, dtFormulierVelden, this);
+            return DataLayersUtil.WritePropertiesToForm(Formulier, dtFormulierVelden, ZendatixCSVImportMappingsDossier);
         }
     }
 }

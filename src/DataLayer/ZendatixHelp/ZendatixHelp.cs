@@ -167,8 +167,10 @@ namespace RenteNix.DataLayer.ZendatixHelp
             {
                 Dossier = new ZendatixHelp();
                 Dossier.pubZendatixHelpID = ZoekDossier;
-                await Dossier.LaadData();
-                ZendatixHelpDossiers.Add(Dossier);
+                if (await Dossier.LaadData())
+                {
+                    ZendatixHelpDossiers.Add(Dossier);
+                }
             }
             return Dossier;
         }
@@ -183,8 +185,10 @@ namespace RenteNix.DataLayer.ZendatixHelp
             {
                 Dossier = new ZendatixHelp();
                 Dossier.pubZendatixHelpID = ZoekDossier;
-                Dossier.LaadDataGeneratedSync();
-                ZendatixHelpDossiers.Add(Dossier);
+                if (Dossier.LaadDataGeneratedSync())
+                {
+                    ZendatixHelpDossiers.Add(Dossier);
+                }
             }
             return Dossier;
         }
@@ -333,7 +337,10 @@ namespace RenteNix.DataLayer.ZendatixHelp
         private async Task<bool> LaadDataToFormGenerated(ZendatixForm Formulier, int RegelNummer)
         {
             pubZendatixHelpID = RegelNummer;
-            await LaadData();
+            if (!await LaadData())
+            {
+                return false;
+            }
 
             //Gebruik de ergenschappen om alle formuliervelden met een waarde te voorzien
             DataTable dtFormulierVelden = FormulierVelden(Formulier);
@@ -385,7 +392,7 @@ namespace RenteNix.DataLayer.ZendatixHelp
                         "ZendatixHelpVestiging =  " + pubZendatixHelpVestiging.ToString();
             try
             {
-                await ZendatixMySql.RunSQLAsync(sqlInsert);
+                if (!await ZendatixMySql.RunSQLAsync(sqlInsert)) { return false; }
             }
             catch
             {
@@ -397,6 +404,7 @@ namespace RenteNix.DataLayer.ZendatixHelp
                 {
                     ZendatixMessageBoxNew.Show("Waarschuw Zendatix Consultancy, bewaren niet gelukt (onjuiste sql instructie)");
                 }
+                return false;
             }
             return true;
         }
@@ -462,7 +470,7 @@ namespace RenteNix.DataLayer.ZendatixHelp
                 dtFormulierVelden = FormulierVelden(Formulier);
             }
             ZendatixHelpDossier.LaadDataGeneratedSync();
-            return DataLayersUtil.WritePropertiesToForm(Formulier, dtFormulierVelden, this);
+            return DataLayersUtil.WritePropertiesToForm(Formulier, dtFormulierVelden, ZendatixHelpDossier);
         }
 
         private int prvZendatixHelpVestiging;

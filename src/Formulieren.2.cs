@@ -118,6 +118,7 @@ namespace RenteNix
             kolom.HeaderText = Header;
             kolom.CellTemplate = celtemplate;
             kolom.Name = KolomNaam;
+            kolom.ReadOnly = ReadOnly;
             if (Breedte == 0)
             {
                 kolom.Visible = false;
@@ -194,8 +195,8 @@ namespace RenteNix
                 if (Program.pubInstellenKolombreedtesMogelijk == true)
                 {
                     //Ophalen uit SQL als het nog niet gebeurd is
-                    string sqlKolomBreedtes = "Select * from " + Program.ApplicatiePrefix + Program.VestigingString +
-                        $"KolomBreedtes where KolomBreedteGebruiker = '{SqlTekst(Program.Gebruiker)}' and KolomBreedteComputer = '{SqlTekst(System.Environment.MachineName)}'";
+                    string sqlKolomBreedtes = "Select * from " + Program.ApplicatiePrefix + ((Program.VestigingString == "cc" || Program.VestigingString == "-1" || Program.VestigingString == "") ? "00" : Program.VestigingString) +
+                        $"KolomBreedtes where KolomBreedteGebruiker = '{SqlTekst((Program.Gebruiker == "") ? "PietJansen" : Program.Gebruiker)}' and KolomBreedteComputer = '{SqlTekst(System.Environment.MachineName)}'";
                     try
                     {
                         // The result is not checked, because this user and computer may have no
@@ -323,6 +324,14 @@ namespace RenteNix
                         {
                             ZendatixMessageBoxNew.Show("Kolomnaam " + KolomNaam + " heeft een aantal decimalen van " + AantalDecimalen.ToString());
                         }
+                    }
+                    if (AantalDecimalen == -3)//Datum Tijd
+                    {
+                        tekstKolom.DefaultCellStyle.Format = @"dd-MM-yyyy HH\:mm";
+                    }
+                    else if (AantalDecimalen == -4)//Alleen Tijd
+                    {
+                        tekstKolom.DefaultCellStyle.Format = @"HH\:mm\:ss";
                     }
                 }
                 else if (AantalDecimalen == 0)
@@ -562,7 +571,7 @@ namespace RenteNix
                         ZendatixMessageBoxNew.Show("Hiding button column niet gelukt, is dit wellicht eerste kolom?");
                     }
                     dgvSelect.Columns[KolomNaam].AutoSizeMode = DataGridViewAutoSizeColumnMode.Fill;
-                    dgvSelect.Columns[KolomNaam].FillWeight = Breedte;
+                    dgvSelect.Columns[KolomNaam].FillWeight = 1;
                 }
             }
             else

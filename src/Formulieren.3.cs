@@ -59,6 +59,8 @@ namespace RenteNix
             {
                 DataRow[] SelectTables = dtTables.Select("FormVeldTabel = '" + TabelNaamAanlevering + "'");
 
+                if (SelectTables.Length == 0) { return false; }
+
                 dtTables = SelectTables.CopyToDataTable();
             }
 
@@ -195,7 +197,7 @@ namespace RenteNix
                                 else { waardes += "0,"; drRij["waardes"] = "0"; }
 
                             }
-                            else if (dr2["FormVeldFormVeld"].ToString().ToLower().IndexOf("tijd") > 0) { waardes += " \"" + MySqlTekstWaarde(pubCurrentControl.Text) + "\","; drRij["waardes"] = "'" + MySqlTekstWaarde(pubCurrentControl.Text) + "'"; }
+                            else if (dr2["FormVeldFormVeld"].ToString().ToLower().IndexOf("tijd") > 0) { waardes += " \"" + MySqlTekstWaarde(pubCurrentControl.Text) + "\","; drRij["waardes"] = pubCurrentControl.Text; }
 
                             else
                             {
@@ -227,7 +229,7 @@ namespace RenteNix
                                     if (Encrypted)
                                     {
                                         waardes += " \"" + Encryptie.Encrypt(pubCurrentControl.Text, true, "<encryption-key>") + "\",";
-                                        drRij["waardes"] = (pubCurrentControl.Text);
+                                        drRij["waardes"] = Encryptie.Encrypt(pubCurrentControl.Text, true, "<encryption-key>");
                                     }
                                     else
                                     {
@@ -256,7 +258,7 @@ namespace RenteNix
                     pubCurrentControl = frm.Controls[drKeyField[0]["FormVeldFormveld"].ToString()];
                 }
 
-                if (pubCurrentControl == null) { ZendatixMessageBoxNew.Show("Ernstige fout, ga niet door maar waarschuw Zendatix Consultancy\r\nGeef de volgende informatie door:\r\nRenteNix.Formulieren, Regel 1679", "", MessageBoxButtons.OK, MessageBoxIcon.None, true, "", "n/a"); }
+                if (pubCurrentControl == null) { ZendatixMessageBoxNew.Show("Ernstige fout, ga niet door maar waarschuw Zendatix Consultancy\r\nGeef de volgende informatie door:\r\nRenteNix.Formulieren, Regel 1679", "", MessageBoxButtons.OK, MessageBoxIcon.None, true, "", "n/a"); return false; }
 
                 if (pubCurrentControl.Text == "") { ZendatixMessageBoxNew.Show("Sleutelveld is leeg, bewaaractie afgebroken\r\n\r\nWaarschuw Zendatix Consultancy", "", MessageBoxButtons.OK, MessageBoxIcon.None, true, "", "n/a"); return false; }
 
@@ -299,9 +301,9 @@ namespace RenteNix
                             else { strSQL += dttable.Rows[i]["velden"].ToString() + " = null ,"; }
 
                         }
-                        else if (dttable.Rows[i]["velden"].ToString().ToLower().IndexOf("tijd") > 0) { strSQL += dttable.Rows[i]["velden"].ToString() + " = " + dttable.Rows[i]["waardes"].ToString() + ","; }
+                        else if (dttable.Rows[i]["velden"].ToString().ToLower().IndexOf("tijd") > 0) { strSQL += dttable.Rows[i]["velden"].ToString() + " = '" + MySqlTekstWaarde(dttable.Rows[i]["waardes"].ToString()) + "',"; }
                         else
-                        { strSQL += dttable.Rows[i]["velden"].ToString() + " = \"" + MySqlTekstWaarde(dttable.Rows[i]["waardes"].ToString().Replace("\"", "'")) + "\","; }
+                        { strSQL += dttable.Rows[i]["velden"].ToString() + " = \"" + MySqlTekstWaarde(dttable.Rows[i]["waardes"].ToString()) + "\","; }
 
                     }
 
@@ -438,6 +440,8 @@ namespace RenteNix
 
         static async void EmailNotification(string LogTableName, string Vermistvelden, string ConnectionString)
         {
+            try
+            {
             if ((await ZendatixMySql.dtAlgemeenAsync("select * from BSccVermistLogboekTabel where LogTableName='" + LogTableName + "' and LogTableMissingInfoEmailNotificationDate=" + ZendatixMySql.MaakMySqlDatum(DateTime.Today) + ";", ConnectionString, TerugAnswer: "Terug", ToonError: false)).Rows.Count == 0)
             {
                 string Inhold = "";
@@ -459,6 +463,10 @@ namespace RenteNix
                 string Password = await SysteemTabel.HaalSysteemTabelString(Vestiging, 118, Program.ApplicatiePrefix, -1);
                 await EMail.VerstuurEmail(SmtpServer, EmailAdress, EmailAdress, "Missing Log Table info Notification", Inhold, Username, Password);
                 await ZendatixMySql.RunSQLAsync("insert into BSccVermistLogboekTabel (LogTableName, LogTableFieldNames, LogTableMissingInfoEmailNotificationDate) VALUES ('" + LogTableName + "', '" + Vermistvelden + "', " + ZendatixMySql.MaakMySqlDatum(DateTime.Today) + ");", "", true, true, "Aanroepende functie niet ingesteld");
+            }
+            }
+            catch
+            {
             }
         }
 

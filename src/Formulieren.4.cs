@@ -35,7 +35,7 @@ namespace RenteNix
                 }
 
                 var TabelStructuur = await ZendatixMySql.dtAlgemeenAsync("Describe " + TabelNaam, "", "Terug", false);
-                if (TabelStructuur == null){ZendatixMessageBoxNew.Show ("TabelStructuur is null, waarschuw Zendatix Consultancy\r\nTabelnaam" + TabelNaam,"", MessageBoxButtons.OK, MessageBoxIcon.None, true, "", "n/a");}
+                if (TabelStructuur == null){ZendatixMessageBoxNew.Show ("TabelStructuur is null, waarschuw Zendatix Consultancy\r\nTabelnaam" + TabelNaam,"", MessageBoxButtons.OK, MessageBoxIcon.None, true, "", "n/a"); return false;}
                 string VeldNaamAutoNumber = "";
                 for (int i = 0; i < TabelStructuur.Rows.Count; i++) 
                 {
@@ -154,6 +154,7 @@ namespace RenteNix
                             if (wl > 4 ) 
                             {
                                 w = w.Substring(0, wl - 4).Replace(".", "").Replace(",", "") + w.Substring(wl - 4);
+                                if (w[w.Length - 4] == '.') { w = w.Remove(w.Length - 4, 1); } //punt voor drie cijfers is duizendtalscheidingsteken
                             }
                             d = w.Replace(",", ".");
                         }
@@ -180,6 +181,11 @@ namespace RenteNix
                         {
                             sqlValues = sqlValues + "\"" + EscapeDoubleQuotes(pubCurrentControl.Text, true).Replace("\\", "\\\\") + "\"";
                             sqlUpdate = sqlUpdate + TabelVeldNaam + " =  \"" + EscapeDoubleQuotes(pubCurrentControl.Text, true).Replace("\\", "\\\\") + "\"";
+                        }
+                        else
+                        {
+                            int l = sqlUpdate.LastIndexOf(",");
+                            if (l == sqlUpdate.Length - 2) { sqlUpdate = sqlUpdate.Substring(0, l); } //laatste tekens-komma eraf halen
                         }
                     }
                       
@@ -444,6 +450,7 @@ namespace RenteNix
             }
 
             var TabelStructuur = await ZendatixMySql.dtAlgemeenAsync("Describe " + TabelNaam, Program.ConnectString, "Terug", false);
+            if (TabelStructuur == null) { return false; }
 
             string VeldNaamAutoNumber = "";
             for (int i = 0; i < TabelStructuur.Rows.Count; i++)
@@ -553,6 +560,11 @@ namespace RenteNix
                         sqlValues = sqlValues + d;
 
                         if (dtFormulierVelden.Rows[b]["FormKeyVeld"].ToString() != "1") { sqlUpdate = sqlUpdate + TabelVeldNaam + " = " + d; }
+                        else
+                        {
+                            int l = sqlUpdate.LastIndexOf(",");
+                            if (l == sqlUpdate.Length - 2) { sqlUpdate = sqlUpdate.Substring(0, l); } //laatste tekens-komma eraf halen
+                        }
                     }
                     else
                     {

@@ -107,6 +107,11 @@ namespace RenteNix.Tests
             Assert.Equal("Piet", opnieuw.tbTestNaam.Text);
             Assert.Equal("", opnieuw.tbTestDatum.Text);
             Assert.False(opnieuw.cbTestActief.Checked);
+
+            // The save that the Nieuwste 30 forms use reads a dot before three digits as a thousands separator.
+            opnieuw.tbTestBedrag.Text = "1.000";
+            Assert.True(Wacht(Formulieren.SaveStamgegevens2014Async(opnieuw, Tabel)));
+            Assert.Equal(1000.0, Convert.ToDouble(TestBasis.Query("Select TestBedrag from " + Tabel).Rows[0][0]));
         }
 
         [Fact]

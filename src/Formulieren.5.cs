@@ -102,8 +102,10 @@ namespace RenteNix
                     }
                     else if (rFormVeldTabel["FormDouble"].ToString() == "1")
                     {
-                        sTabelVelden += Convert.ToDouble(frm.Controls[rFormVeldTabel["FormVeldFormVeld"].ToString()].Text).ToString(System.Globalization.CultureInfo.InvariantCulture) + ",  ";
-                        NewRow["waardes"] = (Convert.ToDouble(frm.Controls[rFormVeldTabel["FormVeldFormVeld"].ToString()].Text)).ToString(System.Globalization.CultureInfo.InvariantCulture);
+                        string sDoubleTekst = frm.Controls[rFormVeldTabel["FormVeldFormVeld"].ToString()].Text;
+                        string sDoubleWaarde = sDoubleTekst == "" ? "0" : Convert.ToDouble(sDoubleTekst).ToString(System.Globalization.CultureInfo.InvariantCulture);
+                        sTabelVelden += sDoubleWaarde + ",  ";
+                        NewRow["waardes"] = sDoubleWaarde;
                     }
                     else if (rFormVeldTabel["FormCheckBox"].ToString() == "1")
                     {
@@ -148,6 +150,8 @@ namespace RenteNix
                             {
                                 ZendatixMessageBoxNew.Show(sx, "", MessageBoxButtons.OK, MessageBoxIcon.None, true, "","n/a");
                             }
+                            sFormVelden = sFormVelden.Remove(sFormVelden.LastIndexOf(" " + rFormVeldTabel["FormVeldTabelVeld"].ToString() + ","));
+                            continue;
                         }
                         else
                         {
@@ -167,7 +171,7 @@ namespace RenteNix
                     {
                         string sTijdboxNaam = rFormVeldTabel["FormVeldFormVeld"].ToString();
                         sTabelVelden += " \"" + MySqlHelper.EscapeString(frm.Controls[sTijdboxNaam].Text) + "\",";
-                        NewRow["waardes"] = "'" + MySqlHelper.EscapeString(frm.Controls[sTijdboxNaam].Text) + "'";
+                        NewRow["waardes"] = frm.Controls[sTijdboxNaam].Text;
                     }
                     else
                     {
@@ -236,7 +240,7 @@ namespace RenteNix
                         }
                         else if (dtValuePair.Rows[i]["velden"].ToString().ToLower().IndexOf("tijd") > 0)
                         {
-                            sSQl += dtValuePair.Rows[i]["velden"].ToString() + " = " + dtValuePair.Rows[i]["waardes"].ToString() + ",";
+                            sSQl += dtValuePair.Rows[i]["velden"].ToString() + " = '" + MySqlHelper.EscapeString(dtValuePair.Rows[i]["waardes"].ToString()) + "',";
                         }
 
                         else
@@ -363,6 +367,12 @@ namespace RenteNix
                                     {
                                         Control control = cntrl.Controls[j];
 
+                                        if (control.Name == sChr)
+                                        {
+                                            ch = (CheckBox)control;
+                                            break;
+                                        }
+
                                         for (int k = 0; k < control.Controls.Count; k++)
                                         {
                                             if (control.Controls[k].Name == sChr)
@@ -378,6 +388,7 @@ namespace RenteNix
                                 if (ch == null)
                                 {
                                     ZendatixMessageBoxNew.Show("Checkbox control " + sChr + " niet gevonden op formulier " + frm.Name + "\r\n Waarschuw Zendatix Consultancy.", "", MessageBoxButtons.OK, MessageBoxIcon.None, true, "","n/a");
+                                    sFormVelden = sFormVelden.Remove(sFormVelden.LastIndexOf(" " + rx["FormVeldTabelVeld"].ToString() + ","));
                                 }
                                 else
                                 {
@@ -486,6 +497,7 @@ namespace RenteNix
                         if (r.GetUpperBound(0) == -1)
                         {
                             ZendatixMessageBoxNew.Show("Column_name = '" + velden[j] + " niet aangetroffen in TabelVelden, geef dit door aan Zendatix Consultancy", "", MessageBoxButtons.OK, MessageBoxIcon.None, true, "","n/a");
+                            return false;
                         }
                         string Veldtype = r[0]["Type"].ToString().ToLower();
 
@@ -556,12 +568,11 @@ namespace RenteNix
                     }
 
                     int v;
-                    try
+                    if (int.TryParse(Dt1.Rows[i][SleutelVeldNaam].ToString(), out v))
                     {
-                        v = Convert.ToInt32(Dt1.Rows[i][SleutelVeldNaam].ToString());
                         await BewaarGegevens(TabelNaam, SleutelVeldNaam, v, "", velden, Tabelwaarden, AlleenToevoegen);
                     }
-                    catch
+                    else
                     {
                         await BewaarGegevens(TabelNaam, SleutelVeldNaam, 0, Dt1.Rows[i][SleutelVeldNaam].ToString(), velden, Tabelwaarden, AlleenToevoegen);
                     }
@@ -644,10 +655,11 @@ namespace RenteNix
             sUitvoer += ") values ";
             bool c = false;
             int iAantalRijen = dgvSelect.Rows.Count;
-            if (dgvSelect.Rows[iAantalRijen - 1].Cells[0].Value == null)
+            if (iAantalRijen > 0 && dgvSelect.Rows[iAantalRijen - 1].Cells[0].Value == null)
             {
                 iAantalRijen--;
             }
+            if (iAantalRijen == 0) { return true; }
             for (int i = 0; i < iAantalRijen; i++)
             {
                 sUitvoer += (c) ? ", " : "";
@@ -765,6 +777,7 @@ namespace RenteNix
                         if (r.GetUpperBound(0) == -1)
                         {
                             ZendatixMessageBoxNew.Show("Column_name = '" + velden[j] + " niet aangetroffen in TabelVelden, geef dit door aan Zendatix Consultancy", "", MessageBoxButtons.OK, MessageBoxIcon.None, true, "","n/a");
+                            return false;
                         }
                         string Veldtype = r[0]["Type"].ToString().ToLower().Split('(')[0]; // MariaDB geeft de weergavebreedte mee, bijv. tinyint(4)
 
@@ -836,12 +849,11 @@ namespace RenteNix
                     }
 
                     int v;
-                    try
+                    if (int.TryParse(Dt1.Rows[i][SleutelVeldNaam].ToString(), out v))
                     {
-                        v = Convert.ToInt32(Dt1.Rows[i][SleutelVeldNaam].ToString());
                         await BewaarGegevensAsync(TabelNaam, SleutelVeldNaam, v, "", velden,Tabelwaarden,AlleenToevoegen);
                     }
-                    catch
+                    else
                     {
                         await BewaarGegevensAsync(TabelNaam, SleutelVeldNaam,0, Dt1.Rows[i][SleutelVeldNaam].ToString(), velden, Tabelwaarden,AlleenToevoegen);
                     }

@@ -93,6 +93,7 @@ namespace RenteNix
                         ZendatixMessageBoxNew.Show("Ernstige fout, ga niet door maar waarschuw Zendatix Consultancy\r\n" +
                                              "Geef de volgende informatie door:\r\n" +
                                              "CurrentControl is null, " + FormVeldFormVeld, "");
+                        continue;
                     }
 
                     if (SleutelInt == 0 && LaadSleutelveld0 == false)
@@ -121,6 +122,7 @@ namespace RenteNix
                     continue;
                 }
 
+                Int32 SleutelIntGeladen = SleutelInt;
                 SQLQuery = "niks";
                 if (SleutelString.Length == 0)
                 {
@@ -162,9 +164,10 @@ namespace RenteNix
                     if (pubCurrentControl == null)
                     {
                         ZendatixMessageBoxNew.Show("Currentcontrol is null, waarschuw Zendatix Consultancy, RenteNix.Formulieren.LaadStamgegevens", "");
+                        continue;
                     }
 
-                    if (SleutelInt > 0)
+                    if (SleutelIntGeladen > 0)
                     {
                         try
                         {
@@ -254,7 +257,7 @@ namespace RenteNix
 
                             if (Convert.ToBoolean(drFormulierVelden["FrmMcb"]))
                             {
-                                String TblNaam = TabelPrefix + Clienttabel.ToString().PadLeft(AantalCijfersClientTabel, '0') + drFormulierVelden["McbSourceTable"];
+                                String TblNaam = Clienttabel == -1 ? drFormulierVelden["McbSourceTable"].ToString() : TabelPrefix + Clienttabel.ToString().PadLeft(AantalCijfersClientTabel, '0') + drFormulierVelden["McbSourceTable"];
                                 String McbMembers = drFormulierVelden["McbMembers"].ToString();
                                 try
                                 {
@@ -262,6 +265,7 @@ namespace RenteNix
                                     MultiColumnComboBox MCB = (MultiColumnComboBox)pubCurrentControl;
                                     MCB.DataSource = dtMcbValues;
                                     String[] StrMembers = McbMembers.Split(',');
+                                    MCB.Columns.Clear();
                                     foreach (String strMember in StrMembers)
                                     {
                                         MCB.Columns.Add(new MultiColumnComboBox.Column(strMember));
@@ -275,6 +279,14 @@ namespace RenteNix
                                 catch (Exception err)
                                 {
                                     String x = err.Message;
+                                    if (Program.ZendatixMedewerker)
+                                    {
+                                        ZendatixMessageBoxNew.Show("RenteNix.Formulieren, FrmMcb, foutmelding: " + x, "");
+                                    }
+                                    else
+                                    {
+                                        ZendatixFoutmelding("Iets met een combobox in formulier: " + frm.Name, "RenteNix.Formulieren.LaadStamgegevens", x);
+                                    }
                                     continue;
                                 }
                             }
@@ -433,6 +445,7 @@ namespace RenteNix
                         ZendatixMessageBoxNew.Show("Zendatix mededeling:\r\n\r\n" +
                                              "CurrentControl is null, " + FormVeldFormVeld, "");
                     }
+                    if (pubCurrentControl == null) continue;
 
                     if (SleutelInt == 0 && SleutelString == "")
                     {
@@ -495,11 +508,12 @@ namespace RenteNix
                     SleutelString = "";
                 }
                 DataTable TabelVelden = ZendatixMySql.dtAlgemeen(SQLStr, ConnectString, "", true);
+                if (TabelVelden == null) return false;
 
                 if (TabelVelden.Rows.Count == 0 && ConnectString != Program.ConnectString)
                 {
                     TabelVelden = ZendatixMySql.dtAlgemeen(SQLStr, Program.ConnectString, "", true);
-                    if (TabelVelden.Rows.Count > 0 && ReplicatieMededeling == false)
+                    if (TabelVelden != null && TabelVelden.Rows.Count > 0 && ReplicatieMededeling == false)
                     {
                         ZendatixMessageBoxNew.Show("In verband met vertraging in de replicatie zijn gegevens van de algemene server afgehaald", "");
                         ReplicatieMededeling = true;
@@ -523,6 +537,7 @@ namespace RenteNix
                     if (pubCurrentControl == null)
                     {
                         ZendatixMessageBoxNew.Show("Currentcontrol is null, waarschuw Zendatix Consultancy, RenteNix.Formulieren.LaadStamgegevens", "");
+                        continue;
                     }
                     if (frm.Tag != null)
                     {
@@ -560,6 +575,7 @@ namespace RenteNix
                             ZendatixMessageBoxNew.Show("Ernstige fout, ga niet door maar waarschuw Zendatix Consultancy\r\n" +
                                                  "Geef de volgende informatie door:\r\n" +
                                                  "CurrentControl = null, Formulier:" + FormulierNaam + " Formulierveld: " + strFormveldFormVeld, "");
+                            continue;
                         }
 
                         if (!System.Convert.ToBoolean(drFormulierVelden["AlleenSave"]))
@@ -573,7 +589,7 @@ namespace RenteNix
                                 {
                                     if (TabelVldTxt != "")
                                     {
-                                        DateTime FormDatum = Convert.ToDateTime(TabelVelden.Rows[0][drFormulierVelden["FormVeldTabelVeld"].ToString()]);
+                                        DateTime FormDatum = Convert.ToDateTime(TabelVelden.Rows[0][drFormulierVelden["FormVeldTabelVeld"].ToString()], CultureInfo.GetCultureInfo("nl-NL"));
                                         pubCurrentControl.Text = FormDatum.ToShortDateString();
                                     }
                                     continue;
@@ -607,7 +623,7 @@ namespace RenteNix
 
                             if (Convert.ToBoolean(drFormulierVelden["FrmMcb"]))
                             {
-                                string TblNaam = TabelPrefix + Clienttabel.ToString().PadLeft(AantalCijfersClientTabel, '0') + drFormulierVelden["McbSourceTable"];
+                                string TblNaam = Clienttabel == -1 ? drFormulierVelden["McbSourceTable"].ToString() : TabelPrefix + Clienttabel.ToString().PadLeft(AantalCijfersClientTabel, '0') + drFormulierVelden["McbSourceTable"];
                                 string McbMembers = drFormulierVelden["McbMembers"].ToString();
                                 try
                                 {
@@ -615,6 +631,7 @@ namespace RenteNix
                                     MultiColumnComboBox MCB = (MultiColumnComboBox)pubCurrentControl;
                                     MCB.DataSource = dtMcbValues;
                                     string[] StrMembers = McbMembers.Split(',');
+                                    MCB.Columns.Clear();
                                     foreach (string strMember in StrMembers)
                                     {
                                         MCB.Columns.Add(new MultiColumnComboBox.Column(strMember));
@@ -628,6 +645,14 @@ namespace RenteNix
                                 catch (Exception error)
                                 {
                                     string se = error.Message;
+                                    if (Program.ZendatixMedewerker)
+                                    {
+                                        ZendatixMessageBoxNew.Show("RenteNix.Formulieren, FrmMcb, foutmelding: " + se, "");
+                                    }
+                                    else
+                                    {
+                                        ZendatixFoutmelding("Iets met een combobox in formulier: " + frm.Name, "RenteNix.Formulieren.LaadStamgegevensAsync", se);
+                                    }
                                     continue;
                                 }
                             }
@@ -761,11 +786,11 @@ namespace RenteNix
                     }
                     else if (soort == "System.Int32" || soort == "System.SByte" || soort == "System.Int16")
                     {
-                        SQLString = SQLString + '\'' + dt.Rows[j][i].ToString() + '\'';
+                        SQLString = SQLString + (dt.Rows[j][i] == DBNull.Value ? "NULL" : "'" + dt.Rows[j][i].ToString() + "'");
                     }
                     else
                     {
-                        SQLString = SQLString + dt.Rows[j][i].ToString();
+                        SQLString = SQLString + (dt.Rows[j][i] == DBNull.Value ? "NULL" : Convert.ToString(dt.Rows[j][i], CultureInfo.InvariantCulture));
                     }
                 }
                 SQLString = SQLString + ");\r\n";
@@ -794,7 +819,7 @@ namespace RenteNix
             {
                 SQLString = SQLString.TrimEnd(',') + " from " + TabelNaam + " where((( " + TabelNaam + "." + SleutelVeld + ") like '%";
             }
-            if (SleutelVeld.ToLower().IndexOf("datum") > 0 && exact)
+            if (SleutelVeld.ToLower().IndexOf("datum") > -1 && exact)
             {
                 DateTime SleutelDatum;
                 if (DateTime.TryParse(SleutelWaarde.Trim().Trim('\''), CultureInfo.GetCultureInfo("nl-NL"), DateTimeStyles.None, out SleutelDatum))

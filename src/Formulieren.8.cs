@@ -217,11 +217,20 @@ namespace RenteNix
                 if (string.IsNullOrEmpty(Properties.Settings.Default.Encrypted_File_Path))
                 {
 
-                    var s = InputBox.Show("Voer de locatie voor toegangbestand", "toegang tot bestand locatie", "C:/Toegangbestand/Toegangbestand.xml", false, false);
+                    var s = InputBox.Show("Voer de locatie voor toegangbestand", "toegang tot bestand locatie", "C:/Toegangbestand/Toegangbestand.xml", false, false).Text;
+                    if (!string.IsNullOrEmpty(s))
+                    {
+                        Properties.Settings.Default.Encrypted_File_Path = s;
+                        Properties.Settings.Default.Save();
+                    }
                 }
 
                 string NewFilePath;
-                BrowseAccessFile(Properties.Settings.Default.Encrypted_File_Path, out NewFilePath);
+                if (BrowseAccessFile(Properties.Settings.Default.Encrypted_File_Path, out NewFilePath))
+                {
+                    Properties.Settings.Default.Encrypted_File_Path = NewFilePath;
+                    Properties.Settings.Default.Save();
+                }
             }
 
         }
@@ -270,6 +279,7 @@ namespace RenteNix
             catch (Exception ex)
             {
                 var strFout = "fout bij laden Multicolumn combobox" + ex.Message;
+                ZendatixMessageBoxNew.Show(strFout, "", MessageBoxButtons.OK, MessageBoxIcon.None, true, "", "n/a");
             }
         }
         #endregion

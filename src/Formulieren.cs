@@ -328,7 +328,7 @@ namespace RenteNix
                 return false;
             }
 
-            Control mcb = Formulier.Controls[0];
+            Control mcb = null;
 
             try
             {
@@ -558,7 +558,9 @@ namespace RenteNix
         public static bool TestAcrobat(out string AdobeString)
         {
             // True is okee
-            Microsoft.Win32.RegistryKey adobeKey = Microsoft.Win32.Registry.LocalMachine.OpenSubKey("Software").OpenSubKey("Adobe");
+            Microsoft.Win32.RegistryKey softwareKey = Microsoft.Win32.Registry.LocalMachine.OpenSubKey("Software");
+            Microsoft.Win32.RegistryKey adobeKey = softwareKey.OpenSubKey("Adobe");
+            softwareKey.Close();
             if (adobeKey is object)
             {
                 Microsoft.Win32.RegistryKey acrobatKeyNew = adobeKey.OpenSubKey("Acrobat Reader");
@@ -570,6 +572,8 @@ namespace RenteNix
                     {
                         AdobeString = AdobeString + temp.ToString() + "\r\n";
                     }
+                    acrobatKeyNew.Close();
+                    adobeKey.Close();
                     return true;
                 }
 
@@ -582,9 +586,12 @@ namespace RenteNix
                     {
                         AdobeString = AdobeString + temp.ToString() + "\r\n";
                     }
+                    acrobatKeyNew.Close();
+                    adobeKey.Close();
                     return true;
                 }
 
+                adobeKey.Close();
                 AdobeString = "Merkwaardig, er is wel een Adobe key in de registry, maar geen Acrobat Reader key";
                 return false;
 
@@ -646,6 +653,7 @@ namespace RenteNix
             pd.WindowState = FormWindowState.Maximized;
             pd.ShowDialog();
             pd.Dispose();
+            prForm.Dispose();
         }
         /// <summary>
         /// Prints from RecordNummer onward. The count is kept across calls, so each new page
@@ -680,7 +688,7 @@ namespace RenteNix
                     RecordNummer++;
                     Positie += stapgrootte;
 
-                    if (Positie > (e.PageBounds.Height - 100))
+                    if (Positie > (e.PageBounds.Height - 100) && RecordNummer < dtFormulierControls.Rows.Count)
                     {
                         e.HasMorePages = true;
                         return;
@@ -751,7 +759,7 @@ namespace RenteNix
             }
             else
             {
-                Alert.Show();
+                Alert.ShowDialog();
             }
         }
         /// <summary>

@@ -37,6 +37,7 @@ namespace RenteNix
 
         private async void knBewaar_Click(object sender, EventArgs e)
         {
+            knBewaar.Enabled = false;
             if (tbNummer.Text=="")
             {
                 await ZendatixMySql.RunSQLAsync("Insert into " + strpApplicatiePrefix + strpVestigingString + "ExportExcelCategorie (ExportExcelCategorieCode, ExportExcelCategorieOmschrijving) Values ('" + Formulieren.EscapeQuotes(tbCode.Text) + "',  '" + Formulieren.EscapeQuotes(tbOmschrijving.Text) + "');", "", true, true, "Aanroepende functie niet ingesteld");

@@ -9,13 +9,25 @@ namespace RenteNix
 		{
 			InitializeComponent();
 		}
+		private static string Formatteer(DateTime d, string format)
+		{
+			try
+			{
+				return d.ToString(format);
+			}
+			catch (FormatException)
+			{
+				return "";
+			}
+		}
+
 		private void BerekenFormats()
 		{
-			tbVandaag1.Text = DateTime.Now.ToString(Vandaag1.Text);
-			tbVandaag2.Text = DateTime.Now.ToString(Vandaag2.Text);
-			tbVandaag3.Text = DateTime.Now.ToString(Vandaag3.Text);
-			tbVandaag4.Text = DateTime.Now.ToString(Vandaag4.Text);
-			tbVandaag5.Text = DateTime.Now.ToString(Vandaag5.Text);
+			tbVandaag1.Text = Formatteer(DateTime.Now, Vandaag1.Text);
+			tbVandaag2.Text = Formatteer(DateTime.Now, Vandaag2.Text);
+			tbVandaag3.Text = Formatteer(DateTime.Now, Vandaag3.Text);
+			tbVandaag4.Text = Formatteer(DateTime.Now, Vandaag4.Text);
+			tbVandaag5.Text = Formatteer(DateTime.Now, Vandaag5.Text);
 
 			DateTime datum = System.DateTime.Today;
 			try

@@ -69,7 +69,7 @@ namespace RenteNix
             }
             // de bewarengarantie blijft zoals die vanouds is, ookal is -1 niet altijd de default
             string strSQl = "Update " + pubApplicatiePrefix + pubVestigingString + pubTabelNaam + " set " + pubTabelVeldAantekening + " = \"" + tbBestaandeAantekening.Text.Replace("\\", "\\\\").Replace("\"", "'") +
-                " \" where  " + pubKeyValuenaam + " = ";
+                "\" where  " + pubKeyValuenaam + " = ";
             if (!string.IsNullOrEmpty(pubKeyValueString))
             {
                 strSQl += "'" + pubKeyValueString + "'";
@@ -77,6 +77,7 @@ namespace RenteNix
             {
                 strSQl += pubKeyValueInt.ToString();
             }
+            knBewaar.Enabled = false;
             await ZendatixMySql.RunSQLAsync(strSQl, pubConnectString, true, true);
             Close();
         }
@@ -95,7 +96,7 @@ namespace RenteNix
                     ZendatixMessageBoxNew.Show("pubTabelVeldAantekening is niet gevuld in FrmZendatixAantekening, waarschuw Zendatix Consultancy");
                     return;
                 }
-                if (pubKeyValuenaam == null && pubKeyValueString == null && !pubBewarenDoorAanroependFormulier)
+                if (pubKeyValuenaam == null && !pubBewarenDoorAanroependFormulier)
                 {
                     ZendatixMessageBoxNew.Show("pubKeyValuenaam is niet gevuld in FrmZendatixAantekening, waarschuw Zendatix Consultancy");
                     return;
@@ -110,7 +111,7 @@ namespace RenteNix
             }
             if (pubAantekeningBestaand == null)
             {
-                DataTable dtAantekeningBestaand = ZendatixMySql.dtAlgemeen("Select " + pubTabelVeldAantekening + " from " + pubApplicatiePrefix + pubVestigingString + pubTabelNaam + " where " + pubKeyValuenaam + " =  " + pubKeyValueInt.ToString(), pubConnectString, "", true);
+                DataTable dtAantekeningBestaand = ZendatixMySql.dtAlgemeen("Select " + pubTabelVeldAantekening + " from " + pubApplicatiePrefix + pubVestigingString + pubTabelNaam + " where " + pubKeyValuenaam + " =  " + (!string.IsNullOrEmpty(pubKeyValueString) ? "'" + pubKeyValueString + "'" : pubKeyValueInt.ToString()), pubConnectString, "", true);
                 pubAantekeningBestaand = dtAantekeningBestaand.Rows[0][pubTabelVeldAantekening].ToString();
             }
             tbBestaandeAantekening.Text = pubAantekeningBestaand;

@@ -34,7 +34,16 @@ namespace RenteNix
 
             // csvToDataTable returns null when the file cannot be read, so the grid is then left
             // without data.
-            DataTable dtImportFrom = FrmZendatixCSVImport.csvToDataTable(tbFileName.Text, true);
+            DataTable dtImportFrom;
+            try
+            {
+                dtImportFrom = FrmZendatixCSVImport.csvToDataTable(tbFileName.Text, true);
+            }
+            catch (Exception ex)
+            {
+                ZendatixMessageBoxNew.Show(ex.Message);
+                return;
+            }
             dgvImport.DataSource = dtImportFrom;
             dgvImport.pubSQLDGV = "SQL in import van " + tbFileName.Text;
 
@@ -108,12 +117,12 @@ namespace RenteNix
                 Import();
         }
 
-        protected bool CheckImport()
+        protected virtual bool CheckImport()
         {
             return true;
         }
 
-        protected void Import()
+        protected virtual void Import()
         {
             ZendatixMessageBoxNew.Show("De functie Importeren moet nog overschreven worden in het afgeleide formulier");
         }

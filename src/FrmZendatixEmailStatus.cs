@@ -54,7 +54,7 @@ namespace RenteNix
                         sbemailTemp = pubDataEmails.events[i].email_id;
                         try
                         {
-                            dr[0]["Ontvangst"] = pubDataEmails.events[i].date.AddHours(2);
+                            dr[0]["Ontvangst"] = DateTime.SpecifyKind(pubDataEmails.events[i].date, DateTimeKind.Utc).ToLocalTime();
                             if (pubDataEmails.events[i].smtp_response != null)
                             {
                                 string aStatus = pubDataEmails.events[i].smtp_response.ToString().Trim();
@@ -73,7 +73,7 @@ namespace RenteNix
                     {
                         try
                         {
-                            dr[0]["Verzonden"] = pubDataEmails.events[i].date.AddHours(2);
+                            dr[0]["Verzonden"] = DateTime.SpecifyKind(pubDataEmails.events[i].date, DateTimeKind.Utc).ToLocalTime();
                             dr[0]["Seconden"] = ((DateTime)dr[0]["Ontvangst"]).Subtract((DateTime)dr[0]["Verzonden"]).TotalSeconds;
                             if (pubDataEmails.events[i].smtp_response != null)
                             {

@@ -14,6 +14,9 @@ namespace RenteNix
             InitializeComponent();
         }
 
+        private string terugzetGebruiker = "";
+        private string terugzetWachtwoord = "";
+
         private static string SqlTekst(string waarde)
         {
             return (waarde ?? "").Replace("\\", "\\\\").Replace("'", "''");
@@ -27,7 +30,7 @@ namespace RenteNix
                                           "", MessageBoxButtons.OK, MessageBoxIcon.None, true, "", "n/a");
                 return;
             }
-            await ZendatixMySql.RunSQLAsync(("Update " + Program.ApplicatiePrefix + "ccGebruikers set Wachtwoord = '" + SqlTekst(tbHuidigWachtwoord.Text) + "' where Gebruikersnaam = '" + SqlTekst(tbGebruiker.Text) + "'"),
+            await ZendatixMySql.RunSQLAsync(("Update " + Program.ApplicatiePrefix + "ccGebruikers set Wachtwoord = '" + SqlTekst(terugzetWachtwoord) + "' where Gebruikersnaam = '" + SqlTekst(terugzetGebruiker) + "'"),
                                                          "", true, true, "Aanroepende functie niet ingesteld");
             knZetTerug.BackColor = System.Drawing.Color.LightGreen;
         }
@@ -45,6 +48,11 @@ namespace RenteNix
                 ZendatixMessageBoxNew.Show("Huidig wachtwoord niet gevuld, kies een geldige gebruiker",
                                "", MessageBoxButtons.OK, MessageBoxIcon.None, true, "", "n/a");
                 return;
+            }
+            if (knZetTerug.BackColor != System.Drawing.Color.Red || terugzetGebruiker != tbGebruiker.Text)
+            {
+                terugzetGebruiker = tbGebruiker.Text;
+                terugzetWachtwoord = tbHuidigWachtwoord.Text;
             }
             string gebruikerMD5 = (RenteNixs.PhpCompatible.Md5Hash(tbTijdelijkWachtwoord.Text));
             ZendatixMySql.RunSQL(("Update " + Program.ApplicatiePrefix + "ccGebruikers set Wachtwoord = '" + SqlTekst(gebruikerMD5) + "' where Gebruikersnaam = '" + SqlTekst(tbGebruiker.Text) + "'"),

@@ -49,7 +49,7 @@ namespace RenteNix
                 tbNaamBasisSelectFormulier.Text = Program.pubNaamBasisSelectFormulier;
             }
 
-            if (pubTabelnaam.IndexOf(Program.ApplicatiePrefix + "cc") > -1)
+            if (pubTabelnaam.IndexOf(Program.ApplicatiePrefix + "cc") == 0)
             {
                 // Drops the first prefix-length plus two characters, so with prefix "Xy" the name
                 // "Xyccorder" becomes "order".
@@ -67,6 +67,7 @@ namespace RenteNix
         private void knGenerate_Click(object sender, EventArgs e)
         {
             pubNaamSelectForm = tbNaamSelectForm.Text;
+            pubHeader = tbHeader.Text;
             pubNaamMaintForm = tbNaamMaintForm.Text;
             pubNaamFolder = tbNaamFolder.Text;
             pubNaamSelectFormBasis = tbNaamBasisSelectFormulier.Text;

@@ -66,12 +66,14 @@ namespace RenteNix
 
         private void tbHelpVestiging_TextChanged(object sender, EventArgs e)
         {
-            tbHelpAlgemeen.ReadOnly = true;
+            if (tbHelpVestiging.Focused)
+                tbHelpAlgemeen.ReadOnly = true;
         }
 
         private void tbHelpAlgemeen_TextChanged(object sender, EventArgs e)
         {
-            tbHelpVestiging.ReadOnly = true;
+            if (tbHelpAlgemeen.Focused)
+                tbHelpVestiging.ReadOnly = true;
         }
 
         private async void FrmZendatixHelp_Load(object sender, EventArgs e)

@@ -34,6 +34,7 @@ namespace RenteNix
             {
                 // With no loaded record, a new ID is taken from the system table.
                 tbHelpID.Text = (await SysteemTabel.HaalSysteemTabelIntOpNaam(-1, "ZendatixHelpID", 1)).ToString();
+                tbHTMLAlgemeenID.Text = tbHelpID.Text;
             }
             // These fields are filled before the form is passed to SaveDataFromForm. General help
             // is stored with branch -1 and an empty user.

@@ -92,9 +92,15 @@ namespace RenteNix.Tests
             Editor(nieuw).pubHTMLCode = html;
             Roep(nieuw, "knBewaarAlgemeen_Click", nieuw, EventArgs.Empty);
             WachtOp(() => TestBasis.Query("Select * from BSccZendatixHelp where ZendatixHelpFormulier = @f", ("@f", formulier)).Rows.Count == 1);
+            // Saved again from the same form: the text is updated in that row.
+            html += "<p>Aangevuld</p>";
+            Editor(nieuw).pubHTMLCode = html;
+            Roep(nieuw, "knBewaarAlgemeen_Click", nieuw, EventArgs.Empty);
+            WachtOp(() => TestBasis.Query("Select * from BSccZendatixHelp where ZendatixHelpFormulier = @f and ZendatixHelpHTML = @h", ("@f", formulier), ("@h", html)).Rows.Count == 1);
             nieuw.Close();
 
             DataTable bewaard = TestBasis.Query("Select * from BSccZendatixHelp where ZendatixHelpFormulier = @f", ("@f", formulier));
+            Assert.Equal(1, bewaard.Rows.Count);
             Assert.Equal(html, bewaard.Rows[0]["ZendatixHelpHTML"].ToString());
             Assert.Equal(-1, Convert.ToInt32(bewaard.Rows[0]["ZendatixHelpVestiging"]));
             Assert.Equal(Program.Gebruiker, bewaard.Rows[0]["ZendatixHelpLogGebruiker"].ToString());

@@ -118,14 +118,14 @@ namespace RenteNix
         protected async Task VulDGVAsync()
         {
             dgvSelect.Columns.Clear();
-            // The query has no condition on the mapping ID, so detail rows of every mapping are
+            // The query is limited to the mapping ID of this form, so only its detail rows are
             // listed.
-            string sqlTabel = "Select * from BSccCSVImportMappingsDetails as BSccCSVImportMappingsDetails";
+            string sqlTabel = "Select * from BSccCSVImportMappingsDetails as BSccCSVImportMappingsDetails where ImportMappingID = " + pubKeyValueInt.ToString();
             if (rbActief.Checked)
             {
-                // With Actief checked, the query becomes "... where ImportMappingActive = true
+                // With Actief checked, the query becomes "... and ImportMappingActive = true
                 // order by ImportMappingCode;".
-                sqlTabel += " where ImportMappingActive = true ";
+                sqlTabel += " and ImportMappingActive = true ";
             }
             sqlTabel += " order by ImportMappingCode;";
             DataTable dtSelect = await ZendatixMySql.dtAlgemeenAsync(sqlTabel, "", "Terug", false);

@@ -26,7 +26,7 @@ namespace RenteNix
         public void Start()
         {
 
-             System.String TestObject = pubDataLayerObject.GetType().GetProperty(pubNaamInhoudProperty).GetValue(pubDataLayerObject).ToString();
+             System.String TestObject = pubDataLayerObject.GetType().GetProperty(pubNaamInhoudProperty)?.GetValue(pubDataLayerObject)?.ToString();
 
             // Inhoud PropertiesVariable geven
             System.Reflection.PropertyInfo VarPropery = pubDataLayerObject.GetType().GetProperty(pubNaamInhoudProperty);
@@ -58,11 +58,13 @@ namespace RenteNix
             //--------------------------------------------------------------------------------
             await System.Threading.Tasks.Task.Delay(1);
             //--------------------------------------------------------------------------------
+            // This runs before the load, so a stored record keeps the mapping ID the load puts
+            // into this box, and a new detail gets pubImportMappingID.
+            tbImportMappingID.Text = pubImportMappingID.ToString();
             if (pubKeyValueInt > -1)
             {
                 // Only a positive key loads a stored record. A key of 0 passes the outer check but
-                // loads nothing and leaves the mapping ID box empty, and a negative key skips
-                // both.
+                // loads nothing, and a negative key skips both.
                 if (pubKeyValueInt > 0)
                 {
                     // Inhoud PropertiesVariable geven
@@ -82,10 +84,6 @@ namespace RenteNix
                         pubDataLayerObject.GetType().GetMethod("LaadDataToForm").Invoke(pubDataLayerObject, new object[] { this });
                     }
 
-                    // This runs after the load, so pubImportMappingID overrides any mapping ID the
-                    // load put into this box. It also runs when the property was missing and
-                    // nothing was loaded.
-                    tbImportMappingID.Text = pubImportMappingID.ToString();
                 }
 
             }

@@ -58,6 +58,8 @@ namespace RenteNix
         /// </summary>
         protected void BekijkScan(int AantalVerder)
         {
+            if (ScanBestanden == null)
+                return;
             BekekenScan = BekekenScan + AantalVerder;
             if (BekekenScan < 0)
             {

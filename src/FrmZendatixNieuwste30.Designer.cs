@@ -107,7 +107,7 @@ namespace RenteNix
             this.Margin = new System.Windows.Forms.Padding(2);
             this.Name = "FrmZendatixNieuwste30";
             this.Text = "FrmZendatixNieuwste30";
-            this.ttZendatix.SetToolTip(this, "Laat de volgende 30 regels zien");
+            this.ttZendatix.SetToolTip(this.knPlus30, "Laat de volgende 30 regels zien");
             this.Load += new System.EventHandler(this.FrmZendatixNieuwste30_Load);
             this.Shown += new System.EventHandler(this.FrmZendatixNieuwste30_Shown);
             this.Controls.SetChildIndex(this.tbFormulierNaam, 0);

@@ -12,6 +12,7 @@ using RestSharp;
 using System;
 using System.Data;
 using System.Drawing;
+using System.Threading.Tasks;
 using System.Windows.Forms;
 
 namespace RenteNix
@@ -55,6 +56,19 @@ namespace RenteNix
         /// form as saved, and any edit in the watched text boxes turns it yellow again.
         /// </summary>
         async void knBewaar_Click(object sender, EventArgs e)
+        {
+            knBewaar.Enabled = false;
+            try
+            {
+                await BewaarAsync();
+            }
+            finally
+            {
+                knBewaar.Enabled = true;
+            }
+        }
+
+        private async Task BewaarAsync()
         {
             if (tbNieuwste30MenuoptieNaam.Text == "")
             {
@@ -176,11 +190,12 @@ namespace RenteNix
         /// Opens the column editor for a new column, starting the save handler first when the
         /// definition has no number yet. The grid is reloaded after the dialog closes.
         /// </summary>
-        private void knNieuwKolom_Click(object sender, EventArgs e)
+        private async void knNieuwKolom_Click(object sender, EventArgs e)
         {
             if (tbNieuwste30Nummer.Text == "")
             {
-                knBewaar_Click(sender, e);
+                await BewaarAsync();
+                if (tbNieuwste30Nummer.Text == "") { return; }
             }
             if (tbNieuwste30MenuoptieNaam.Text == "")
             {
@@ -279,7 +294,7 @@ namespace RenteNix
         /// opened by that number. The save handler is started before the branch is chosen. The
         /// overview then opens maximised, with the menu name as its header.
         /// </summary>
-        private void knVoorbeeld_Click(object sender, EventArgs e)
+        private async void knVoorbeeld_Click(object sender, EventArgs e)
         {
             if (tbNieuwste30MenuoptieNaam.Text == "")
             {
@@ -291,7 +306,7 @@ namespace RenteNix
                 ZendatixMessageBoxNew.Show("Bewaar eerst de definitie, tonen voorbeeld afgebroken", "", MessageBoxButtons.OK, MessageBoxIcon.None, true, "", "n/a");
                 return;
             }
-            knBewaar_Click(sender, e);
+            await BewaarAsync();
 
 
             FrmVestigingSelect frmvestigingselect = new FrmVestigingSelect();

@@ -209,6 +209,7 @@ namespace RenteNix {
             this.pubVerversDGVonActivated = true;
             FrmZendatixNieuwste30Maint fmasm = new FrmZendatixNieuwste30Maint();
             fmasm.ShowDialog();
+            fmasm.Dispose();
             await this.VulDGVAsync();
         }
 

@@ -79,7 +79,12 @@ namespace RenteNix
             // haal API gegevens op
 
 
-            await PostCodeFuncties.LeesPostcodeForceerPostcodeAPI(tbPostcode.Text, 0, "", 0);            
+            string postcode = tbPostcode.Text;
+            await PostCodeFuncties.LeesPostcodeForceerPostcodeAPI(postcode, 0, "", 0);
+            if (tbPostcode.Text != postcode)
+            {
+                return;
+            }
             
             // Results arrive in shared static fields, so they are read only after the await.
             tbPlaatsNieuw.Text = PostCodeFuncties.pubPlaatsaam;
@@ -104,7 +109,14 @@ namespace RenteNix
                 return;
             }
 
-            await PostCodeFuncties.LeesPostCodeAPI(tbPostcode.Text, 0, "", 0);
+            string postcode = tbPostcode.Text;
+            await PostCodeFuncties.LeesPostCodeAPI(postcode, 0, "", 0);
+
+            // The form may have been cleared while the lookup was running.
+            if (tbPostcode.Text != postcode)
+            {
+                return;
+            }
 
             tbPlaatsBestaand.Text = PostCodeFuncties.pubPlaatsaam;
             tbStraatBestaand.Text = PostCodeFuncties.pubStraatnaam;

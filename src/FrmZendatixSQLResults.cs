@@ -65,14 +65,15 @@ namespace RenteNix
             Formulieren.DGVMarkeerRegel(dgvSelect, RegelNummerGemarkeerd, true);
 
             // knCopy is the button column added in VulDGVAsync. The copy form receives the whole
-            // result table and the row at the clicked index.
+            // result table and the row bound to the clicked grid row.
             if (strNaam == "knCopy")
             {
                 FrmZendatixCopyRecord frmZendatixCopyRecord = new FrmZendatixCopyRecord();
                 frmZendatixCopyRecord.pubdtExample = (DataTable)dgvSelect.DataSource;
-                frmZendatixCopyRecord.pubdrOriginal = frmZendatixCopyRecord.pubdtExample.Rows[TempInt];
+                frmZendatixCopyRecord.pubdrOriginal = ((DataRowView)dgvSelect.Rows[TempInt].DataBoundItem).Row;
                 frmZendatixCopyRecord.pubNaamDataTable = TabelNaam();
                 frmZendatixCopyRecord.ShowDialog();
+                frmZendatixCopyRecord.Dispose();
             }
 
             return;
@@ -141,7 +142,7 @@ namespace RenteNix
             if (pubSQLSelect.ToLower().IndexOf("describe") == 0)
             {
                 // The first DESCRIBE column holds the field names, so its width is doubled.
-                dgvSelect.Columns[0].Width = dgvSelect.Columns[0].Width * 2;
+                dgvSelect.Columns[1].Width = dgvSelect.Columns[1].Width * 2;
             }
 
             // knSaveSQL parses this count when it logs the statement.
@@ -279,9 +280,9 @@ namespace RenteNix
             }
 
             // "limit 0, 50" means offset 0 and 50 rows, and ordering DESC on the key gives the 50
-            // highest keys. Setting the text turns the execute button yellow, and the direct call
-            // then runs it.
-            string SQLString = "Select * from " + TabelNaam() + " order by " + prvPrimaryKey + " DESC limit 0, 50";
+            // highest keys; without a key the rows are not ordered. Setting the text turns the
+            // execute button yellow, and the direct call then runs it.
+            string SQLString = "Select * from " + TabelNaam() + (prvPrimaryKey == "" ? "" : " order by " + prvPrimaryKey + " DESC") + " limit 0, 50";
             tbSQLText.Text = SQLString;
             knUitvoeren_Click(sender, e);
         }
@@ -319,6 +320,7 @@ namespace RenteNix
                         if (LocalVestigingNummer.Length != Program.AantalCijfersClientTabel)
                         {
                             ZendatixMessageBoxNew.Show("Ongeldige invoer");
+                            LocalVestigingNummer = "";
                             ZoekLocalVestigingNummer();
                         }
 
@@ -461,7 +463,8 @@ namespace RenteNix
             await VulDGVAsync();
             // DESCRIBE returns a "Field" column. Sorting happens after the await, once the grid is
             // bound.
-            dgvSelect.Sort(dgvSelect.Columns["Field"], System.ComponentModel.ListSortDirection.Ascending);
+            if (dgvSelect.Columns["Field"] != null)
+                dgvSelect.Sort(dgvSelect.Columns["Field"], System.ComponentModel.ListSortDirection.Ascending);
         }
 
         private void knLoadSQL_Click(object sender, EventArgs e)
@@ -471,6 +474,7 @@ namespace RenteNix
             // pubSQLExecuted is read after the dialog closes. Setting the text turns the execute
             // button yellow.
             tbSQLText.Text = NewForm.pubSQLExecuted;
+            NewForm.Dispose();
         }
 
         protected override void Dispose(bool disposing)

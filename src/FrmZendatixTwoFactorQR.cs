@@ -31,21 +31,22 @@ namespace RenteNix
 
                 QRCoder.QRCodeGenerator qrGenerator = new QRCoder.QRCodeGenerator();
                 string base32secret = Base32.EncodeAsBase32String(pubSecret, false);
-                String imgText = "otpauth://totp/" + Program.Applicatie + "(" + pubGebruikersNaam + ")?secret=" + base32secret + "&issuer=" + Program.Applicatie;
+                String imgText = "otpauth://totp/" + Uri.EscapeDataString(Program.Applicatie) + "(" + Uri.EscapeDataString(pubGebruikersNaam) + ")?secret=" + base32secret + "&issuer=" + Uri.EscapeDataString(Program.Applicatie);
                 QRCoder.QRCodeData qrCodeData = qrGenerator.CreateQrCode(imgText, QRCoder.QRCodeGenerator.ECCLevel.Q);
                 QRCoder.QRCode qrCode = new QRCoder.QRCode(qrCodeData);
                 // GetGraphic(4) draws each QR module as 4 by 4 pixels.
                 Bitmap qrCodeImage = qrCode.GetGraphic(4);
+                qrCode.Dispose();
+                qrCodeData.Dispose();
+                qrGenerator.Dispose();
                 pbQR.Image = qrCodeImage;
 
                 tbApplicatie.Text = Program.Applicatie;
                 // Convert an ASCII string to a byte array
                 Base32Encoder b32 = new Base32Encoder();
-                // This key comes from a separate encoder and is cut to its first 20 characters,
-                // which is 100 bits or 12.5 bytes of the secret. Any trailing '=' padding is then
-                // removed.
+                // This key comes from a separate encoder and holds the whole secret. Any trailing
+                // '=' padding is then removed.
                 tbSleutel.Text = b32.Encode(Encoding.ASCII.GetBytes(pubSecret)).ToUpper();
-                tbSleutel.Text = tbSleutel.Text.Substring(0, 20);
                 tbSleutel.Text = tbSleutel.Text.TrimEnd('=');
                 this.ControlBox = false;
             }

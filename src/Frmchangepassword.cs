@@ -38,7 +38,6 @@ namespace RenteNix
 				return;
 			}
 			
-			Clipboard.SetText(RenteNixs.PhpCompatible.Md5Hash(tbWijzigWachtwoord.Text));
 			if (Formulieren.WachtwoordVoldoetEisen(tbWijzigWachtwoord.Text, pubAantalTekensWachtwoord))
 			{
 				if (tbGebruiker.Text == "TestVersie" || tbGebruiker.Text == "Test")
@@ -91,8 +90,9 @@ namespace RenteNix
 				Program.ConnectString = ConnectString;
 				return await ZendatixMySql.RunSQLAsync(sql, "", true, true, "RenteNix.ChangePassword");
 			}
-			catch
+			catch (Exception ex)
 			{
+				ZendatixMessageBoxNew.Show("Wachtwoord kon niet gewijzigd worden\r\n" + ex.Message, "", MessageBoxButtons.OK, MessageBoxIcon.None, true, "", "n/a");
 				return false;
 			}
 		}
@@ -117,13 +117,13 @@ namespace RenteNix
 			{
 				knToon.Text = "Toon";
 				tbWijzigWachtwoord.PasswordChar = '*';
-				toolTip1.SetToolTip(this.tbWijzigWachtwoord, "Toon het ingevoerde password");
+				toolTip1.SetToolTip(this.knToon, "Toon het ingevoerde password");
 			}
 			else
 			{
 				tbWijzigWachtwoord.PasswordChar = Convert.ToChar(0);
 				knToon.Text = "Verberg";
-				toolTip1.SetToolTip(this.tbWijzigWachtwoord, "Verberg het password weer");
+				toolTip1.SetToolTip(this.knToon, "Verberg het password weer");
 			}
 		}
 	}

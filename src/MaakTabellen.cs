@@ -93,6 +93,9 @@ namespace RenteNix
       {
         string sql = "Alter table " + Tabellen.Rows[i]["TabelNaam"].ToString() + " Change " + TabelDef.Rows[j]["TabelVeldNaam"].ToString() + " "
                       + TabelDef.Rows[j]["TabelVeldNaam"].ToString() + " VARCHAR("+TabelDef.Rows[j]["TabelVeldLengte"]+ ")";
+        try { if (!Convert.ToBoolean(TabelDef.Rows[j]["TabelVeldNullable"])) sql += " Not Null"; } catch {}
+        if (TabelDef.Rows[j]["Standaard"].ToString().Length > 0)
+          sql += " Default \"" + TabelDef.Rows[j]["Standaard"].ToString().Replace("\"", "'") + "\"";
        try
        {
         ZendatixMySql.RunSQL(sql,"",false);
@@ -176,6 +179,7 @@ return true;
     OleDbConnection aConnection = new OleDbConnection(ConnectString);
     OleDbCommand    aCommand    = new OleDbCommand();
     aCommand.Connection = aConnection;
+    try {
     try
     {
       aConnection.Open();
@@ -272,6 +276,9 @@ return true;
     }
    }
    return true;
+   } finally {
+     aConnection.Dispose();
+   }
   }
   //*************************************************************************************************
   public static DataTable LeesTabelDefinitie(string NaamTabelVeldenTabel,  DataTable dtVestigingen, string ClienttabelPrefix, int AantalCijfersClientTabel )
@@ -313,7 +320,7 @@ return true;
       if (dtVestigingen == null || dtVestigingen.Rows.Count == 0)
       {
         DataRow[] Filt = dtLocal.Select("ClientTabel = 1");
-        if (Filt.GetUpperBound(0) > 0)
+        if (Filt.GetUpperBound(0) > -1)
         {
           ZendatixMessageBoxNew.Show("Omdat geen vestigingen gedefinieerd zijn worden de vestigingspecifieke tabellen overgeslagen, als nu de vestigingtabel gedefinieerd word kan deze gevuld worden waarna nogmaals tabelonderhoud gestart kan worden","",MessageBoxButtons.OK,MessageBoxIcon.None,true,"");
 
@@ -368,14 +375,15 @@ return true;
                 // a parameter.
                 NewTableName = Program.ApplicatiePrefix + (LogTabel ? "LOG":"") + RenteNixs.ZendatixLeftPad(Vestigingsnummer.ToString(),"0",Program.AantalCijfersClientTabel) + UniekeTabellen.Rows[j]["TabelNaam"]?.ToString();
               }
-              if (dtLocal.Rows[0]["ClientTabel"].ToString() == "0") {
-                NewTableName = dtLocal.Rows[0]["TabelNaam"].ToString();
+              DataRow EersteRij = dtLocal.Select("TabelNaam = '" + UniekeTabellen.Rows[j]["TabelNaam"]?.ToString() + "'")[0];
+              if (EersteRij["ClientTabel"].ToString() == "0") {
+                NewTableName = EersteRij["TabelNaam"].ToString();
                 if (LogTabel)
                 {
                     // The log variant of a shared table keeps the application prefix and inserts
                     // "LOG" right after it. The Substring assumes the name starts with that
                     // prefix; a shorter name throws.
-                    NewTableName = Program.ApplicatiePrefix + "LOG" + dtLocal.Rows[0]["TabelNaam"].ToString().Substring(Program.ApplicatiePrefix.Length);
+                    NewTableName = Program.ApplicatiePrefix + "LOG" + EersteRij["TabelNaam"].ToString().Substring(Program.ApplicatiePrefix.Length);
                 }
               }
               DataTable Velden = dtLocal.Select("TabelNaam = '" + UniekeTabellen.Rows[j]["TabelNaam"]?.ToString() + "'").CopyToDataTable<DataRow>();
@@ -546,7 +554,7 @@ return true;
       { 
        string cijfers = TabelDefinitie.Rows[i2]["TabelVeldLengte"].ToString();
        // A length of "" or "0" means no size suffix, as for int or datetime.
-       if (cijfers.Length > 0 && cijfers != "0")
+       if (cijfers.Length > 0 && cijfers != "0" && TabelDefinitie.Rows[i2]["TabelVeldType"].ToString().ToLower() != "decimal")
           sql = sql + "(" + TabelDefinitie.Rows[i2]["TabelVeldLengte"]?.ToString() + ")";
       } 
       string soort = TabelDefinitie.Rows[i2]["TabelVeldType"].ToString().ToLower();
@@ -600,7 +608,7 @@ return true;
       }
       sqlbateh = sqlbateh + DR[j]["TabelVeldNaam"]?.ToString() + " " +  DR[j]["TabelVeldType"]?.ToString();
       if  ( DR[j]["TabelVeldLengte"].ToString().Length > 0) {
-        if (DR[j]["TabelVeldLengte"].ToString() != "0") {
+        if (DR[j]["TabelVeldLengte"].ToString() != "0" && DR[j]["TabelVeldType"].ToString().ToLower() != "decimal") {
           sqlbateh = sqlbateh + "(" + DR[j]["TabelVeldLengte"]?.ToString() + ")";
         }
         if ( DR[j]["TabelVeldType"].ToString().ToLower() == "varchar" && DR[j]["TabelVeldLengte"].ToString()=="0") 

@@ -126,7 +126,7 @@ namespace RenteNix
         {
 
             string[] veldnaam = new string[6] { "FormulierNaam", "Datum", "Gebruiker", "FoutOmschrijving", "Module", "Message" };
-            string[] Data = new string[6] { SqlTekst(FormulierNaam), ZendatixMySql.MaakMySqlDatumTijd(DateTime.Now, true), SqlTekst(Gebruiker), SqlTekst(e.Message), PlaatsVanDeFout, e.StackTrace.ToString() };
+            string[] Data = new string[6] { SqlTekst(FormulierNaam), ZendatixMySql.MaakMySqlDatumTijd(DateTime.Now, true), SqlTekst(Gebruiker), SqlTekst(e.Message), SqlTekst(PlaatsVanDeFout), e.StackTrace ?? e.ToString() };
             await RenteNix.Formulieren.BewaarGegevensAsync(FoutmeldingTabelNaam, "FoutmeldingNummer", FoutmeldingNummer, "", veldnaam, Data, false);
 
 
@@ -136,8 +136,12 @@ namespace RenteNix
         {
 
             string[] veldnaam = new string[6] { "FormulierNaam", "Datum", "Gebruiker", "FoutOmschrijving", "Module", "Message" };
-            string[] Data = new string[6] { SqlTekst(FormulierNaam), ZendatixMySql.MaakMySqlDatumTijd(DateTime.Now, true), SqlTekst(Gebruiker), SqlTekst(e.Message), PlaatsVanDeFout, e.StackTrace.ToString() };
-            await RenteNix.Formulieren.BewaarGegevens(FoutmeldingTabelNaam, "FoutmeldingNummer", FoutmeldingNummer, "", veldnaam, Data, false);
+            string[] Data = new string[6] { SqlTekst(FormulierNaam), ZendatixMySql.MaakMySqlDatumTijd(DateTime.Now, true), SqlTekst(Gebruiker), SqlTekst(e.Message), SqlTekst(PlaatsVanDeFout), e.StackTrace ?? e.ToString() };
+            try
+            {
+                await RenteNix.Formulieren.BewaarGegevens(FoutmeldingTabelNaam, "FoutmeldingNummer", FoutmeldingNummer, "", veldnaam, Data, false);
+            }
+            catch (Exception) { }
 
 
         }
@@ -248,17 +252,17 @@ namespace RenteNix
             DateTime StartOfYear = new DateTime(Jaar, 1, 1);
             //Find first monday of year (zondag = 0)
             int DaysToAdd = Convert.ToInt16(StartOfYear.DayOfWeek);
-            if (DaysToAdd <= 4)//Donderdag
+            if (DaysToAdd >= 1 && DaysToAdd <= 4)//Donderdag
             {
                 //Gebruik 4 i.p.v. 3 omdat structuurweek op maandag begint en functie isweeknumber uitgaat dat eerste week van het jaar minimaal 4 dagen heeft.
 
-                DateTime BeginDatum = StartOfYear.AddDays(DaysToAdd * -1 + (Week - 1) * 7);
+                DateTime BeginDatum = StartOfYear.AddDays(1 - DaysToAdd + (Week - 1) * 7);
                 DatumEinde = BeginDatum.AddDays(6);
                 return BeginDatum;
             }
             else
             {
-                DateTime BeginDatum = StartOfYear.AddDays(7 - DaysToAdd + (Week - 1) * 7);
+                DateTime BeginDatum = StartOfYear.AddDays((8 - DaysToAdd) % 7 + (Week - 1) * 7);
                 DatumEinde = BeginDatum.AddDays(6);
                 return BeginDatum;
             }

@@ -28,6 +28,8 @@ namespace RenteNix
             DataRow row12 = dt.NewRow();
             DataRow row13 = dt.NewRow();
             string fv = Program.ApplicatiePrefix + "ccFormulierVelden";
+            if (ControleerReedsBestaand("FormVeldNummer", fv))
+                return;
             DgvTabelVelden.Sort(DgvTabelVelden.Columns["TabelVeldNummer"], ListSortDirection.Descending);
             if (DgvTabelVelden.Rows.Count > 0)
             {
@@ -303,7 +305,7 @@ namespace RenteNix
 
         private void DgvTabelvelden_KeyDown(object sender, KeyEventArgs e)
         {
-            if (e.KeyCode == Keys.Return)
+            if (e.KeyCode == Keys.Return && DgvTabelVelden.SelectedCells.Count > 0)
             {
                 DataGridViewCellEventArgs f = new DataGridViewCellEventArgs(DgvTabelVelden.SelectedCells[0].ColumnIndex, DgvTabelVelden.SelectedCells[0].RowIndex);
                 DgvTabelvelden_CellClick(sender, f);

@@ -41,6 +41,9 @@ namespace RenteNix
         // 20-4-2023 mededeling parent is null
         private bool MededelingParentIsNullGegeven = false;
 
+        // Het laatst getoonde popupmenu
+        private System.Windows.Forms.ContextMenuStrip vorigePopupMenuStrip;
+
         /// <summary>
         /// Starts with no columns, which the dtKolomBreedtes getter treats as not yet loaded.
         /// </summary>
@@ -223,6 +226,8 @@ namespace RenteNix
                
                 
                 System.Windows.Forms.ContextMenuStrip popupMenuStrip = new System.Windows.Forms.ContextMenuStrip();
+                vorigePopupMenuStrip?.Dispose();
+                vorigePopupMenuStrip = popupMenuStrip;
                 // optie 1: kolombreedte instellen 
 
 
@@ -527,7 +532,7 @@ namespace RenteNix
                             // names appended. With Naam and Code taken, a second Naam becomes
                             // Naam2. The scan then goes on checking the new name against later
                             // entries.
-                            if (kolomNaam == kolommenMetKop[k])
+                            if (string.Equals(kolomNaam, kolommenMetKop[k], StringComparison.OrdinalIgnoreCase))
                             {
                                 kolomNaam += kolommenMetKop.Count.ToString();
                             }
@@ -537,7 +542,7 @@ namespace RenteNix
                         // The DataTable may already hold a column with the new header as its name.
                         // That column is removed first, because renaming onto an existing name
                         // throws DuplicateNameException.
-                        if (dt.Columns.Contains(kolomNaam) && (kolomNaam != dt.Columns[i].ColumnName))
+                        if (dt.Columns.Contains(kolomNaam) && (dt.Columns[kolomNaam] != dt.Columns[i]))
                         {
                             dt.Columns.Remove(dt.Columns[kolomNaam]);
                         }
@@ -723,7 +728,7 @@ namespace RenteNix
             // another, each awaited.
             for (int i = 0; i < Columns.Count; i++)
             {
-                _ = await ZendatixMySql.RunSQLAsync("Insert into " + Program.ApplicatiePrefix + Program.VestigingString + "KolomBreedtes ( " +
+                _ = await ZendatixMySql.RunSQLAsync("Insert into " + Program.ApplicatiePrefix + ((Program.VestigingString == "cc" || Program.VestigingString == "-1" || Program.VestigingString == "") ? "00" : Program.VestigingString) + "KolomBreedtes ( " +
                     "KolomBreedteGebruiker, " +
                     "KolomBreedteComputer, " +
                     "KolomBreedteFormulier, " +
@@ -733,7 +738,7 @@ namespace RenteNix
                     "KolomBreedteDatum) " +
                     "values " +
                     "(" +
-                    "'" + SqlTekst(Program.Gebruiker) + "'" + ", " +
+                    "'" + SqlTekst((Program.Gebruiker == "") ? "PietJansen" : Program.Gebruiker) + "'" + ", " +
                     "'" + SqlTekst(System.Environment.MachineName) + "'" + ", " +
                     "'" + SqlTekst(Parent.Name) + "'" + ", " +
                     "'" + SqlTekst(Name) + "'" + ", " +
@@ -768,8 +773,8 @@ namespace RenteNix
                 return;
             }
 
-            _ = ZendatixMySql.RunSQL("Delete from " + Program.ApplicatiePrefix + Program.VestigingString + "KolomBreedtes where " +
-                        " KolomBreedteGebruiker = '" + SqlTekst(Program.Gebruiker) + "' and " +
+            _ = ZendatixMySql.RunSQL("Delete from " + Program.ApplicatiePrefix + ((Program.VestigingString == "cc" || Program.VestigingString == "-1" || Program.VestigingString == "") ? "00" : Program.VestigingString) + "KolomBreedtes where " +
+                        " KolomBreedteGebruiker = '" + SqlTekst((Program.Gebruiker == "") ? "PietJansen" : Program.Gebruiker) + "' and " +
                         " KolomBreedteComputer = '" + SqlTekst(System.Environment.MachineName) + "' and " +
                         " KolomBreedteFormulier = '" + SqlTekst(Parent.Name) + "' and " +
                         " KolomBreedteDataGridView = '" + SqlTekst(Name) + "'");
@@ -975,12 +980,12 @@ namespace RenteNix
         protected override void OnEditingControlShowing(DataGridViewEditingControlShowingEventArgs e)
         {
             // Dit event gebruikt het CellEditControl.
+            // Eerst de functie verwijderen
+            e.Control.KeyDown -= new KeyEventHandler(dgvDoubleAantal_KeyDown);
             try
             {
                 if (((ZendatixDataGridViewColumn)Columns[CurrentCell.ColumnIndex]).ZendatixColumnDouble)
                 {
-                    // Eerst de functie verwijderen
-                    e.Control.KeyDown -= new KeyEventHandler(dgvDoubleAantal_KeyDown);
                     // daarna opnieuw starten
                     e.Control.KeyDown += new KeyEventHandler(dgvDoubleAantal_KeyDown);
                 }
@@ -1076,6 +1081,7 @@ namespace RenteNix
             // Reads CurrentCell rather than e.ColumnIndex and e.RowIndex, so the cell being
             // validated must be the current one.
             string strval = dgv.CurrentCell.EditedFormattedValue.ToString();
+            dgv.CurrentCell.ErrorText = "";
             
             try
             {

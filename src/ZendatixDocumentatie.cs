@@ -1,6 +1,7 @@
 using System;
 using System.Drawing;
 using System.Drawing.Printing;
+using System.Threading.Tasks;
 using System.Windows.Forms;
 
 namespace RenteNix
@@ -40,6 +41,8 @@ namespace RenteNix
             ppv.Document = pd;
             ppv.WindowState = FormWindowState.Maximized;
             ppv.ShowDialog();
+            ppv.Dispose();
+            pd.Dispose();
 
         }
 
@@ -63,15 +66,16 @@ namespace RenteNix
             pd.BeginPrint += new PrintEventHandler(pd_BeginPrint);
             pd.DefaultPageSettings.Landscape = true;
             pd.Print();
+            pd.Dispose();
 
         }
 
 
         /// <summary>
-        /// The handler is async void, so printing does not wait for the query. PrintPage can run
-        /// before dt1 is filled, or while it still holds the rows of an earlier job.
+        /// The handler waits for the query, so PrintPage runs only after dt1 holds the rows of
+        /// the current job.
         /// </summary>
-        private static async void pd_BeginPrint(object sender, System.Drawing.Printing.PrintEventArgs e)
+        private static void pd_BeginPrint(object sender, System.Drawing.Printing.PrintEventArgs e)
         {
             // Backslashes are doubled and single quotes are doubled before the name goes into the
             // string literal. The table name itself is concatenated as is.
@@ -79,7 +83,7 @@ namespace RenteNix
             // The sort puts non-dropped fields first, then dropped ones. Within each group,
             // primary-key fields come first, then indexed ones. The "Vervallen velden" header
             // relies on this order to appear only once.
-            dt1 = await ZendatixMySql.dtAlgemeenAsync("Select * from " + strTabelVeldenTabelNaam + " where (((TabelNaam ) = '" + tabelNaamVeilig + "') )order by vervallen, TabelVeldPrimary DESC, TabelVeldIndex DESC;", strConnectString, "Terug", false);
+            dt1 = Task.Run(() => ZendatixMySql.dtAlgemeenAsync("Select * from " + strTabelVeldenTabelNaam + " where (((TabelNaam ) = '" + tabelNaamVeilig + "') )order by vervallen, TabelVeldPrimary DESC, TabelVeldIndex DESC;", strConnectString, "Terug", false)).GetAwaiter().GetResult();
             // Resets paging so that a second run from the preview dialog starts again at row 0 and
             // page 1.
             TabelRegel = 0;
@@ -89,9 +93,10 @@ namespace RenteNix
         private static void pd_PrintPage(object sender, System.Drawing.Printing.PrintPageEventArgs e)
         {
 
-            Font printFont = new Font("Arial", 8);
-            Font printFontBig = new Font("Arial", 14);
-            StringFormat RightAlign = new StringFormat();
+            using (Font printFont = new Font("Arial", 8))
+            using (Font printFontBig = new Font("Arial", 14))
+            using (StringFormat RightAlign = new StringFormat())
+            {
             RightAlign.Alignment = StringAlignment.Far;
             // y counts 20-unit rows below a baseline of 65. Starting at 1 puts the first field at
             // 85.
@@ -179,6 +184,7 @@ namespace RenteNix
 
 
 
+            }
 
         }
     }

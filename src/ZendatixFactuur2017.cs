@@ -155,8 +155,8 @@ namespace RenteNix
                 return false;
             }
 
-            // At least two columns are required, yet the total reads FactuurKolommen[3]. With
-            // fewer than four columns that access throws.
+            // At least two columns are required. The total stands under the fourth column, or under
+            // the last one when there are fewer.
             if (FactuurKolommen.Count < 2)
             {
                 pubFoutmeldingen.Add("Definieer minimaal twee factuurkolommen, waarschuw Zendatix Consultancy");
@@ -210,7 +210,8 @@ namespace RenteNix
 
             wm.Enabled = true;
             // The image file stays open while the Image object is alive.
-            wm.Image = Image.FromFile(pubNaamTemplate);
+            Image sjabloonAfbeelding = Image.FromFile(pubNaamTemplate);
+            wm.Image = sjabloonAfbeelding;
             pageA4.Watermark = wm;
 
             page.ReportTitle = new ReportTitleBand();
@@ -379,14 +380,15 @@ namespace RenteNix
             pageA4.PageFooter = factuurfooter1;
 
             //Totaalbedrag Exclusief BTW
+            ZendatixFactuur2017KolomDefinitie totaalKolom = FactuurKolommen[Math.Min(3, FactuurKolommen.Count - 1)];
             TextObject txtTotaalBedrag = new TextObject();
             txtTotaalBedrag.HorzAlign = HorzAlign.Right;
             txtTotaalBedrag.Format = cf;
             txtTotaalBedrag.Border.Lines = BorderLines.Bottom;
             txtTotaalBedrag.Bounds = new RectangleF
-                            ((Convert.ToSingle((Convert.ToDouble(FactuurKolommen[3].ColumnX) * Units.Centimeters / 10))),
+                            ((Convert.ToSingle((Convert.ToDouble(totaalKolom.ColumnX) * Units.Centimeters / 10))),
                             (hoogte * Units.Centimeters),
-                            (Convert.ToSingle(Convert.ToDouble(FactuurKolommen[3].ColumnWidth) * Units.Centimeters / 10)),
+                            (Convert.ToSingle(Convert.ToDouble(totaalKolom.ColumnWidth) * Units.Centimeters / 10)),
                             (Convert.ToSingle(1 * Units.Centimeters / 2)));
 
             // The nullable double is passed as is. The validation rules out null before this
@@ -401,10 +403,10 @@ namespace RenteNix
             // The "Totaal" label starts 30 mm (3 cm) to the left of the total column and has the
             // same width.
             txtTotaalBedragAfwijzing.Bounds = new RectangleF
-                            ((Convert.ToSingle((Convert.ToDouble(FactuurKolommen[3].ColumnX) - 30) * Units.Centimeters / 10)),
+                            ((Convert.ToSingle((Convert.ToDouble(totaalKolom.ColumnX) - 30) * Units.Centimeters / 10)),
                             (hoogte * Units.Centimeters),
 
-                            (Convert.ToSingle(Convert.ToDouble(FactuurKolommen[3].ColumnWidth) * Units.Centimeters / 10)),
+                            (Convert.ToSingle(Convert.ToDouble(totaalKolom.ColumnWidth) * Units.Centimeters / 10)),
                             (Convert.ToSingle(1 * Units.Centimeters / 2)));
 
             txtTotaalBedragAfwijzing.Text = "Totaal";
@@ -443,6 +445,8 @@ namespace RenteNix
                     report.PrintPrepared();
                 }
             }
+            report.Dispose();
+            sjabloonAfbeelding.Dispose();
             return true;
         }
 

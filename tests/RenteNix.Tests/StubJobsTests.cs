@@ -104,6 +104,12 @@ namespace RenteNix.Tests
                 Assert.Contains(150.0.ToString("N2", CultureInfo.CurrentCulture), tekst);
                 Assert.Contains("Totaal", tekst);
                 Assert.Contains(249.5.ToString("N2", CultureInfo.CurrentCulture), tekst);
+
+                // With three columns the total stands under the last one.
+                ZendatixFactuur2017 drieKolommen = Factuur(template, pdf);
+                drieKolommen.FactuurKolommen.RemoveAt(3);
+                Assert.True(drieKolommen.ZendatixFactuur2017Afdruk());
+                Assert.Contains(249.5.ToString("N2", CultureInfo.CurrentCulture), PdfTekst(pdf));
             }
             finally
             {

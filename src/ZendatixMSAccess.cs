@@ -40,7 +40,10 @@ namespace RenteNix
         public static bool DocumentatieTabel(string TabelNaam,string ConnectionString,string AfdrukMethode,string ApplicatieNaamAangeleverd)
         {
             ApplicatieNaam = ApplicatieNaamAangeleverd;
-            fc = GetFieldsFromTable(new OleDbConnection(ConnectionString), TabelNaam);  
+            OleDbConnection SchemaConnectie = new OleDbConnection(ConnectionString);
+            fc = GetFieldsFromTable(SchemaConnectie, TabelNaam);
+            SchemaConnectie.Close();
+            if (fc == null || fc.Rows.Count == 0) { return false; }
 
             System.Drawing.Printing.PrintDocument pd
               = new System.Drawing.Printing.PrintDocument();
@@ -60,7 +63,8 @@ namespace RenteNix
             {
                 pd.Print();
             }
-                                   
+            ppd.Dispose();
+            pd.Dispose();
             return true;
         }
         private static void pdOverzichten_PrintPage(object sender, System.Drawing.Printing.PrintPageEventArgs e)
@@ -247,6 +251,7 @@ namespace RenteNix
             {
                 SQL = SQL + "'" + VerdubbelQuotes(SleutelVeldStringWaarde) + "'";
                 InsertSQL = InsertSQL + "'" + VerdubbelQuotes(SleutelVeldStringWaarde) + "', ";
+                if (AlleenNieuweRecords) { InsertSQL = ""; }
             }
             else
             {
@@ -278,12 +283,12 @@ namespace RenteNix
 					        if (XType == 130)
 					           {
 						            if (waardes[jj].ToString().Length  >  Convert.ToInt32 (r[0]["Character_Maximum_Length"]) && Convert.ToInt32(r[0]["Column_flags"]) != 234 )
-						                InsertSQL = InsertSQL + "'" + Formulieren.StripSpaces(waardes[jj].Substring(0, Convert.ToInt32(r[0]["Character_Maximum_Length"])), new string[] { "'", "\"", "\\", "\r", "\n" }) + "', ";
+						                InsertSQL = InsertSQL + "'" + VerdubbelQuotes(waardes[jj].Substring(0, Convert.ToInt32(r[0]["Character_Maximum_Length"]))) + "', ";
                                     else if (waardes[jj].Trim().Length ==0 )
                                         InsertSQL = InsertSQL  + "NULL, ";
                                     else
                                     {
-                                        InsertSQL = InsertSQL + "'" + Formulieren.StripSpaces(waardes[jj], new string[] { "'", "\"", "\\", "\r", "\n" }) + "', ";
+                                        InsertSQL = InsertSQL + "'" + VerdubbelQuotes(waardes[jj]) + "', ";
                                     }
 					            }
 					        else if (XType == 3)
@@ -332,7 +337,7 @@ namespace RenteNix
                     ClientString = ClientString.Substring(0 ,ClientString.Length-2);
                     InsertSQL = InsertSQL.Substring(0, InsertSQL.Length - 2);
                     SQLString = SQLString + ClientString + ") values (" + InsertSQL + ");";
-                    RunSQL(SQLString , ConnectionString, true);
+                    if (RunSQL(SQLString , ConnectionString, true) == 0) { return false; }
                         } // einde als client-table leeg is
                else
                {
@@ -359,16 +364,24 @@ namespace RenteNix
 					         }
 					        else if (XType == 3)
 					        {
-					            SQL = SQL + Convert.ToInt64(waardes[jj], CultureInfo.InvariantCulture).ToString(CultureInfo.InvariantCulture) + ", ";					            
+					            if (waardes[jj] == "")
+					                SQL = SQL + "Null, ";
+					            else
+					                SQL = SQL + Convert.ToInt64(waardes[jj], CultureInfo.InvariantCulture).ToString(CultureInfo.InvariantCulture) + ", ";
 					        }
 					        else if (XType == 5)
 					        {
-					            SQL = SQL + double.Parse(waardes[jj], NumberStyles.Float, CultureInfo.InvariantCulture).ToString("R", CultureInfo.InvariantCulture) + ", ";					            
+					            SQL = SQL + double.Parse(waardes[jj], NumberStyles.Float, CultureInfo.CurrentCulture).ToString("R", CultureInfo.InvariantCulture) + ", ";					            
 					        }
 					        else if (XType == 7)
 					        {
+					            if (waardes[jj] == "")
+					                SQL = SQL + "Null, ";
+					            else
+					            {
 					                System.DateTime Tijd = Convert.ToDateTime(waardes[jj]) ;
-					                SQL = SQL + "#" + Tijd.Month.ToString() + "/" + Tijd.Day.ToString() + "/" + Tijd.Year.ToString() + "#, ";                    
+					                SQL = SQL + "#" + Tijd.Month.ToString() + "/" + Tijd.Day.ToString() + "/" + Tijd.Year.ToString() + "#, ";
+					            }
 					        }
 					        else if (XType == 11)
 					        {
@@ -390,7 +403,7 @@ namespace RenteNix
                     else
                         SQL = SQL + " where " + SleutelVeldNaam + " = " + SleutelVeldWaardeInt.ToString() + "; ";  
              
-                        RunSQL( SQL, ConnectionString);
+                        if (RunSQL( SQL, ConnectionString) == 0) { return false; }
                             
                }
            
@@ -604,6 +617,7 @@ namespace RenteNix
             System.Data.DataTable dt = MaakTabellen.SelectDistinct("Tabellen", TabelDefinitie, "TabelNaam");
             if (dt.Rows.Count ==0 )
             {
+                conn.Close();
                 return false;
             }
             string SQL;
@@ -635,7 +649,7 @@ namespace RenteNix
                 }
                 catch
                 { }
-                if (TabelDefinitie.Rows[ii]["TabelVeldIndex"].ToString() == "1")
+                if (TabelDefinitie.Rows[ii]["TabelVeldIndex"].ToString().ToLower() == "true")
                 {
                     SQL = "Alter Table " + TabelDefinitie.Rows[ii]["TabelNaam"].ToString() + " Add Index " + TabelDefinitie.Rows[ii]["TabelVeldNaam"].ToString() + "(" + TabelDefinitie.Rows[ii]["TabelVeldNaam"].ToString() + ");";
                     myCommand2.CommandText = SQL;
@@ -698,6 +712,7 @@ namespace RenteNix
 
         }        
             
+            conn.Close();
             return true;
         }
         

@@ -43,6 +43,7 @@ namespace RenteNix
                     catch (Exception E)
                     {
                         ZendatixMessageBoxNew.Show("Foutmelding aanmaken directory " + RemoteDirectoryName + "\r\n" + E.Message, "", MessageBoxButtons.OK, MessageBoxIcon.None, false, "", "formulier");
+                        session.Close();
                         return false;
                     }
 
@@ -73,6 +74,7 @@ namespace RenteNix
                 {
                     ZendatixMessageBoxNew.Show("Zendatix Consultancy " + E.Message, "", MessageBoxButtons.OK, MessageBoxIcon.None, true, "", "n/a");
                 } 
+                session.Close();
                 return false;
             }
             session.Close();
@@ -101,6 +103,7 @@ namespace RenteNix
             }
             catch
             {
+                session.Dispose();
                 session = new Session();
                 session.Open(WinSPSessionOptions());
             }

@@ -55,13 +55,21 @@ namespace RenteNix
 
             // Number of leading characters to strip from each field name for its label text;
             // non-numeric input throws in Convert.ToInt32.
-            int LengteActueleVeldnaam = Convert.ToInt32(InputBox.Show("Hoeveel posities van de veldnaam overslaan voor labeltext?\r\n" + VeldTest2,
-              "", "").Text);
+            if (!int.TryParse(InputBox.Show("Hoeveel posities van de veldnaam overslaan voor labeltext?\r\n" + VeldTest2,
+              "", "").Text, out int LengteActueleVeldnaam))
+            {
+                return;
+            }
+            LengteActueleVeldnaam = Math.Max(0, Math.Min(LengteActueleVeldnaam, VeldTest.Length));
             // Second prompt shows the split at the chosen position so the user can confirm or
             // correct it; a value larger than the sample name length makes Substring throw.
-            LengteActueleVeldnaam = Convert.ToInt32(InputBox.Show("Controleer op juistheid splitsing\rn" + VeldTest2 +
+            if (!int.TryParse(InputBox.Show("Controleer op juistheid splitsing\r\n" + VeldTest2 +
                 "\r\n" + VeldTest.Substring(0, LengteActueleVeldnaam) + "\r\n" + VeldTest.Substring(LengteActueleVeldnaam),
-                "Aantal", LengteActueleVeldnaam.ToString()).Text);
+                "Aantal", LengteActueleVeldnaam.ToString()).Text, out LengteActueleVeldnaam))
+            {
+                return;
+            }
+            LengteActueleVeldnaam = Math.Max(0, LengteActueleVeldnaam);
             string strFormCode = "";
             string textBoxCode = "";
             // Vertical position of visible controls, starting at 50 and moving 30 per visible
@@ -205,7 +213,7 @@ namespace RenteNix
                             KeyIntVeldEnMinEenVanTabelInGroep = Convert.ToBoolean(DgvTabelVelden.Rows[i].Cells["TabelVeldPrimary"].Value);
                         }
                         bool IsDate = false;
-                        if (DgvTabelVelden.Rows[i].Cells["TabelVeldType"].ToString().ToLower() == "date")
+                        if (DgvTabelVelden.Rows[i].Cells["TabelVeldType"].Value.ToString().ToLower() == "date")
                         {
                             IsDate = true;
                         }
@@ -337,6 +345,9 @@ namespace RenteNix
                             {
                                 BreedteOmSchrijven = Math.Min(500, (Convert.ToInt32(DgvTabelVelden.Rows[i].Cells["TabelVeldLengte"].Value)) * 10);
                                 BreedteOmSchrijven = Math.Max(20, BreedteOmSchrijven);
+                            }
+                            catch
+                            { }
                                 // Case-sensitive check on the type, unlike the lowercase checks
                                 // elsewhere; a date gets width 50 and a calendar button.
                                 if (type == "date")
@@ -347,18 +358,20 @@ namespace RenteNix
                                     //Maak een declaratie aan voor de formuliervariabele
                                     frmVars += "\t\tprivate RenteNix.ZendatixButton knKalender" + tbn + ";\r\n";
                                     strFormCode += "\t\t\tthis.Controls.SetChildIndex(this.knKalender" + tbn + ", 0);\r\n";
+                                    sbDummy.Append("\r\n\t\t\tthis.Controls.Add(this.knKalender" + tbn + ");");
 
                                     frmCode += "\r\n//";
                                     frmCode += "\r\n// knKalender" + tbn;
                                     frmCode += "\r\n// ";
+                                    frmCode += "\r\nthis.knKalender" + tbn + " = new RenteNix.ZendatixButton();";
 
                                     frmCode += "\r\nthis.knKalender" + tbn + ".ContextHelpID = \"FrmBSZendatixSelect.knKalender" + tbn + "\";";
-                                    frmCode += "\r\nthis.knKalender" + tbn + ".Location = new System.Drawing.Point(682, 18);";
+                                    frmCode += "\r\nthis.knKalender" + tbn + ".Location = new System.Drawing.Point(" + (150 + BreedteOmSchrijven).ToString() + ", " + Positie.ToString() + ");";
                                     frmCode += "\r\nthis.knKalender" + tbn + ".Name = \"knKalender" + tbn + "\";";
                                     frmCode += "\r\nthis.knKalender" + tbn + ".pubBijbehorendeTextBox = null;";
                                     frmCode += "\r\nthis.knKalender" + tbn + ".ZendatixVeld = false;";
                                     frmCode += "\r\nthis.knKalender" + tbn + ".Size = new System.Drawing.Size(23, 23);";
-                                    frmCode += "\r\nthis.knKalender" + tbn + ".TabIndex = 14;";
+                                    frmCode += "\r\nthis.knKalender" + tbn + ".TabIndex = " + Tab.ToString() + ";";
                                     frmCode += "\r\nthis.knKalender" + tbn + ".Text = \"...\";";
                                     frmCode += "\r\nthis.ttZendatix.SetToolTip(this.knKalender" + tbn + ", \"Kies datum met een kalender\");";
                                     frmCode += "\r\nthis.knKalender" + tbn + ".UseVisualStyleBackColor = true;";
@@ -366,9 +379,6 @@ namespace RenteNix
                                     frmCode += "\r\n";
 
                                 }
-                            }
-                            catch
-                            { }
                             // The visible textbox sits at x 150 on the same row as its label.
                             frmCode = frmCode + "this." + tbn + ".ZendatixVeld = false;" +
                             "\r\nthis." + tbn + ".Location = new System.Drawing.Point(150, " + (Positie).ToString() + ");\r\n";
@@ -396,9 +406,17 @@ namespace RenteNix
                         frmCode = frmCode + "this." + tbn + ".TabIndex = " + Tab.ToString() + ";" +
                         "\r\nthis." + tbn + ".TextOld = null;\r\n";
                         // Only the last textbox whose name contains "Code" is kept; it gets focus
-                        // on Shown and an uppercase Leave handler.
+                        // on Shown. Every such textbox gets an uppercase Leave handler.
                         if (tbn.IndexOf("Code") > -1)
                         {
+                            if (textBoxCode != "")
+                            {
+                                LastFormattingMethods += "\r\n\t\tprivate void " + textBoxCode + "_Leave(object sender, EventArgs e)" +
+                                    "\r\n\t\t{" +
+                                    "\r\n\t\t\t//Zorg dat de Code altijd in hoofdletters geschreven wordt" +
+                                    "\r\n\t\t\tthis." + textBoxCode + ".Text = this." + textBoxCode + ".Text.ToUpper();" +
+                                    "\r\n\t\t}\r\n";
+                            }
                             textBoxCode = tbn;
                             frmCode = frmCode + "this." + tbn + ".Leave += new System.EventHandler(" + tbn + "_Leave);";
                         }
@@ -414,7 +432,7 @@ namespace RenteNix
                         }
                         if (IsDate)
                         {
-                            FormVeldNaam = "kn" + veldnaam + "Kalender";
+                            FormVeldNaam = "knKalender" + tbn;
 
                             LastFormattingMethods += "\r\n\r\nprivate async void " + FormVeldNaam + "_Click(object sender, EventArgs e)\r\n {\r\n" +
                                 "\tRenteNix.clKalender kalender = new RenteNix.clKalender();\r\n\tkalender.pubTextboxReferentie = this." + tbn + ";\r\n" +
@@ -474,6 +492,10 @@ namespace RenteNix
             var naamDefaultFormulier = "Frm" + Program.ApplicatiePrefix + naamVoorTabel + "Maint";
             naamDefaultFormulier = InputBox.Show("Naam nieuw formulier, ten behoeve van automatische aanmaak formulierveldentabelrecords (geef cancel om geen velden te analyseren, bijvoorbeeld omdat het al gedaan is)",
                 "Naam maintenance formulier", naamDefaultFormulier).Text;
+            if (string.IsNullOrEmpty(naamDefaultFormulier))
+            {
+                return;
+            }
 
             // The base class of the generated form comes from the chosen root.
             string basisFormulier = ZoekBasisMaintFormulierApplicatie(Directory);

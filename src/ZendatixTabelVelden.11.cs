@@ -40,8 +40,16 @@ namespace RenteNix
             DialogResult AutoFormResult = ZendatixMessageBoxNew.Show("Bestanden wegschrijven (yes) of via Clipboard bestaand formulier plakken (No)", "Schrijven", MessageBoxButtons.YesNo, MessageBoxIcon.None, false, "", "formulier");
             // The number of leading characters to drop from each field name to get the label text.
             // The second prompt shows the split so the user can correct it.
-            int AantalOverSlaan = System.Convert.ToInt32(InputBox.Show("Hoeveel posities van de veldnaam overslaan voor labeltext?\r\n" + Nummering).Text);
-            AantalOverSlaan = System.Convert.ToInt32(InputBox.Show("Controleer op juistheid splitsing\r\n" + Nummering + "\r\n" + Velden.Substring(0, AantalOverSlaan) + "\r\n" + Velden.Substring(AantalOverSlaan), "Aantal", AantalOverSlaan.ToString()).Text);
+            if (!int.TryParse(InputBox.Show("Hoeveel posities van de veldnaam overslaan voor labeltext?\r\n" + Nummering).Text, out int AantalOverSlaan))
+            {
+                return;
+            }
+            AantalOverSlaan = System.Math.Max(0, System.Math.Min(AantalOverSlaan, Velden.Length));
+            if (!int.TryParse(InputBox.Show("Controleer op juistheid splitsing\r\n" + Nummering + "\r\n" + Velden.Substring(0, AantalOverSlaan) + "\r\n" + Velden.Substring(AantalOverSlaan), "Aantal", AantalOverSlaan.ToString()).Text, out AantalOverSlaan))
+            {
+                return;
+            }
+            AantalOverSlaan = System.Math.Max(0, AantalOverSlaan);
             string FormVelden = "";
             string AutoFormCode = "";
             string CodeVeldNaam = "";
@@ -235,7 +243,13 @@ namespace RenteNix
                             // 20 and 500. For example, length 30 gives 300, length 80 gives 500
                             // and length 1 gives 20. An unreadable length keeps the default of
                             // 500.
-                            Breedtebox = System.Math.Min(500, (System.Convert.ToInt32(DgvTabelVelden.Rows[NrTabelVeld].Cells["TabelVeldLengte"].Value) * 10));
+                            try
+                            {
+                                Breedtebox = System.Math.Min(500, (System.Convert.ToInt32(DgvTabelVelden.Rows[NrTabelVeld].Cells["TabelVeldLengte"].Value) * 10));
+                            }
+                            catch
+                            {
+                            }
                             Breedtebox = System.Math.Max(20, Breedtebox);
                             // The type is compared case-sensitively here, so only the lowercase
                             // "date" gets the narrow box and the calendar button.
@@ -248,17 +262,19 @@ namespace RenteNix
                                 AutoFormCode = AutoFormCode + "\r\n//";
                                 AutoFormCode = AutoFormCode + "\r\n// knKalender" + NewTextBoxName;
                                 AutoFormCode = AutoFormCode + "\r\n// ";
+                                AutoFormCode = AutoFormCode + "\r\nthis.knKalender" + NewTextBoxName + " = new RenteNix.ZendatixButton();";
                                 AutoFormCode = AutoFormCode + "\r\nthis.knKalender" + NewTextBoxName + ".ContextHelpID = \"FrmBSZendatixSelect.knKalender" + NewTextBoxName + "\";";
-                                AutoFormCode = AutoFormCode + "\r\nthis.knKalender" + NewTextBoxName + ".Location = new System.Drawing.Point(682, 18);";
+                                AutoFormCode = AutoFormCode + "\r\nthis.knKalender" + NewTextBoxName + ".Location = new System.Drawing.Point(" + (150 + Breedtebox).ToString() + ", " + TopOffsetTB.ToString() + ");";
                                 AutoFormCode = AutoFormCode + "\r\nthis.knKalender" + NewTextBoxName + ".Name = \"knKalender" + NewTextBoxName + "\";";
                                 AutoFormCode = AutoFormCode + "\r\nthis.knKalender" + NewTextBoxName + ".pubBijbehorendeTextBox = null;";
                                 AutoFormCode = AutoFormCode + "\r\nthis.knKalender" + NewTextBoxName + ".ZendatixVeld = false;";
                                 AutoFormCode = AutoFormCode + "\r\nthis.knKalender" + NewTextBoxName + ".Size = new System.Drawing.Size(23, 23);";
-                                AutoFormCode = AutoFormCode + "\r\nthis.knKalender" + NewTextBoxName + ".TabIndex = 14;";
+                                AutoFormCode = AutoFormCode + "\r\nthis.knKalender" + NewTextBoxName + ".TabIndex = " + TabIndex.ToString() + ";";
                                 AutoFormCode = AutoFormCode + "\r\nthis.knKalender" + NewTextBoxName + ".Text = \"...\";";
                                 AutoFormCode = AutoFormCode + "\r\nthis.ttZendatix.SetToolTip(this.knKalender" + NewTextBoxName + ", \"Kies datum met een kalender\");";
                                 AutoFormCode = AutoFormCode + "\r\nthis.knKalender" + NewTextBoxName + ".UseVisualStyleBackColor = true;";
                                 AutoFormCode = AutoFormCode + "\r\nthis.knKalender" + NewTextBoxName + ".Click += new System.EventHandler(this.knKalender" + NewTextBoxName + "_Click);";
+                                AutoFormCode = AutoFormCode + "\r\nthis.Controls.Add(this.knKalender" + NewTextBoxName + ");";
                                 AutoFormCode = AutoFormCode + "\r\n";
                             }
                         }
@@ -297,8 +313,13 @@ namespace RenteNix
                     // Every textbox whose name contains "Code" gets a Leave hookup, but
                     // CodeVeldNaam keeps only the last match. That last one is the field selected
                     // in the Shown handler and the one whose _Leave method is generated below.
+                    // The _Leave methods of earlier matches are added to the other methods.
                     if (NewTextBoxName.IndexOf("Code") > -1)
                     {
+                        if (CodeVeldNaam != "")
+                        {
+                            NogAanTeVullenMethods = NogAanTeVullenMethods + "\r\n\r\nprivate void " + CodeVeldNaam + "_Leave(object sender, EventArgs e)\r\n{\r\n\tthis." + CodeVeldNaam + ".Text = this." + CodeVeldNaam + ".Text.ToUpper();\r\n}\r\n";
+                        }
                         CodeVeldNaam = NewTextBoxName;
                         AutoFormCode = AutoFormCode + "this." + NewTextBoxName + ".Leave += new System.EventHandler(" + NewTextBoxName + "_Leave);";
                     }
@@ -321,7 +342,7 @@ namespace RenteNix
                     if (DatumVeld)
                     {
                         AutoFormCode = AutoFormCode ?? "";
-                        NogAanTeVullenMethods = NogAanTeVullenMethods + "\r\n\r\nprivate async void " + TabelVeldNaam + "_Click(object sender, EventArgs e)\r\n {\r\n" + "\tRenteNix.clKalender kalender = new RenteNix.clKalender();\r\n";
+                        NogAanTeVullenMethods = NogAanTeVullenMethods + "\r\n\r\nprivate async void knKalender" + NewTextBoxName + "_Click(object sender, EventArgs e)\r\n {\r\n" + "\tRenteNix.clKalender kalender = new RenteNix.clKalender();\r\n";
                         NogAanTeVullenMethods = NogAanTeVullenMethods + "\tkalender.pubTextboxReferentie = this." + NewTextBoxName + ";\r\n" + "\tkalender.Show();\r\n";
 
                         // On tables whose name contains "Select", the generated handler refreshes
@@ -578,9 +599,9 @@ namespace RenteNix
             // containing a quote would break the filter.
             foundRows = ((DataTable)DgvTabelVelden.DataSource).Select("TabelNaam = '" + TabelNaam + "'");
 
-            // GetUpperBound(0) is the last index, so this branch only runs when the table has two
+            // GetUpperBound(0) is the last index, so this branch runs when the table has one
             // or more field rows. With one row the upper bound is 0, and with none it is -1.
-            if (foundRows.GetUpperBound(0) > 0)
+            if (foundRows.GetUpperBound(0) > -1)
             {
                 for (int i = 0; i <= foundRows.GetUpperBound(0); i++)
                 {

@@ -116,6 +116,7 @@ namespace RenteNix
 	                                                                                                                                                    
 	     ToolStripMenuItem tsmBestandAfsluiten = new ToolStripMenuItem(""Afsluiten"");                                                                    
 	     tsmBestand.DropDownItems.Add(tsmBestandAfsluiten);                                                                                             
+	     tsmBestandAfsluiten.Click += TsmBestandAfsluiten_Click;
 	 }                                                                                                                                                  
 	                                                                                                                                                    
 	 private static void MaakMenuRapporten(MenuStrip msMain)                                                                                            
@@ -386,10 +387,9 @@ namespace RenteNix
             }
             catch
             {
-                // Debugger.Break pauses only when a debugger is attached or can be launched.
-                // Otherwise the exception is swallowed and the method returns without any message.
-                // The user then sees nothing happen, and the clipboard keeps whatever it held
-                // before.
+                // The user is told that the copy failed; the clipboard keeps whatever it held
+                // before. Debugger.Break pauses only when a debugger is attached or can be launched.
+                System.Windows.Forms.MessageBox.Show("Het standaard raamwerk voor een menu kon niet op het clipboard worden gezet. Probeer het opnieuw.", "", System.Windows.Forms.MessageBoxButtons.OK, System.Windows.Forms.MessageBoxIcon.Warning);
                 System.Diagnostics.Debugger.Break();
             }
         }

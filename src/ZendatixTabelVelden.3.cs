@@ -257,7 +257,7 @@ namespace RenteNix
 
                 field = new Veldstructuur();
                 field = InitializeVeldstructuur(field);
-                field.TabelVeldNummer = iTabelVeldNummer;
+                field.TabelVeldNummer = iTabelVeldNummer++;
                 field.TabelVeldNaam = "Gebruikersnaam";
                 field.TabelVeldType = "varchar";
                 field.TabelVeldPrimary = 1;
@@ -452,7 +452,7 @@ namespace RenteNix
             TabelNaamDefault = "ScanArchiefCategorieDocument";
 
             iTabelVeldNummer++;
-            Veld = InitializeVeldstructuurInt(new Veldstructuur(), iTabelVeldNummer, "CategorieDocumentNummer", 1, 1, 0, 2105, true, false, false);
+            Veld = InitializeVeldstructuurInt(new Veldstructuur(), iTabelVeldNummer++, "CategorieDocumentNummer", 1, 1, 0, 2105, true, false, false);
 
             this.ToevoegenVeld(Veld);
             // Here the counter is passed with a post-increment, after the explicit ++ used for the
@@ -496,7 +496,7 @@ namespace RenteNix
 
             Veldstructuur Veld;
             Veld = new Veldstructuur();
-            Veld = InitializeVeldstructuurInt(Veld, iTabelVeldNummer, "AantekeningNummer", 1, 1, 0, 2201, true, false, false);
+            Veld = InitializeVeldstructuurInt(Veld, iTabelVeldNummer++, "AantekeningNummer", 1, 1, 0, 2201, true, false, false);
 
             // Only the first add is checked. Later rejected fields do not stop the handler.
             if (this.ToevoegenVeld(Veld) == false) return;
@@ -570,7 +570,7 @@ namespace RenteNix
             // as the 12th value. In any other layout nothing is added, but processing still runs.
             if (dtTemp.Columns.Count == 16)
             {
-                dtTemp.Rows.Add(iTabelVeldNummer, sVestiging + "ccViews", "ViewNummer", 0, "int", 0, bTrue, 0, 1, 0, "Vul dit nummer handmatig in", 0, System.DateTime.Today, 0, 0, new DateTime(2000, 1, 1));
+                dtTemp.Rows.Add(iTabelVeldNummer++, sVestiging + "ccViews", "ViewNummer", 0, "int", 0, bTrue, 0, 1, 0, "Vul dit nummer handmatig in", 0, System.DateTime.Today, 0, 0, new DateTime(2000, 1, 1));
                 dtTemp.Rows.Add(iTabelVeldNummer, sVestiging + "ccViews", "ViewTekst", 0, "text", 1000, bTrue, 0, 0, 0, "De viewtext, geef nn voor vestigingstring", 0, System.DateTime.Today, 0, 0, new DateTime(2000, 1, 1));
             }
 

@@ -112,22 +112,23 @@ namespace RenteNix
                 int lengte = Convert.ToInt32(dtVelden.Rows[Vel]["TabelVeldLengte"]);
                 string DefaultWaarde = "0";
 
-                // A missing default column, a failed cast or a missing row leaves DefaultWaarde at
+                // A missing default column or an empty default value leaves DefaultWaarde at
                 // "0".
                 try
                 {
-                    if ((ZendatixTabelVelden.VeldDefaultWaarde)dtTabelVelden.Rows[Vel]["TabelVeldDefault"] == ZendatixTabelVelden.VeldDefaultWaarde.Nul)
+                    string strDefault = dtVelden.Rows[Vel]["TabelVeldDefault"].ToString();
+                    if (strDefault != "")
                     {
-                        DefaultWaarde = dtVelden.Rows[Vel]["TabelVeldDefault"].ToString();
+                        DefaultWaarde = strDefault;
                     }
                 }
                 catch
                 { }
 
                 // Nullable is on unless the definition carries the column. In that case the row
-                // value decides, and Convert.ToBoolean throws on an empty cell.
+                // value decides, and an empty cell keeps it on.
                 bool VeldNullable = true;
-                if (!AlleVeldenNullable)
+                if (!AlleVeldenNullable && dtVelden.Rows[Vel]["TabelVeldNullable"] != DBNull.Value)
                 {
                     VeldNullable = Convert.ToBoolean(dtVelden.Rows[Vel]["TabelVeldNullable"]);
                 }
@@ -141,7 +142,7 @@ namespace RenteNix
                 // Type names are compared in lower case, so "Tiny" and "tiny" are treated alike.
                 if (strType.ToLower() == "int")
                 {
-                    ToevoegenVeld(InitializeVeldstructuurInt(new Veldstructuur(), Hoogste++, strNaam, Convert.ToInt32(ClientTabel), IntPrimary, IntIndex, 0, VeldNullable, ZendatixVeld, Convert.ToBoolean(dtVelden.Rows[Vel]["TabelVeldZendatixVeld"])));
+                    ToevoegenVeld(InitializeVeldstructuurInt(new Veldstructuur(), Hoogste++, strNaam, Convert.ToInt32(ClientTabel), IntPrimary, IntIndex, 0, VeldNullable, ZendatixVeld, ZendatixVeld));
                 }
                 else if (strType.ToLower() == "varchar")
                 {
@@ -194,12 +195,12 @@ namespace RenteNix
             // place in MaakdtVelden.
             DataTable dtVelden = MaakdtVelden(6);
 
-            dtVelden.Rows.Add("BevoegdheidNummer", "int", true, false, 0, "");
-            dtVelden.Rows.Add("CategorieNummer", "int", false, true, 0, "");
-            dtVelden.Rows.Add("BevoegdheidCode", "varchar", false, true, 10, "");
-            dtVelden.Rows.Add("BevoegdheidText", "varchar", false, false, 50, "");
-            dtVelden.Rows.Add("BevoegdheidOmschrijving", "varchar", false, false, 250, "");
-            dtVelden.Rows.Add("BevoegdheidDefault", "bool", false, false, 0, "0");
+            dtVelden.Rows.Add("BevoegdheidNummer", "int", true, false, 0, false, "");
+            dtVelden.Rows.Add("CategorieNummer", "int", false, true, 0, false, "");
+            dtVelden.Rows.Add("BevoegdheidCode", "varchar", false, true, 10, false, "");
+            dtVelden.Rows.Add("BevoegdheidText", "varchar", false, false, 50, false, "");
+            dtVelden.Rows.Add("BevoegdheidOmschrijving", "varchar", false, false, 250, false, "");
+            dtVelden.Rows.Add("BevoegdheidDefault", "bool", false, false, 0, false, "0");
 
             // The prefix plus "cc" gives the application-level table name, as the parameter note
             // on AddTabel describes.

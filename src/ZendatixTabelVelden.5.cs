@@ -49,11 +49,11 @@ namespace RenteNix
 
             ZendatixMessageBoxNew.Show("Bouw deze tabeldefinitie nog om naar 2019-05 standaard: zie AddTabelCSVMappingsDetails");
 
-            dtVelden.Rows.Add(new System.Object[] { "CategorieNummer", "int", true, false, 0, "" });
-            dtVelden.Rows.Add(new System.Object[] { "CategorieOmschrijving", "varchar", false, false, 250, "" });
-            dtVelden.Rows.Add(new System.Object[] { "CategorieCode", "varchar", false, true, 10, "" });
-            dtVelden.Rows.Add(new System.Object[] { "CategorieVolgorde", "int", false, false, 0, "" });
-            dtVelden.Rows.Add(new System.Object[] { "CategorieVestiging", "tiny", false, false, 0, "1" });
+            dtVelden.Rows.Add(new System.Object[] { "CategorieNummer", "int", true, false, 0, false, "" });
+            dtVelden.Rows.Add(new System.Object[] { "CategorieOmschrijving", "varchar", false, false, 250, false, "" });
+            dtVelden.Rows.Add(new System.Object[] { "CategorieCode", "varchar", false, true, 10, false, "" });
+            dtVelden.Rows.Add(new System.Object[] { "CategorieVolgorde", "int", false, false, 0, false, "" });
+            dtVelden.Rows.Add(new System.Object[] { "CategorieVestiging", "tiny", false, false, 0, false, "1" });
 
             // AddTabel receives the full table name, so the application prefix is always added
             // here and does not depend on NewApplicationPrefix.
@@ -82,7 +82,7 @@ namespace RenteNix
 
             dtVelden.Rows.Add(new System.Object[] { "BevoegdheidVestigingNummer", "int", true, false, 0 });
             dtVelden.Rows.Add(new System.Object[] { "BevoegdheidNummer", "int", false, true, 0 });
-            dtVelden.Rows.Add(new System.Object[] { "BevoegdheidVestigingNummer", "int", false, true, 0 });
+            dtVelden.Rows.Add(new System.Object[] { "VestigingNummer", "int", false, true, 0 });
             dtVelden.Rows.Add(new System.Object[] { "BevoegdheidVestigingGranted", "bool", false, false, 0 });
 
             await (AddTabel(Program.ApplicatiePrefix + "ccBevoegdhedenVestiging", dtVelden));
@@ -96,16 +96,16 @@ namespace RenteNix
 
             ZendatixMessageBoxNew.Show("Bouw deze tabeldefinitie nog om naar 2019-05 standaard: zie AddTabelCSVMappingsDetails");
 
-            // Each row gives name, type, primary key, index, length, default value and nullable,
-            // in that order; the two enums are used in place of literal defaults and null rules.
-            dtVelden.Rows.Add(new System.Object[] { "MislukteInlogID", "int", VeldPrimaryTrue, VeldIndexFalse, 0, ZendatixTabelVelden.VeldDefaultWaarde.Leeg, ZendatixTabelVelden.VeldNullable.Nee });
-            dtVelden.Rows.Add(new System.Object[] { "MislukteInlogGebruiker", "varchar", VeldPrimaryFalse, VeldIndexTrue, 50, ZendatixTabelVelden.VeldDefaultWaarde.Leeg, ZendatixTabelVelden.VeldNullable.Nee });
-            dtVelden.Rows.Add(new System.Object[] { "MislukteInlogComputer", "varchar", VeldPrimaryFalse, VeldIndexTrue, 50, ZendatixTabelVelden.VeldDefaultWaarde.Leeg, ZendatixTabelVelden.VeldNullable.Nee });
-            dtVelden.Rows.Add(new System.Object[] { "MislukteInlogDatum", "date", VeldPrimaryFalse, VeldIndexFalse, 0, ZendatixTabelVelden.VeldDefaultWaarde.Leeg, ZendatixTabelVelden.VeldNullable.Ja });
-            dtVelden.Rows.Add(new System.Object[] { "MislukteInlogPassword", "varchar", VeldPrimaryFalse, VeldIndexFalse, 50, ZendatixTabelVelden.VeldDefaultWaarde.Leeg, ZendatixTabelVelden.VeldNullable.Ja });
-            dtVelden.Rows.Add(new System.Object[] { "MislukteInlogVerificatieCode", "varchar", VeldPrimaryFalse, VeldIndexFalse, 50, ZendatixTabelVelden.VeldDefaultWaarde.Leeg, ZendatixTabelVelden.VeldNullable.Ja });
-            dtVelden.Rows.Add(new System.Object[] { "MislukteInlogHersteld", "bool", VeldPrimaryFalse, VeldIndexTrue, 0, ZendatixTabelVelden.VeldDefaultWaarde.Nul, ZendatixTabelVelden.VeldNullable.Nee });
-            dtVelden.Rows.Add(new System.Object[] { "MislukteInlogGemeld", "bool", VeldPrimaryFalse, VeldIndexTrue, 0, ZendatixTabelVelden.VeldDefaultWaarde.Nul, ZendatixTabelVelden.VeldNullable.Nee });
+            // Each row gives name, type, primary key, index, length, auto-increment, default value and nullable,
+            // in that order.
+            dtVelden.Rows.Add(new System.Object[] { "MislukteInlogID", "int", VeldPrimaryTrue, VeldIndexFalse, 0, false, "", false });
+            dtVelden.Rows.Add(new System.Object[] { "MislukteInlogGebruiker", "varchar", VeldPrimaryFalse, VeldIndexTrue, 50, false, "", false });
+            dtVelden.Rows.Add(new System.Object[] { "MislukteInlogComputer", "varchar", VeldPrimaryFalse, VeldIndexTrue, 50, false, "", false });
+            dtVelden.Rows.Add(new System.Object[] { "MislukteInlogDatum", "date", VeldPrimaryFalse, VeldIndexFalse, 0, false, "", true });
+            dtVelden.Rows.Add(new System.Object[] { "MislukteInlogPassword", "varchar", VeldPrimaryFalse, VeldIndexFalse, 50, false, "", true });
+            dtVelden.Rows.Add(new System.Object[] { "MislukteInlogVerificatieCode", "varchar", VeldPrimaryFalse, VeldIndexFalse, 50, false, "", true });
+            dtVelden.Rows.Add(new System.Object[] { "MislukteInlogHersteld", "bool", VeldPrimaryFalse, VeldIndexTrue, 0, false, "0", false });
+            dtVelden.Rows.Add(new System.Object[] { "MislukteInlogGemeld", "bool", VeldPrimaryFalse, VeldIndexTrue, 0, false, "0", false });
 
             // The table definition is prepared first; the ID has to be made an autonumber by hand
             // afterwards, before processing.
@@ -253,6 +253,7 @@ namespace RenteNix
             }
             else if (strTekst == "BevoegdhedenVestigingen")
             {
+                AddTabelBevoegdhedenVestigingen();
             }
             else if (strTekst == "BIFAdministraties")
             {

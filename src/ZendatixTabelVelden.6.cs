@@ -149,9 +149,15 @@ namespace RenteNix
                 ZendatixMessageBoxNew.Show("De DGV moet de velden UITabstop en UIVolgorde bevatten, bewerking afgebroken", "", MessageBoxButtons.OK, MessageBoxIcon.None, false, "", "formulier");
                 return "";
             }
-            // Only fields with a tabstop are taken, in UIVolgorde order. CopyToDataTable throws
-            // when no field has UITabstop true.
-            DataView imageview = derDGV.Select("UITabstop = true").CopyToDataTable().DefaultView;
+            // Only fields with a tabstop are taken, in UIVolgorde order. Without any field that
+            // has UITabstop true the generation stops.
+            DataRow[] drTabstop = derDGV.Select("UITabstop = true");
+            if (drTabstop.Length == 0)
+            {
+                ZendatixMessageBoxNew.Show("Geen velden met een tabstop, bewerking afgebroken");
+                return "";
+            }
+            DataView imageview = drTabstop.CopyToDataTable().DefaultView;
             imageview.Sort = "UIVolgorde";
             derTabel = imageview.ToTable();
 
@@ -174,7 +180,7 @@ namespace RenteNix
             // Column order in the generated code is: tabstop fields by order, then the first
             // active field, then other non-Zendatix fields, then Zendatix fields. Only the first
             // match of the active pattern is appended.
-            DataRow[] drlin = derDGV.Select("TabelVeldNaam like '*Actief*' or TabelVeldNaam like 'Active*'");
+            DataRow[] drlin = derDGV.Select("TabelVeldNaam like '*Actief*' or TabelVeldNaam like '*Active*'");
             if (drlin.GetUpperBound(0) > -1)
             {
                 derTabel.ImportRow(drlin[0]);
@@ -304,7 +310,7 @@ namespace RenteNix
                                 {
                                     // Width is capped at 30. If the Breedte value is missing or
                                     // unreadable, the width chosen above stays.
-                                    breedte = Math.Min(30, Convert.ToInt32(derTabel.Rows[this.RegelNummer]["Breedte"]));
+                                    breedte = Math.Min(30, Convert.ToInt32(derTabel.Rows[telrij]["Breedte"]));
                                     if (colWidth != "RenteNix.Program.ZendatixBreedte") { colWidth = breedte.ToString(); }
                                 }
                                 catch
@@ -345,7 +351,7 @@ namespace RenteNix
 
             tbGeneratieCode = tbGeneratieCode + "if (pubFirstDisplayScrollingRowIndex > -1)\r\n{\r\n";
             // Restores the earlier scroll position only when it is still within the row count.
-            tbGeneratieCode = tbGeneratieCode + "\tif (pubFirstDisplayScrollingRowIndex <= this.dgvSelect.Rows.Count)\r\n\t{\r\n";
+            tbGeneratieCode = tbGeneratieCode + "\tif (pubFirstDisplayScrollingRowIndex < this.dgvSelect.Rows.Count)\r\n\t{\r\n";
             tbGeneratieCode = tbGeneratieCode + "\t\tthis.dgvSelect.FirstDisplayedScrollingRowIndex = pubFirstDisplayScrollingRowIndex;\r\n";
             tbGeneratieCode = tbGeneratieCode + "\t}\r\n";
             tbGeneratieCode = tbGeneratieCode + "}\r\n";
@@ -520,21 +526,21 @@ namespace RenteNix
                     if (TabelVeldNaam.IndexOf("Computer") > -1)
                     {
                         sqlInsertValues = sqlInsertValues + "+ \"'\" + Environment.MachineName + \"'";
-                        sqlInsertDuplicate = sqlInsertDuplicate + "+ \"'" + TabelVeldNaam + " = '\" + Environment.MachineName + \"'";
+                        sqlInsertDuplicate = sqlInsertDuplicate + "+ \"" + TabelVeldNaam + " = '\" + Environment.MachineName + \"'";
                     }
                     else
                     {
                         if (TabelVeldNaam.IndexOf("Gebruiker") > -1)
                         {
                             sqlInsertValues = sqlInsertValues + "+ \"'\" + RenteNix.Program.Gebruiker  + \"'";
-                            sqlInsertDuplicate = sqlInsertDuplicate + "+ \"'" + TabelVeldNaam + " = '\" + RenteNix.Program.Gebruiker + \"'";
+                            sqlInsertDuplicate = sqlInsertDuplicate + "+ \"" + TabelVeldNaam + " = '\" + RenteNix.Program.Gebruiker + \"'";
                         }
                         else
                         {
                             if (TabelVeldNaam.IndexOf("Datum") > -1)
                             {
                                 sqlInsertValues = sqlInsertValues + "+ \"'\" + RenteNix.ZendatixMySql.MaakMySqlDatumTijd(DateTime.Now, false) + \"'";
-                                sqlInsertDuplicate = sqlInsertDuplicate + "+ \"'" + TabelVeldNaam + " = '\" + RenteNix.ZendatixMySql.MaakMySqlDatumTijd(DateTime.Now, false) + \"'";
+                                sqlInsertDuplicate = sqlInsertDuplicate + "+ \"" + TabelVeldNaam + " = '\" + RenteNix.ZendatixMySql.MaakMySqlDatumTijd(DateTime.Now, false) + \"'";
                             }
                             else
                             {

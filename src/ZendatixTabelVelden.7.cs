@@ -697,6 +697,7 @@ namespace RenteNix
                 oClass = oClass + "\r\n" + "\t\t" + "//Om niet geïnitialiseerde indexvelden te vermijden is waarde 0 niet toegestaan";
                 oClass = oClass + "\r\n" + "\t\t" + "RenteNix.ZendatixMessageBoxNew.Show(\"ID is 0, dit komt waarschijnlijk doordat ID veld niet als standaardwaarde -1 heeft, corrigeer dit\");";
                 oClass = oClass + "\r\n" + "\t\t" + "RenteNix.ZendatixMessageBoxNew.Show(\"Zet code stop!\");";
+                oClass = oClass + "\r\n" + "\t\t" + "return false;";
                 oClass = oClass + "\r\n" + "\t" + "}";
             }
             else
@@ -753,7 +754,7 @@ namespace RenteNix
             
             
             
-            oClass = oClass + "\r\n" + "\t" + "if (" + on + "DescribeTables.dtDescribe" + TabelNaamSelected + ".Columns.Count == 0)";
+            oClass = oClass + "\r\n" + "\t" + "if (" + on + "DescribeTables.dtDescribe" + StandaardPrefix + ".Columns.Count == 0)";
             oClass = oClass + "\r\n" + "\t" + "{";
             if (TabelNaamSelected.StartsWith(Program.ApplicatiePrefix + "cc"))
             {
@@ -763,7 +764,7 @@ namespace RenteNix
             {
                 oClass = oClass + "\r\n" + "\t\t" + "string sqlDescribe = \"Describe \" + RenteNix.Program.ApplicatiePrefix + RenteNix.Program.VestigingString + \"" + TabelNaamSelected + "\";";
             }
-            oClass = oClass + "\r\n" + "\t\t" + on + "DescribeTables.dtDescribe" + TabelNaamSelected + " = await RenteNix.ZendatixMySql.dtAlgemeenAsync(sqlDescribe);";
+            oClass = oClass + "\r\n" + "\t\t" + on + "DescribeTables.dtDescribe" + StandaardPrefix + " = await RenteNix.ZendatixMySql.dtAlgemeenAsync(sqlDescribe);";
             oClass = oClass + "\r\n" + "\t" + "}";
 
 
@@ -776,7 +777,7 @@ namespace RenteNix
             oClass = oClass + "\r\n" + "\t\t" + "{";
             oClass = oClass + "\r\n" + "\t" + "\t" + "\t" + "//Zoek het veld in describe";
             oClass = oClass + "\r\n" + "\t" + "\t" + "\t" + "string SelectString = \"Field = '\" + dtFormulierVelden.Rows[i][\"FormVeldTabelVeld\"].ToString() + \"'\";";
-            oClass = oClass + "\r\n" + "\t" + "\t" + "\t" + "DataRow[] drDescribe = " + on + "DescribeTables.dtDescribe" + TabelNaamSelected + ".Select(SelectString);";
+            oClass = oClass + "\r\n" + "\t" + "\t" + "\t" + "DataRow[] drDescribe = " + on + "DescribeTables.dtDescribe" + StandaardPrefix + ".Select(SelectString);";
             oClass = oClass + "\r\n" + "\t" + "\t" + "\t" + "if (drDescribe.GetUpperBound(0) > -1)";
             oClass = oClass + "\r\n" + "\t" + "\t" + "\t" + "{";
             oClass = oClass + "\r\n" + "\t" + "\t" + "\t" + "\t" + "int PropertyNumber = -1; //Welke public property moet straks uitgelezen worden";
@@ -930,7 +931,7 @@ namespace RenteNix
                         else
                         {
                            ZendatixMessageBoxNew.Show("Ook bij de duplicate key is tabelveldtype " + VeldType + " nog niet gedefinieerd, wordt als tekst toegevoegd");
-                            MySqlText = "\r\n" + "\t" + "+ \"" + DgvTabelVelden.Rows[i].Cells["TabelVeldNaam"].Value.ToString() + " =  '\" + pub" + DgvTabelVelden.Rows[i].Cells["TabelVeldNaam"].Value.ToString() + "\"'\"";
+                            MySqlText = "\r\n" + "\t" + "+ \"" + DgvTabelVelden.Rows[i].Cells["TabelVeldNaam"].Value.ToString() + " =  '\" + pub" + DgvTabelVelden.Rows[i].Cells["TabelVeldNaam"].Value.ToString() + " + \"'\"";
                         }
 
                         if (i < DgvTabelVelden.Rows.Count - 1)
@@ -1008,11 +1009,14 @@ namespace RenteNix
                 {
                     oClass = oClass + "\r\n" + "";
                     oClass = oClass + "\r\n" + "\t//En een logRegel: ";
+                    oClass = oClass + "\r\n" + "\tif (sqlInsert.IndexOf(\" on duplicate key update \") > -1)";
+                    oClass = oClass + "\r\n" + "\t{";
                     oClass = oClass + "\r\n" + "\tsqlInsert = sqlInsert.Substring(0, sqlInsert.IndexOf(\" on duplicate key update \"));";
                     oClass = oClass + "\r\n" + "\tstring TabelNaam = RenteNix.Program.ApplicatiePrefix + RenteNix.Program.VestigingString + \"" + StandaardPrefix + "\";";
                     oClass = oClass + "\r\n" + "\tstring TabelNaamLog = RenteNix.Program.ApplicatiePrefix + \"LOG\" + RenteNix.Program.VestigingString + \"" + StandaardPrefix + "\";";
                     oClass = oClass + "\r\n" + "\tsqlInsert = sqlInsert.Replace(TabelNaam, TabelNaamLog);";
                     oClass = oClass + "\r\n" + "\tawait RenteNix.ZendatixMySql.RunSQLAsync(sqlInsert, BewaarSQLnaarLog: false); ";
+                    oClass = oClass + "\r\n" + "\t}";
                     oClass = oClass + "\r\n";
                 }
                 
@@ -1031,7 +1035,8 @@ namespace RenteNix
             {
                 return;
             }
-            int i1 = Convert.ToInt32(InputBox.Show("1: Kopieer code naar klembord\r\n2: Kopieer klasse naar klembord\r\n3:Schrijf klasse in bestand (overschrijf bestaand, niet in lopende applicatie gebruiken!)", "Keuze", "1").Text);
+            int i1;
+            int.TryParse(InputBox.Show("1: Kopieer code naar klembord\r\n2: Kopieer klasse naar klembord\r\n3:Schrijf klasse in bestand (overschrijf bestaand, niet in lopende applicatie gebruiken!)", "Keuze", "1").Text, out i1);
             
             if (i1 == 1)
             {
@@ -1157,7 +1162,7 @@ namespace RenteNix
                     Header = Header + "\r\nif(pub";
                     for (int n = 0; n < UserVelden.Count; n++)
                     {
-                        Header = Header + UserVelden[n];
+                        if (n == 0) Header = Header + UserVelden[n];
                     }
                     Header = Header + " == \"\")";
                     Header = Header + "{";
@@ -1170,7 +1175,7 @@ namespace RenteNix
                     Header = Header + "\r\nif(pub";
                     for (int n = 0; n < ComputerVelden.Count; n++)
                     {
-                        Header = Header + ComputerVelden[n];
+                        if (n == 0) Header = Header + ComputerVelden[n];
                     }
                     Header = Header + " == \"\")";
                     Header = Header + "{";
@@ -1182,7 +1187,7 @@ namespace RenteNix
                     Header = Header + "\r\nif(pub";
                     for (int n = 0; n < LogDateVelden.Count; n++)
                     {
-                        Header = Header + LogDateVelden[n];
+                        if (n == 0) Header = Header + LogDateVelden[n];
                     }
                     Header = Header + " == new DateTime())";
                     Header = Header + "{";
@@ -1193,7 +1198,7 @@ namespace RenteNix
                 {
                     Header = Header + "\r\n";
                     Header = Header + "\r\n//Allways replace with most current version number";
-                    Header = Header + "pub" + LogProgramVersionVelden[0] + " = '\" + Program.VersieNummer + \"';";
+                    Header = Header + "\r\npub" + LogProgramVersionVelden[0] + " = RenteNix.Computer.VersieNummer();";
                     Header = Header + "\r\n\r\n";
                 }
                 
@@ -1263,7 +1268,7 @@ namespace RenteNix
 
 
                 Header = Header + "\r\n\t" + "//20191121, WritePropertiesToForm is nog niet Asynchroon";
-                Header = Header + "\r\n\t" + "return RenteNix.DataLayer.DataLayersUtil.WritePropertiesToForm(Formulier, dtFormulierVelden, this);";
+                Header = Header + "\r\n\t" + "return RenteNix.DataLayer.DataLayersUtil.WritePropertiesToForm(Formulier, dtFormulierVelden, " + StandaardPrefix + "Dossier);";
                 Header = Header + "\r\n\t" + "//return await RenteNix.DataLayer.DataLayersUtil.WritePropertiesToForm(Formulier, dtFormulierVelden, this);";
                 Header = Header + "\r\n" + "";
                 Header = Header + "\r\n" + "}";
@@ -1292,7 +1297,7 @@ namespace RenteNix
                     oFile.Append("using System.Text;" + "\r\n");
                     oFile.Append("using System.Threading.Tasks;" + "\r\n");
                     oFile.Append("\r\n");
-                    oFile.Append("namespace " + strApplicatie + ZoekLocatieDataLayer() + "." + StandaardPrefix + "");
+                    oFile.Append("namespace " + strApplicatie + ZoekLocatieDataLayer() + "." + TabelNaamSelected + "");
                     oFile.Append("\r\n" + "{");
                     oFile.Append("\r\n\t" + Header);
                     oFile.Append("\r\n" + "}");

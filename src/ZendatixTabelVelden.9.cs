@@ -17,10 +17,14 @@ namespace RenteNix
             // The prefix is pasted unescaped into string literals in the generated code. A quote
             // or backslash in it would break that code.
             string ApplicatiePrefix = InputBox.Show("Wat is de applicatie prefix van het programma? ", "", "", false, false).Text;
-            // Convert.ToInt32 throws a FormatException on empty or non-numeric input and an
-            // OverflowException on values outside the int range. Either happens before anything is
-            // copied to the clipboard.
-            int AantalCijfersClientTabel = Convert.ToInt32(InputBox.Show("Hoeveel cijfers heeft de clienttabel?", "", "", false, false).Text);
+            // Empty or non-numeric input, or a value outside the int range, ends the method before
+            // anything is copied to the clipboard.
+            int AantalCijfersClientTabel;
+            if (!int.TryParse(InputBox.Show("Hoeveel cijfers heeft de clienttabel?", "", "", false, false).Text, out AantalCijfersClientTabel))
+            {
+                ZendatixMessageBoxNew.Show("Geen geldig aantal cijfers ingevuld");
+                return;
+            }
 
             //========================
             //Clipboard 1
@@ -178,9 +182,8 @@ namespace RenteNix
             // textbox name becomes just "tb".
             for (int icolumn = 0; icolumn < this.DgvTabelVelden.Rows.Count; icolumn++)
             {
-                // Convert.ToBoolean of DBNull throws here. GenerateMCBDefinition catches that case
-                // for the same cell, but this loop does not.
-                if (Convert.ToBoolean(this.DgvTabelVelden.Rows[icolumn].Cells["TabelVeldPrimary"].Value) == true)
+                // A DBNull primary flag counts as not primary, as in GenerateMCBDefinition.
+                if (!(this.DgvTabelVelden.Rows[icolumn].Cells["TabelVeldPrimary"].Value is DBNull) && Convert.ToBoolean(this.DgvTabelVelden.Rows[icolumn].Cells["TabelVeldPrimary"].Value) == true)
                 {
                     FirstColumnName = this.DgvTabelVelden.Rows[icolumn].Cells["TabelVeldNaam"].Value.ToString(); ;
                 }
@@ -221,13 +224,13 @@ namespace RenteNix
                 Code += "if (ParentType == \"System.Windows.Forms.TabPage\")\r\n";
                 Code += "{\r\n";
                 Code += "\t    string ParentParent = \"this.\" + this." + NaamVoorbeeldTekstBox + ".Parent.Parent.Name + \".TabPages['\" + this." + NaamVoorbeeldTekstBox + ".Parent.Name + \"'].Controls\";\r\n";
-                // Inside the generated snippet this uses TabelNaamSelected, not the chosen MCB
-                // name, so it only matches when both are the same.
-                Code += "\t    string NewMCBLocation = \"this.mcb" + TabelNaamSelected + " = (Edneeis.Controls.MultiColumnComboBox) \"+ ParentParent +\"['mcb" + TabelNaamSelected + "'];\";\r\n";
+                // Inside the generated snippet this uses the chosen MCB name, matching the name
+                // given to the Create call.
+                Code += "\t    string NewMCBLocation = \"this.mcb" + NaamInvoer + " = (Edneeis.Controls.MultiColumnComboBox) \"+ ParentParent +\"['mcb" + NaamInvoer + "'];\";\r\n";
                 // Single quotes are used in the built string and swapped for double quotes at run
                 // time, so the text does not need nested escaping.
                 Code += "\t    Clipboard.SetText(NewMCBLocation.Replace(\"\\'\", \"\\\"\"));\r\n";
-                Code += "\t    RenteNix.ZendatixMessageBoxNew.Show(\"Vervang code (this.mcb" + TabelNaamSelected + " = (Edneeis.Controls.MultiColumnComboBox)this.Controls[\\\"mcb" + TabelNaamSelected + "\\\"];\"\r\n + \" door tekst op clipboard:\"\r\n  + ParentParent);\r\n";
+                Code += "\t    RenteNix.ZendatixMessageBoxNew.Show(\"Vervang code (this.mcb" + NaamInvoer + " = (Edneeis.Controls.MultiColumnComboBox)this.Controls[\\\"mcb" + NaamInvoer + "\\\"];\"\r\n + \" door tekst op clipboard:\"\r\n  + ParentParent);\r\n";
                 Code += "\t    System.Diagnostics.Debugger.Break();\r\n";
                 Code += "}\r\n";
                 Code += "else\r\n";

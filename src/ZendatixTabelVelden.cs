@@ -256,8 +256,8 @@ namespace RenteNix
                 TabelNaamSelected = mcbTabellen.SelectedValue.ToString();
                 vulDGVCodeGeneratie();
             }
-            // VulDGV is async void and is not awaited, so the grid may still be rebuilding when
-            // ClientTabel is read below.
+            // VulDGV is async void and is not awaited, so the grid may still be rebuilding. For
+            // that reason ClientTabel is read from dtTabelVelden below.
             try
             {
                 await VerwerkTabelVelden();
@@ -268,9 +268,9 @@ namespace RenteNix
                 }
                 else
                 {
-                    // The ClientTabel flag of the whole table is taken from the first grid row. A
+                    // The ClientTabel flag of the whole table is taken from the first loaded row. A
                     // table with no rows makes the indexer throw, and the catch below reports it.
-                    ClientTabel = Convert.ToBoolean(DgvTabelVelden.Rows[0].Cells["ClientTabel"].Value);
+                    ClientTabel = Convert.ToBoolean(dtTabelVelden.Rows[0]["ClientTabel"]);
                 }
             }
             catch (Exception ex)
@@ -349,6 +349,7 @@ namespace RenteNix
             if (dtTabelVelden.Columns.Count < 16)
             {
                 await MaakTabellen.CreateTabelveldenTabel(pubConnectstring, Program.pubNaamTabelVeldenTabel);
+                dtTabelVeldenTabel = new DataTable();
                 ZendatixMessageBoxNew.Show("" + Program.pubNaamTabelVeldenTabel + " is geïnitialiseerd/geupdated (kolommen zijn toegevoegd)",
                                      "", MessageBoxButtons.OK, MessageBoxIcon.None, true, "", "n/a");
                 await VerwerkTabelVelden();
@@ -585,6 +586,8 @@ namespace RenteNix
                 Boolean Result = ControleerIngevoerdeRegel(i);
                 if (Result == false)
                 {
+                    this.Cursor = Cursors.Default;
+                    TabelProgressBar.Visible = false;
                     return false;
                 }
             }
@@ -603,19 +606,26 @@ namespace RenteNix
             {
                 try
                 {
-                    await Formulieren.BewaarDataGridViewAsync(Program.pubNaamTabelVeldenTabel, "TabelVeldNummer",
-                        dtTabelVelden, VeldenNietInvullen, false, pubConnectstring);
+                    if (!await Formulieren.BewaarDataGridViewAsync(Program.pubNaamTabelVeldenTabel, "TabelVeldNummer",
+                        dtTabelVelden, VeldenNietInvullen, false, pubConnectstring))
+                    {
+                        this.Cursor = Cursors.Default;
+                        TabelProgressBar.Visible = false;
+                        return false;
+                    }
                 }
                 catch
                 {
-                    // A failed save is only reported. BewaarActieSuccesvol is still set to true
-                    // below.
+                    // A failed save is reported and ends the save with false.
                     ZendatixMessageBoxNew.Show("DataGridView niet bewaard", "", MessageBoxButtons.OK, MessageBoxIcon.None, true, "", "n/a");
+                    this.Cursor = Cursors.Default;
+                    TabelProgressBar.Visible = false;
+                    return false;
                 }
             }
             else
             {
-                await Formulieren.BewaarDataGridViewAsync2018(Program.pubNaamTabelVeldenTabel, DgvTabelVelden);
+                if (!await Formulieren.BewaarDataGridViewAsync2018(Program.pubNaamTabelVeldenTabel, DgvTabelVelden)) { this.Cursor = Cursors.Default; TabelProgressBar.Visible = false; return false; }
             }
             BewaarActieSuccesvol = true;
             this.Cursor = Cursors.Default;

@@ -409,12 +409,12 @@ namespace RenteNix
             int RijNummer = -1;
             RijNummer = e.RowIndex;
 
-            // Removes the DataRow at the clicked index from the bound table; reassigning
+            // Removes the DataRow shown in the clicked grid row from the bound table; reassigning
             // DataSource rebinds that same table.
             if (SelectedColumnName == "knDelete")
             {
                 DataTable dtvelden = (DataTable)dgvTabel.DataSource;
-                dtvelden.Rows.RemoveAt(RijNummer);
+                dtvelden.Rows.Remove(((DataRowView)dgvTabel.Rows[RijNummer].DataBoundItem).Row);
                 dgvTabel.DataSource = dtvelden;
             }
 

@@ -149,7 +149,7 @@ namespace RenteNix
                 }
                 else if (Datum == "System.DateTime")
                 {
-                    FastReport.Format.CustomFormat cfDatum = new FastReport.Format.DateFormat();
+                    FastReport.Format.CustomFormat cfDatum = new FastReport.Format.CustomFormat();
                     cfDatum.Format = "d-M-yyyy";
                     dataText1.Format = cfDatum;
                     Breedte = 3;
@@ -226,6 +226,7 @@ namespace RenteNix
                 {
                     report.Save(pubSaveLocatie);
                 }
+                report.Dispose();
             }
             return true;
         }

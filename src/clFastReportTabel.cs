@@ -1,7 +1,9 @@
 using FastReport;
+using FastReport.Utils;
 
 using System;
 using System.Data;
+using System.Drawing;
 using System.Linq;
 using System.Windows.Forms;
 
@@ -50,6 +52,24 @@ namespace RenteNix
             page1.BottomMargin = 10;
 
             rptStandaard.Pages.Add(page1);
+
+            rptStandaard.RegisterData(dtTabelVelden, "TabelVelden");
+            rptStandaard.GetDataSource("TabelVelden").Enabled = true;
+            DataBand dataBand = new DataBand();
+            dataBand.Name = "Data1";
+            dataBand.DataSource = rptStandaard.GetDataSource("TabelVelden");
+            dataBand.Height = Units.Centimeters * 0.5f;
+            page1.Bands.Add(dataBand);
+            float x = 0;
+            foreach (DataColumn kolom in dtTabelVelden.Columns)
+            {
+                TextObject txtVeld = new TextObject();
+                txtVeld.Name = "Veld" + kolom.Ordinal;
+                txtVeld.Bounds = new RectangleF(x, 0, Units.Centimeters * 3, Units.Centimeters * 0.5f);
+                txtVeld.Text = "[TabelVelden." + kolom.ColumnName + "]";
+                dataBand.Objects.Add(txtVeld);
+                x += Units.Centimeters * 3;
+            }
 
             clFastReport.ZendatixPageFooter(rptStandaard, "ZendatixTabelvelden");
             clFastReport.ZendatixPageHeader(rptStandaard, "Overzicht tabelvelden");

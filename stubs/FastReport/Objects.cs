@@ -107,6 +107,9 @@ namespace FastReport
 
         internal DataTable Table { get; set; }
 
+        /// <summary>A report built in code enables the sources it uses; the stand-in prints a bound source either way.</summary>
+        public bool Enabled { get; set; }
+
         protected override string BaseName => "Data";
     }
 

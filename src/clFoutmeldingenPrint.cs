@@ -38,6 +38,24 @@ namespace RenteNix
             page1.PageFooter = new PageFooterBand();
             page1.PageFooter.CreateUniqueName();
 
+            DataBand data1 = new DataBand();
+            data1.CreateUniqueName();
+            page1.Bands.Add(data1);
+            rptFoutmeldingen.GetDataSource("Foutmeldingen").Enabled = true;
+            data1.DataSource = rptFoutmeldingen.GetDataSource("Foutmeldingen");
+            data1.Height = Units.Centimeters * 0.5f;
+            data1.CanGrow = true;
+            float breedte = Units.Centimeters * (210 - page1.LeftMargin - page1.RightMargin) / 10 / pubdtFoutmeldingen.Columns.Count;
+            for (int i = 0; i < pubdtFoutmeldingen.Columns.Count; i++)
+            {
+                TextObject txtKolom = new TextObject();
+                data1.AddChild(txtKolom);
+                txtKolom.CreateUniqueName();
+                txtKolom.Bounds = new System.Drawing.RectangleF(i * breedte, 0, breedte, data1.Height);
+                txtKolom.CanGrow = true;
+                txtKolom.Text = "[Foutmeldingen." + pubdtFoutmeldingen.Columns[i].ColumnName + "]";
+            }
+
 
             clFastReport.ZendatixPageHeader(rptFoutmeldingen, "Overzicht foutmeldingen");
             // No application name is passed, so the footer shows Program.Applicatie.

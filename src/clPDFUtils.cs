@@ -17,36 +17,62 @@ namespace RenteNix
         public static bool MergePDFFiles(string FileNameToWrite, List<String> FilenamesToMerge)
         {
             Document document = new Document();
-            PdfCopy output = new PdfCopy(document, new System.IO.FileStream(FileNameToWrite, System.IO.FileMode.Create));
-
-            if (output == null)
+            System.IO.FileStream stream = new System.IO.FileStream(FileNameToWrite, System.IO.FileMode.Create);
+            try
             {
-                return false;
-            }
+                PdfCopy output = new PdfCopy(document, stream);
 
-            document.Open();
-
-            foreach (string inFileName in FilenamesToMerge)
-            {
-                PdfReader reader = new PdfReader(inFileName);
-                // Resolves named destinations in the reader so links still point to the right
-                // place once the pages are copied.
-                reader.ConsolidateNamedDestinations();
-
-                // iTextSharp page numbers start at 1, so the loop runs up to and including
-                // NumberOfPages.
-                for (int i = 1; i <= reader.NumberOfPages; i++)
+                if (output == null)
                 {
-                    PdfImportedPage page = output.GetImportedPage(reader, i);
-                    output.AddPage(page);
+                    return false;
                 }
 
-                reader.Close();
-            }
+                document.Open();
 
-            output.Close();
-            document.Close();
-            return true;
+                foreach (string inFileName in FilenamesToMerge)
+                {
+                    PdfReader reader = new PdfReader(inFileName);
+                    try
+                    {
+                        // Resolves named destinations in the reader so links still point to the right
+                        // place once the pages are copied.
+                        reader.ConsolidateNamedDestinations();
+
+                        // iTextSharp page numbers start at 1, so the loop runs up to and including
+                        // NumberOfPages.
+                        for (int i = 1; i <= reader.NumberOfPages; i++)
+                        {
+                            PdfImportedPage page = output.GetImportedPage(reader, i);
+                            output.AddPage(page);
+                        }
+                    }
+                    finally
+                    {
+                        reader.Close();
+                    }
+                }
+
+                output.Close();
+                document.Close();
+                return true;
+            }
+            finally
+            {
+                try
+                {
+                    if (document.IsOpen())
+                    {
+                        document.Close();
+                    }
+                }
+                catch (Exception)
+                {
+                }
+                finally
+                {
+                    stream.Dispose();
+                }
+            }
         }
     }
 }

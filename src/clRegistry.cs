@@ -46,10 +46,11 @@ namespace RenteNix
                 // I have to use CreateSubKey  
                 // (create or open it if already exits),
                 // 'cause OpenSubKey open a subKey as read-only           
-                RegistryKey sk1 = rk.CreateSubKey(subKey);
-
-                // Save the value
-                sk1.SetValue(KeyName.ToUpper(), Value);
+                using (RegistryKey sk1 = rk.CreateSubKey(subKey))
+                {
+                    // Save the value
+                    sk1.SetValue(KeyName.ToUpper(), Value);
+                }
                 return true;
 
             }

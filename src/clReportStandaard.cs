@@ -56,12 +56,12 @@ namespace RenteNix
                     k.KolomKopHeader = dtData.Columns[i].ColumnName;
                     k.KolomKopVeld = dtData.Columns[i].ColumnName;
                     var KolomType = dtData.Columns[i].DataType.ToString();
-                    if (KolomType == "double")
+                    if (KolomType == "System.Double")
                     {
                         k.KolomKopBreedte = 50;
                         k.KolomKopOptellen = true;
                     }
-                    if (KolomType == "string")
+                    if (KolomType == "System.String")
                     {
                         k.KolomKopBreedte = 100;
                         k.KolomKopOptellen = false;
@@ -84,6 +84,8 @@ namespace RenteNix
             // ShowDialog blocks until the preview is closed; true means only that the preview was
             // shown, not that anything was printed.
             ppdReport.ShowDialog();
+            ppdReport.Dispose();
+            pdReport.Dispose();
 
             return true;
         }
@@ -107,16 +109,23 @@ namespace RenteNix
 
             // Starts at Regelnummer, which is kept between PrintPage calls and reset only in
             // BeginPrint.
+            int eersteRegel = Regelnummer;
             for (int r = Regelnummer; r < dtData.Rows.Count; r++)
             {
+                if (r > eersteRegel && 220 + (r - eersteRegel) * 20 + 20 > e.MarginBounds.Bottom)
+                {
+                    e.HasMorePages = true;
+                    break;
+                }
                 for (int i = 0; i <= KolomKoppen.GetUpperBound(0); i++)
                 {
                     var k = KolomKoppen[i];
-                    // Row r is drawn at y = 220 + r * 20, so row 0 lands at 220 and row 5 at 320.
-                    e.Graphics.DrawString(dtData.Rows[r][k.KolomKopVeld].ToString(), fontNormal, Brushes.Black, 80  + i * 200, 220 + r * 20);
-                    Regelnummer++;
+                    // Row r is drawn at y = 220 + (r - eersteRegel) * 20, so the first row on each page lands at 220.
+                    e.Graphics.DrawString(dtData.Rows[r][k.KolomKopVeld].ToString(), fontNormal, Brushes.Black, 80  + i * 200, 220 + (r - eersteRegel) * 20);
                 }
+                Regelnummer++;
             }
+            fontNormal.Dispose();
         }
 
         private int Regelnummer = 0;

@@ -114,8 +114,8 @@ namespace RenteNix
         public static string GetQRCodeUrl(byte[] secretData, string displayName)
         {
             string secret = new Base32Encoder().Encode(secretData);
-            secret = secret.ToUpper().Substring(0, 18).TrimEnd(new char[] { '=' });
-            return string.Format("https://api.qrserver.com/v1/create-qr-code/?size=200x200&data", displayName, secret);
+            secret = secret.ToUpper().TrimEnd(new char[] { '=' });
+            return string.Format("https://api.qrserver.com/v1/create-qr-code/?size=200x200&data=otpauth://totp/{0}%3Fsecret%3D{1}", Uri.EscapeDataString(displayName), secret);
         }
 
         public static string GetQRCodeURL2024(byte[] secretData, string displayName)
@@ -136,16 +136,24 @@ namespace RenteNix
                 WebResponse response = null;
                 StreamReader reader = null;
 
-                response = WebRequest.Create(barcodeUrl).GetResponse();
-                Stream dataStream = response.GetResponseStream();
-                reader = new StreamReader(dataStream);
-                System.Drawing.Image Foto = System.Drawing.Image.FromStream(dataStream);
+                try
+                {
+                    response = WebRequest.Create(barcodeUrl).GetResponse();
+                    Stream dataStream = response.GetResponseStream();
+                    reader = new StreamReader(dataStream);
+                    System.Drawing.Image Foto = System.Drawing.Image.FromStream(dataStream);
 
-                // Cleanup the streams and the response.
-                response.Close();
-                dataStream.Close();
-                reader.Close();
-                return Foto;
+                    // Cleanup the streams and the response.
+                    response.Close();
+                    dataStream.Close();
+                    reader.Close();
+                    return Foto;
+                }
+                finally
+                {
+                    if (reader != null) { reader.Close(); }
+                    if (response != null) { response.Close(); }
+                }
             }
             catch (Exception e)
             {

@@ -67,16 +67,16 @@ namespace RenteNix
                         // name of ctlCheck's parent, so each form gets its own text.
                         if (icontextHelp.ContextHelpID == "dgvSelect")
                         {
-                            strContextID = ctlCheck.Parent.GetType().FullName;
+                            strContextID = ((Control)icontextHelp).Parent.GetType().FullName;
                         }
 
                         // show help
                         FrmZendatixHelp frmZendatixHelp = new FrmZendatixHelp();
                         frmZendatixHelp.pubContextID = strContextID;
 
-                        // Searches upward from ctlCheck's parent; if it finds a control with an
+                        // Searches upward from the help control's parent; if it finds a control with an
                         // ID, that ID is passed as the parent context.
-                        IContextHelp icontextHelpParent = GetIContextHelpControl(ctlCheck.Parent);
+                        IContextHelp icontextHelpParent = GetIContextHelpControl(((Control)icontextHelp).Parent);
                         if (icontextHelpParent != null && icontextHelpParent.ContextHelpID != null)
                         {
                             frmZendatixHelp.pubContextIDParent = icontextHelpParent.ContextHelpID;

@@ -52,7 +52,7 @@ namespace RenteNix
             // inserts.
             if (dtFormulierVelden == null)
             {
-                dtFormulierVelden = await ZendatixMySql.dtAlgemeenAsync("Select *");
+                dtFormulierVelden = await ZendatixMySql.dtAlgemeenAsync("Select * from " + Program.ApplicatiePrefix + "ccFormulierVelden");
             }
 
             var s = "FormVeldFormulier = '" + FormName?.Replace("'", "''") + "' and FormVeldFormVeld = '" + FormFieldName?.Replace("'", "''") + "' and FormVeldTabel = '" + TableName?.Replace("'", "''") + "' and formVeldTabelVeld = '" + TableFieldName?.Replace("'", "''") + "'";
@@ -63,6 +63,12 @@ namespace RenteNix
                 prvLowestFormVeldNummer--;
                 await ZendatixMySql.RunSQLAsync("Insert into " + Program.ApplicatiePrefix + "ccFormulierVelden (FormVeldNummer, FormVeldFormulier, FormVeldFormVeld, FormVeldTabel, FormVeldTabelVeld, FormCheckBox, FormDatumVeld, FormDouble, FormKeyVeld, FormKeyVeldInt ) " +
                                               "values (" + prvLowestFormVeldNummer.ToString() + ", \"" + prvSqlEscape(FormName) + "\", \"" + prvSqlEscape(FormFieldName) + "\", \"" + prvSqlEscape(TableName) + "\", \"" + prvSqlEscape(TableFieldName) + "\", " + (CheckBoxField ? "true" : "false") + ", " + (DateField ? "true" : "false") + ", " + (DoubleField ? "true" : "false") + ", " + (KeyField ? "true" : "false") + ", " + (KeyField ? "true" : "false") + ") ");
+                DataRow drNieuw = dtFormulierVelden.NewRow();
+                drNieuw["FormVeldFormulier"] = FormName ?? "";
+                drNieuw["FormVeldFormVeld"] = FormFieldName ?? "";
+                drNieuw["FormVeldTabel"] = TableName ?? "";
+                drNieuw["FormVeldTabelVeld"] = TableFieldName ?? "";
+                dtFormulierVelden.Rows.Add(drNieuw);
             }
             return true;
         }

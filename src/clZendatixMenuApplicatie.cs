@@ -369,8 +369,8 @@ namespace RenteNix
         private static void TsmOpenForm_Click(object sender, EventArgs e)
         {
             //zoek de naam van het formulier
-            FrmZendatixOpenForm frmOpen = new();
-            // ShowDialog blocks until the form closes, and the form is not disposed afterwards.
+            using FrmZendatixOpenForm frmOpen = new();
+            // ShowDialog blocks until the form closes; the form is disposed when the handler ends.
             frmOpen.ShowDialog();
         }
 
@@ -435,12 +435,11 @@ namespace RenteNix
 
         private static async void TsmSQLSelect_Click(object sender, EventArgs e)
         {
-            // The container and tab-control names are fixed here, unlike the other handlers, which
-            // build them from Program.ApplicatiePrefix.
+            // The container and tab-control names are built from Program.ApplicatiePrefix.
             await Formulieren.FormulierOpTabblad(new FrmZendatixSQLResults
             {
-                pubNaamContainerFormulierMetTabbladen = "FrmDrameviaAVContainer",
-                pubNaamTabcontrolOpContainerForm = "tcDrameviaAV",
+                pubNaamContainerFormulierMetTabbladen = "Frm" + Program.ApplicatiePrefix + "Container",
+                pubNaamTabcontrolOpContainerForm = "tabControl1",
                 pubNaamTabblad = "SQL Select",
                 pubCloseTabPageOnClosing = true
             }, "SQL Select");

@@ -44,16 +44,17 @@ namespace RenteNix
             // shows up as a Canceled result, not as an exception here.
             var config = SpeechConfig.FromSubscription(YourSubscriptionKey, YourServiceRegion);
             config.SpeechRecognitionLanguage = "nl-NL";
-            AudioConfig audioConfig = AudioConfig.FromDefaultMicrophoneInput(); //https://stackoverflow.com/questions/55338230/azure-cognitiveservices-speech-audio-microphone-dependency-when-deploying
+            using (AudioConfig audioConfig = AudioConfig.FromDefaultMicrophoneInput()) //https://stackoverflow.com/questions/55338230/azure-cognitiveservices-speech-audio-microphone-dependency-when-deploying
 
-            // The recognizer and audio config are IDisposable but are never disposed, so each call
-            // holds the microphone until collection.
-            var recognizer = new SpeechRecognizer(config, audioConfig);
-
-            // Recognizes a single utterance and stops at the first pause; longer dictation needs
-            // repeated calls.
-            var speechRecognitionResult = await recognizer.RecognizeOnceAsync();
-            return OutputSpeechRecognitionResult(speechRecognitionResult);
+            // The recognizer and audio config are IDisposable and are disposed when the call
+            // returns, releasing the microphone.
+            using (var recognizer = new SpeechRecognizer(config, audioConfig))
+            {
+                // Recognizes a single utterance and stops at the first pause; longer dictation needs
+                // repeated calls.
+                var speechRecognitionResult = await recognizer.RecognizeOnceAsync();
+                return OutputSpeechRecognitionResult(speechRecognitionResult);
+            }
         }
     }
 }

@@ -24,7 +24,8 @@ namespace RenteNix
         {
             try
             {
-                string cmd = "\"" + @"C:\Program Files\VeraCrypt\VeraCrypt Format.exe" + "\" /n" + " /create " + "\"" + @"C:\MyFiles\ZendatixVeraCrypt.hc" + "\"" + " /size " + "10" + "G" + " /password " + "VERACRYPT_PASSWORD_PLACEHOLDER" + " " + " /encryption " + "AES" + " /hash " + "sha256" + " /filesystem " + "FAT" + " /force /silent";
+                if (!System.IO.File.Exists(@"C:\Program Files\VeraCrypt\VeraCrypt Format.exe")) { prvVeraCryptInstalled = false; return; }
+                string cmd = "\"" + @"C:\Program Files\VeraCrypt\VeraCrypt Format.exe" + "\" /n" + " /create " + "\"" + VCFileName + "\"" + " /size " + SizeInGb.ToString() + "G" + " /password " + "VERACRYPT_PASSWORD_PLACEHOLDER" + " " + " /encryption " + "AES" + " /hash " + "sha256" + " /filesystem " + "FAT" + " /force /silent";
 
                 System.Diagnostics.Process p = new System.Diagnostics.Process()
                 {

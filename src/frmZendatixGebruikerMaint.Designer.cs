@@ -75,7 +75,7 @@ namespace RenteNix
             // 
             // tbVolledigeNaam
             // 
-            this.tbVolledigeNaam.ContextHelpID = "tbInitialen";
+            this.tbVolledigeNaam.ContextHelpID = "tbVolledigeNaam";
             this.tbVolledigeNaam.Location = new System.Drawing.Point(147, 135);
             this.tbVolledigeNaam.Name = "tbVolledigeNaam";
             this.tbVolledigeNaam.ZendatixAnalyeseerVeld = true;

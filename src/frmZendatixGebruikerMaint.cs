@@ -39,6 +39,12 @@ namespace RenteNix
                 {
                     ZendatixMessageBoxNew.Show("BevoegdhedenLaadTabcontrol is misgegaan, mededeling" + ex.Message, "", MessageBoxButtons.OK, MessageBoxIcon.None, true, "", "n/a");
                 }
+                else
+                {
+                    ZendatixMessageBoxNew.Show("Het laden van de bevoegdheden is misgegaan", "", MessageBoxButtons.OK, MessageBoxIcon.None, true, "", "n/a");
+                }
+                this.BeginInvoke(new MethodInvoker(this.Close));
+                return;
             }
 
             if (pubGebruikersnaam != "")

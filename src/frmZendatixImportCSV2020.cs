@@ -25,6 +25,7 @@ namespace RenteNix
         private ZendatixButton knMappingOptions;
         private ZendatixButton knInleesLog;
         private ZendatixLabel zendatixLabel1;
+        private ContextMenuStrip cmsMappingOptions;
 
         //Constructor---------------------------------------
         public frmZendatixImportCSV2020()
@@ -53,7 +54,7 @@ namespace RenteNix
             DataTable dtMapping = ZendatixMySql.dtAlgemeen("Select * from " + Program.ApplicatiePrefix + "ccZendatixCSVImportMappings where ImportMappingID = " + mcbImportMappings.SelectedValue.ToString());
             string strMappingFields = "Select * from " + Program.ApplicatiePrefix + "ccZendatixCSVImportMappingFields where ImportMappingID = " + mcbImportMappings.SelectedValue.ToString();
             DataTable dtMappingFields = ZendatixMySql.dtAlgemeen(strMappingFields);
-            DataTable dtImportRows = (DataTable)dgvSelect.DataSource;
+            DataTable dtImportRows = dtImportCSV;
             string ImportTable = Program.ApplicatiePrefix + Program.VestigingString + dtMapping.Rows[0]["ImportMappingTable"].ToString();
 
 
@@ -141,6 +142,7 @@ namespace RenteNix
 
                             default:
                                 ZendatixMessageBoxNew.Show("Conversion not defined");
+                                strValues += "\"" + MySqlConnector.MySqlHelper.EscapeString(strFieldString) + "\", ";
                                 break;
                         }
                     }
@@ -148,6 +150,7 @@ namespace RenteNix
                     strInsert = strInsert.Substring(0, strInsert.Length - 2) + strValues;
                     bool blnDatasetCreated;
                     blnDatasetCreated = await RenteNix.ZendatixMySql.RunSQLAsync(strInsert);
+                    if (!blnDatasetCreated) NumberErrors++;
                 }
                 else
                 {
@@ -261,7 +264,9 @@ namespace RenteNix
 
         private void knMappingOptions_Click(object sender, EventArgs e)
         {
+            if (cmsMappingOptions != null) cmsMappingOptions.Dispose();
             ContextMenuStrip myContextMenu = new ContextMenuStrip();
+            cmsMappingOptions = myContextMenu;
             ToolStripMenuItem tsNew = new ToolStripMenuItem(Program.pubTaalCode == "NL" ? "Nieuw" : "New", null, optieNewMapping);
             tsNew.ToolTipText = Program.pubTaalCode == "NL" ? "Maak een nieuwe import mapping" : "Create a new import mapping";
             if (pubAllUsersNewMapping)
@@ -318,6 +323,7 @@ namespace RenteNix
             frm.pubDataLayerObjectMapping = pubDataLayerObjectMapping;
             frm.pubDataLayerObjectMappingDetail = pubDataLayerObjectMappingDetail;
             frm.ShowDialog();
+            frm.Dispose();
             CreateMCBImportMappings();
         }
 
@@ -331,7 +337,7 @@ namespace RenteNix
             string ImportTable = Program.ApplicatiePrefix + Program.VestigingString + mcbImportMappings.GetSelectedColumn("ImportMappingTable").ToString();
             string strTruncate = "Truncate Table " + ImportTable;
             DataTable dtMappingFields = await ZendatixMySql.dtAlgemeenAsync("Select * from " + Program.ApplicatiePrefix + Program.VestigingString + "ccZendatixCSVImportMappingFields where ImportMappingID = " + mcbImportMappings.SelectedValue.ToString());
-            DataTable dtImportRows = (DataTable)dgvSelect.DataSource;
+            DataTable dtImportRows = dtImportCSV;
 
             for (int i = 0; i < dtImportRows.Rows.Count; i++)
             {
@@ -362,6 +368,7 @@ namespace RenteNix
             };
 
             frmZendatixImportCSVMappingMaint.ShowDialog();
+            frmZendatixImportCSVMappingMaint.Dispose();
             CreateMCBImportMappings();
         }
 

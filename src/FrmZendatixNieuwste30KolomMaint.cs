@@ -85,6 +85,7 @@ namespace RenteNix
 
             // This runs only after every field is defaulted and stamped, because the form itself
             // is passed to the save.
+            knBewaar.Enabled = false;
             await Formulieren.SaveStamgegevens2014Async(this, "");
 
             // sluit het formulier

@@ -148,7 +148,7 @@ namespace RenteNix
                     {
                         try
                         {
-                            DgvTabelVelden.FirstDisplayedScrollingRowIndex = DgvTabelVelden.Rows.Count;
+                            DgvTabelVelden.FirstDisplayedScrollingRowIndex = DgvTabelVelden.Rows.Count - 1;
                         }
                         catch
                         {

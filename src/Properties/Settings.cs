@@ -1,7 +1,7 @@
 namespace RenteNix.Properties
 {
     /// <summary>
-    /// Gebruikersinstellingen van de applicatie (Formulieren.8.cs: locatie van het toegangbestand).
+    /// Gebruikersinstellingen van de applicatie (Formulieren.GedeeldeGegevens.cs: locatie van het toegangbestand).
     /// </summary>
     internal sealed class Settings : System.Configuration.ApplicationSettingsBase
     {

@@ -17,7 +17,7 @@ CREATE TABLE IF NOT EXISTS BSccUserMessages (
 ) ENGINE=InnoDB DEFAULT CHARSET=utf8mb4;
 
 -- Nieuwste 30 menuopties van het hoofdvenster (clNieuwste30.MaakMenuNieuwste30) en hun kolommen
--- (FrmZendatixNieuwste30); kolommen zoals ZendatixTabelVelden.4.cs (AddTabelNieuwste30*) ze definieert.
+-- (FrmZendatixNieuwste30); kolommen zoals ZendatixTabelVelden.AddTabel.cs (AddTabelNieuwste30*) ze definieert.
 CREATE TABLE IF NOT EXISTS BSccNieuwste30 (
   Nieuwste30Nummer INT NOT NULL AUTO_INCREMENT,
   Nieuwste30MenuoptieNaam VARCHAR(50) NOT NULL DEFAULT '',

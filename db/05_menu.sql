@@ -47,7 +47,7 @@ CREATE TABLE IF NOT EXISTS BS001ZendatixLogDatatable (
 ) ENGINE=InnoDB DEFAULT CHARSET=utf8mb4;
 
 -- System tables (FrmSysteemTabelStandaard, SysteemTabel; SysteemTabelStandaard rows as
--- ZendatixTabelVelden.2.cs inserts them). Created here only when no earlier file made them.
+-- ZendatixTabelVelden.GridRegelOpties.cs inserts them). Created here only when no earlier file made them.
 CREATE TABLE IF NOT EXISTS BSccSysteemTabelStandaard (
   VolgNummer INT NOT NULL,
   Omschrijving VARCHAR(250) NULL,

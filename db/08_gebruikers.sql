@@ -1,6 +1,6 @@
 -- Gebruikers, wachtwoorden, bevoegdheden en vestigingen (issue 8).
 -- Kolommen uit de code (FrmZendatixGebruiker*, Frmchangepassword, clWachtwoordGebruiker, clBevoegdheden,
--- FrmZendatixBevoegdheden*, clMCB) en de presets in ZendatixTabelVelden.3.cs/.4.cs/.5.cs.
+-- FrmZendatixBevoegdheden*, clMCB) en de presets in ZendatixTabelVelden.PresetKnoppen.cs, .AddTabel.cs en .AlgemeneTabellen.cs.
 
 CREATE TABLE IF NOT EXISTS BSccGebruikers (
   Gebruikersnaam varchar(250) NOT NULL,

@@ -51,7 +51,7 @@ CREATE TABLE IF NOT EXISTS BSccZendatixCSVImportActions (
   PRIMARY KEY (ImportActionID)
 ) ENGINE=InnoDB DEFAULT CHARSET=utf8mb4;
 
--- Export Excel, as the Export preset in ZendatixTabelVelden.3.cs (knExportExcelTabel_Click) defines it.
+-- Export Excel, as the Export preset in ZendatixTabelVelden.PresetKnoppen.cs (knExportExcelTabel_Click) defines it.
 CREATE TABLE IF NOT EXISTS BS001ExportExcelCategorie (
   ExportExcelCategorie INT NOT NULL AUTO_INCREMENT,
   ExportExcelCategorieCode VARCHAR(10) NULL,
@@ -107,7 +107,7 @@ SELECT v.*, v.k LIKE '%Date' FROM (
 WHERE NOT EXISTS (SELECT 1 FROM BSccFormulierVelden b WHERE b.FormVeldFormulier = v.f AND b.FormVeldFormVeld = v.c);
 
 -- Details of the CSV import mappings, read by FrmZendatixImportCSVMapping; columns as the
--- CSVImportMappingsDetails preset in ZendatixTabelVelden.4.cs defines them.
+-- CSVImportMappingsDetails preset in ZendatixTabelVelden.AddTabel.cs defines them.
 CREATE TABLE IF NOT EXISTS BSccCSVImportMappingsDetails (
   ImportMappingDetailID INT NOT NULL AUTO_INCREMENT,
   ImportMappingID INT NOT NULL DEFAULT 0,

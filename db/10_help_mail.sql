@@ -3,7 +3,7 @@
 -- 08_gebruikers.sql.)
 
 -- Helpteksten per formulier (rechtermuis Help op een ZendatixForm: FrmZendatixHelp2018 via
--- DataLayer/ZendatixHelp); kolommen zoals ZendatixTabelVelden.4.cs (AddTabelHelpTeksten) ze definieert.
+-- DataLayer/ZendatixHelp); kolommen zoals ZendatixTabelVelden.AddTabel.cs (AddTabelHelpTeksten) ze definieert.
 -- ZendatixHelpVestiging -1 is de algemene tekst voor alle vestigingen.
 CREATE TABLE IF NOT EXISTS BSccZendatixHelp (
   ZendatixHelpID INT NOT NULL,
@@ -77,7 +77,7 @@ CREATE TABLE IF NOT EXISTS BS001ZendatixEmailVerzondenBijlage (
 ) ENGINE=InnoDB DEFAULT CHARSET=utf8mb4;
 
 -- Datatables die niet meer gemaild worden (FrmZendatixMailDataTableToZendatix); kolommen zoals
--- ZendatixTabelVelden.4.cs (AddTabelMailDataTableToZendatix) ze definieert.
+-- ZendatixTabelVelden.AddTabel.cs (AddTabelMailDataTableToZendatix) ze definieert.
 CREATE TABLE IF NOT EXISTS BSccMailDataTableToZendatix (
   MailTableNummer INT NOT NULL AUTO_INCREMENT,
   MailTableName VARCHAR(100) NOT NULL DEFAULT '',

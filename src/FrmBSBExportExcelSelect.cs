@@ -1,5 +1,5 @@
 /*
- * De Export Excel definities (P+V+ExportExcel, zoals de Export preset in ZendatixTabelVelden.3.cs ze
+ * De Export Excel definities (P+V+ExportExcel, zoals de Export preset in ZendatixTabelVelden.PresetKnoppen.cs ze
  * definieert): een omschrijving, een query (SQLText) en een categorie. Nieuw en de knop Toon openen
  * FrmBSBExportExcelMaint; de knop Export voert de query uit en schrijft de regels naar een CSV
  * bestand dat de gebruiker kiest (Excel.ExportdtNaarCSV).

@@ -1,6 +1,6 @@
 /*
  * Het hoofdvenster van RenteNix: een menubalk, gebouwd zoals het GenerateMenu sjabloon in
- * ZendatixTabelVelden.13.cs het doet (Bestand > Afsluiten; Applicatie voor Zendatix medewerkers met
+ * ZendatixTabelVelden.GenereerMenu.cs het doet (Bestand > Afsluiten; Applicatie voor Zendatix medewerkers met
  * clZendatixMenuApplicatie.AddZendatixMenuItems; de "Nieuwste 30" menuopties van
  * clNieuwste30.MaakMenuNieuwste30), en tabControl1 waarop Formulieren.FormulierOpTabblad de
  * formulieren zet. Program.pubNaamContainerFormulierApplicatie noemt dit formulier.
@@ -19,7 +19,7 @@ namespace RenteNix
 
         /// <summary>
         /// Code bij opstarten containerformulier (het GenerateContainerLoad sjabloon in
-        /// ZendatixTabelVelden.5.cs); het inloggen is al in Program.Main gedaan.
+        /// ZendatixTabelVelden.AlgemeneTabellen.cs); het inloggen is al in Program.Main gedaan.
         /// </summary>
         private void FrmBSContainer_Load(object sender, EventArgs e)
         {

@@ -1,7 +1,7 @@
 /*
  * Start van RenteNix en de programmavariabelen die overal gelezen worden, opgezet naar het sjabloon
- * in ZendatixTabelVelden.9.cs (GenerateSetProgramVariables) en de containerstart in
- * ZendatixTabelVelden.5.cs (GenerateContainerLoad). De instellingen per installatie staan in
+ * in ZendatixTabelVelden.GenereerMCBEnSelectForm.cs (GenerateSetProgramVariables) en de containerstart in
+ * ZendatixTabelVelden.AlgemeneTabellen.cs (GenerateContainerLoad). De instellingen per installatie staan in
  * App.config (appSettings) en worden door InstellingenLaden in de velden gezet.
  */
 using System;

@@ -1,5 +1,5 @@
 // Stand-in for MessageBoxManager (the freeware helper that hooks the Win32 MessageBox to give its
-// buttons other captions), used by ZendatixTabelVelden.7.cs in namespace RenteNix.
+// buttons other captions), used by ZendatixTabelVelden.GenereerDataLayer.cs in namespace RenteNix.
 // Plain stand-in: there is no Win32 hook here; it keeps the captions the caller sets, and
 // Unregister puts the standard captions back.
 namespace RenteNix

@@ -1,6 +1,6 @@
 -- Formuliervelden (job F3): which form control is saved to which table field, read and written by
 -- Formulieren (SaveStamgegevens*, LaadStamgegevens*, ZoekFormulierVelden) and ZendatixTabelVelden.GenereerAutoForm
--- (AnalyseerFormulier); columns as the FormulierVelden preset in ZENDATIXtabelVelden.Designer.cs plus
+-- (AnalyseerFormulier); columns as the FormulierVelden preset in ZendatixTabelVelden.FormulierVeldenPreset.cs plus
 -- FrmEncrypted, McbSourceTable and McbMembers that LaadStamgegevens reads. The flags are plain TINYINT
 -- (not TINYINT(1)), so they read back as numbers: the code compares them with "1" and selects "FormKeyVeld = 1".
 CREATE TABLE IF NOT EXISTS BSccFormulierVelden (

@@ -1,4 +1,3 @@
-// Designer part of ZendatixTabelVelden (the name ZendatixTabelVelden.Designer.cs is taken, case-insensitively, by ZENDATIXtabelVelden.Designer.cs).
 namespace RenteNix
 {
     partial class ZendatixTabelVelden

@@ -1,4 +1,4 @@
--- Start en hoofdvenster (issue 2).
+-- Start en hoofdvenster.
 
 -- Gebruikersmededelingen: ZendatixMessageBoxNew.Show met BewaarBericht bewaart de melding hier;
 -- FrmZendatixUserMessages (Applicatie > Gebruiker > User messages) toont ze.

@@ -1,4 +1,4 @@
--- ZendatixDataGridView (job F2): column widths saved per user, computer, form and grid
+-- ZendatixDataGridView: column widths saved per user, computer, form and grid
 -- (P + V + KolomBreedtes; fields as ZendatixTabelVelden.AddTabelKolomBreedtes defines them).
 CREATE TABLE IF NOT EXISTS BS001KolomBreedtes (
   KolomBreedteNummer INT NOT NULL AUTO_INCREMENT,

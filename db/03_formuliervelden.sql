@@ -1,4 +1,4 @@
--- Formuliervelden (job F3): which form control is saved to which table field, read and written by
+-- Formuliervelden: which form control is saved to which table field, read and written by
 -- Formulieren (SaveStamgegevens*, LaadStamgegevens*, ZoekFormulierVelden) and ZendatixTabelVelden.GenereerAutoForm
 -- (AnalyseerFormulier); columns as the FormulierVelden preset in ZendatixTabelVelden.FormulierVeldenPreset.cs plus
 -- FrmEncrypted, McbSourceTable and McbMembers that LaadStamgegevens reads. The flags are plain TINYINT

@@ -1,4 +1,4 @@
--- Applicatie menu (issue 5): SQL log tables, saved SQL strings and logged datatables.
+-- Applicatie menu: SQL log tables, saved SQL strings and logged datatables.
 
 -- LogSQL: statements logged by the program (Formulieren.MaakMcbAsync, ZendatixMySql); columns as
 -- ZendatixTabelVelden.knLogSQL defines them. Template applications write to BSccLogSQL.

@@ -1,4 +1,4 @@
--- Tabelonderhoud Klassiek (job M20, issue 6): ZendatixTabelVelden and its dialogs.
+-- Tabelonderhoud Klassiek: ZendatixTabelVelden and its dialogs.
 
 -- The table and field definitions (Program.pubNaamTabelVeldenTabel = P + ccTabelVelden), in the
 -- 20-column layout that ZendatixTabelVelden.BewarenTabelVelden saves (VeldenNietInvullen) and VulDGV

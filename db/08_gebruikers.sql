@@ -1,4 +1,4 @@
--- Gebruikers, wachtwoorden, bevoegdheden en vestigingen (issue 8).
+-- Gebruikers, wachtwoorden, bevoegdheden en vestigingen.
 -- Kolommen uit de code (FrmZendatixGebruiker*, Frmchangepassword, clWachtwoordGebruiker, clBevoegdheden,
 -- FrmZendatixBevoegdheden*, clMCB) en de presets in ZendatixTabelVelden.PresetKnoppen.cs, .AddTabel.cs en .AlgemeneTabellen.cs.
 

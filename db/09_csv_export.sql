@@ -1,4 +1,4 @@
--- CSV import (job M13) and Export Excel (job M23); columns as the code names them.
+-- CSV import and Export Excel; columns as the code names them.
 -- Import mappings: frmZendatixImportCSVMappingMaint2020 (through the form fields below), the data layer
 -- DataLayer/ZendatixCSVImportMappings, the mapping list of frmZendatixImportCSV2020 and
 -- frmZendatixImportCSVTablesSelect.
@@ -69,7 +69,7 @@ CREATE TABLE IF NOT EXISTS BS001ExportExcel (
   PRIMARY KEY (Volgnummer)
 ) ENGINE=InnoDB DEFAULT CHARSET=utf8mb4;
 
--- Form fields (BSccFormulierVelden, db/03) of the maintenance forms of these jobs: which control is
+-- Form fields (BSccFormulierVelden, db/03) of the maintenance forms of CSV import and Export Excel: which control is
 -- loaded from and saved to which column. The mapping forms save with pubVestiging -1, so their table
 -- is named in full; FrmBSBExportExcelMaint saves per branch (BS001 + ExportExcel). Columns ending in Date
 -- are date fields.

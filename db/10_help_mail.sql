@@ -1,4 +1,4 @@
--- Help, Nieuwste 30, mail en de overige schermen (issue 10).
+-- Help, Nieuwste 30, mail en de overige schermen.
 -- (BSccUserMessages, BSccNieuwste30 en BSccNieuwste30Kolommen staan in 01_start.sql, BSccVestigingen in
 -- 08_gebruikers.sql.)
 

@@ -346,7 +346,7 @@ namespace RenteNix
             string Temp = "";
             for (int i = 0; i < Origineel.Length; i++)
             {
-                //Stap 2 haal spaties weg
+                //haal spaties weg
                 bool NietVerbodenChar = true;
                 for (int j = 0; j <= VerbodenTekens.GetUpperBound(0); j++)
                 {
@@ -373,7 +373,7 @@ namespace RenteNix
             string Temp = "";
             for (int i = 0; i < Origineel.Length; i++)
             {
-                //Stap 2 haal spaties weg
+                //haal spaties weg
                 bool NietVerbodenChar = true;
                 for (int j = 0; j <= VerbodenTekens.GetUpperBound(0); j++)
                 {

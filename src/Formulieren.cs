@@ -244,7 +244,7 @@ namespace RenteNix
                 string toolTipTekst = ttHelpTekst.GetToolTip(tbVoorbeeld);
                 // For the English language code, the tooltip text comes from ZendatixToolTipENG
                 // when that is not blank. Otherwise the Dutch tooltip of the text box is kept.
-                if (Program.pubTaalCode == "ENG") // STAP 3 english
+                if (Program.pubTaalCode == "ENG") // english
                 {
                     try  
                     {
@@ -482,7 +482,7 @@ namespace RenteNix
                 "'" + EscapeLogWaarde(Environment.MachineName) + "', " +
                 "'" + Computer.VersieNummer() + "')";
 
-                // Stap 12: Aanpassing verzendsql
+                // Aanpassing verzendsql
                 if (Program.pubApplicatieVanTemplate)
                 {
                     // Template applications write to their own prefixed log table. The leading

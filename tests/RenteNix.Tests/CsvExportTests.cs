@@ -15,7 +15,7 @@ using static RenteNix.Tests.TestBasis;
 namespace RenteNix.Tests
 {
     /// <summary>
-    /// M13 CSV ImportTables (mapping, import, log), M23 Export Excel (categories, definitions) and the
+    /// CSV ImportTables (mapping, import, log), Export Excel (categories, definitions) and the
     /// MT940 reader, through the program's forms as the menu opens them, driven below their dialogs.
     /// </summary>
     public class CsvExportTests

@@ -12,7 +12,7 @@ using static RenteNix.Tests.TestBasis;
 namespace RenteNix.Tests
 {
     /// <summary>
-    /// S1 login, M4 Wachtwoord gebruiker, M10/M11/M12 bevoegdheden, M22 vestigingen (issue 8).
+    /// Login, Wachtwoord gebruiker, bevoegdheden and vestigingen.
     /// Test rows use names and codes starting with TST.
     /// </summary>
     public class GebruikerTests : IDisposable
@@ -158,7 +158,7 @@ namespace RenteNix.Tests
         [Fact]
         public void Bevoegdheid_CategorieEnBevoegdheidAangemaaktAanGebruikerToegekendGevondenOpCategorie()
         {
-            // M10: a category typed into the grid and saved.
+            // A category typed into the grid and saved.
             using (FrmZendatixBevoegdheidCategorieSelect form = new FrmZendatixBevoegdheidCategorieSelect())
             {
                 form.Show();
@@ -174,7 +174,7 @@ namespace RenteNix.Tests
             int categorie = Convert.ToInt32(TestBasis.Scalar("Select CategorieNummer from BSccBevoegdheidCategorieen where CategorieCode = 'TSTCAT'"));
             Assert.Equal(1, Convert.ToInt32(TestBasis.Scalar("Select CategorieVestiging from BSccBevoegdheidCategorieen where CategorieCode = 'TSTCAT'")));
 
-            // M11: a right in that category through the maintenance form that Nieuw opens.
+            // A right in that category through the maintenance form that Nieuw opens.
             using (FrmZendatixBevoegdhedenMaint form = new FrmZendatixBevoegdhedenMaint { pubBevoegdheidCategorie = categorie })
             {
                 form.Show();

@@ -16,7 +16,7 @@ using static RenteNix.Tests.TestBasis;
 namespace RenteNix.Tests
 {
     /// <summary>
-    /// Issue 10: help texts (F1 job), user messages (M7), Nieuwste 30, mail (SMTP and the SMTP2GO stand-in),
+    /// Help texts (F1), user messages, Nieuwste 30, mail (SMTP and the SMTP2GO stand-in),
     /// autotext and notes. The forms run as the program opens them; their modal dialogs are driven from a
     /// message filter while they are open (or closed by TestBasis), the handlers are run as their buttons run
     /// them. Test rows carry "HelpMailTest".

@@ -12,7 +12,7 @@ using static RenteNix.Tests.TestBasis;
 namespace RenteNix.Tests
 {
     /// <summary>
-    /// The Applicatie menu of the main window (issue 5: M1, M2, M3, M9, M14, M18, M19), clicked as a
+    /// The Applicatie menu of the main window, clicked as a
     /// Zendatix employee clicks it on FrmBSContainer. Test rows carry the text MenuTest.
     /// </summary>
     public class MenuTests : IDisposable

@@ -30,7 +30,7 @@ namespace RenteNix.Tests
         }
     }
 
-    /// <summary>M17 Onderhoud > Postcode test, the postcode screen and AdresUtils over PostCodeFuncties.</summary>
+    /// <summary>Onderhoud > Postcode test, the postcode screen and AdresUtils over PostCodeFuncties.</summary>
     public class PostcodeTests : IClassFixture<PostcodeServiceFixture>
     {
         public PostcodeTests(PostcodeServiceFixture fixture)

@@ -9,7 +9,7 @@ using Xunit;
 namespace RenteNix.Tests
 {
     /// <summary>
-    /// The start (issue 2, S1/S2): the main window with its menu and tabs, ZendatixMySql against
+    /// The start: the main window with its menu and tabs, ZendatixMySql against
     /// MariaDB, Datum0000 and the messages that are kept as user messages. Test rows carry StartTest.
     /// </summary>
     public class StartTests : IDisposable

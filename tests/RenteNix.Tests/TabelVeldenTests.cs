@@ -10,7 +10,7 @@ using Xunit;
 namespace RenteNix.Tests
 {
     /// <summary>
-    /// M20 Tabelonderhoud Klassiek: ZendatixTabelVelden over BSccTabelVelden. The form is opened as
+    /// Tabelonderhoud Klassiek: ZendatixTabelVelden over BSccTabelVelden. The form is opened as
     /// the menu opens it; buttons are clicked, the table picker is left as the user leaves it, and
     /// grid/menu handlers run as the grid and menus run them. Test tables start with "Tv".
     /// </summary>

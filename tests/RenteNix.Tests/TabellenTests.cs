@@ -9,7 +9,7 @@ using static RenteNix.Tests.TestBasis;
 namespace RenteNix.Tests
 {
     /// <summary>
-    /// Zendatix tables and form fields (issue 7: M8, M16, M21), from the Applicatie menu of the main
+    /// Zendatix tables and form fields, from the Applicatie menu of the main
     /// window: Onderhoud Zendatix > Onderhoud Zendatix tabellen, Formuliervelden, Analyseer formulier.
     /// Test definitions use tables named BSccTmTest*.
     /// </summary>

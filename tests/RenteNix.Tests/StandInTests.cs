@@ -17,8 +17,8 @@ using Xunit;
 
 namespace RenteNix.Tests
 {
-    /// <summary>The jobs that run over the stand-ins in stubs/: reports to PDF and Markdown to HTML.</summary>
-    public class StubJobsTests
+    /// <summary>The work that runs over the stand-ins in stubs/: reports to PDF and Markdown to HTML.</summary>
+    public class StandInTests
     {
         /// <summary>All text shown on the pages of a PDF, one text operation per line.</summary>
         internal static string PdfTekst(string bestand)

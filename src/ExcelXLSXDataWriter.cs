@@ -22,7 +22,7 @@ namespace RenteNix
 		{
 			// Index of the data row being written, reported on failure; stays -1 if headers or
 			// sheet setup fail.
-			int num = -1;
+			int foutRegel = -1;
 			if (NewWorksheet)
 			{
 				if (oApp == null)
@@ -47,80 +47,80 @@ namespace RenteNix
 					return false;
 				}
 			}
-			dynamic val;
+			dynamic werkblad;
 			try
 			{
-				val = oApp.ActiveSheet;
+				werkblad = oApp.ActiveSheet;
 				if (!NewWorksheet)
 				{
 					// With NewWorksheet false, a sheet is added to the current workbook, which
 					// needs oApp from an earlier call.
-					val = oApp.Worksheets.Add();
+					werkblad = oApp.Worksheets.Add();
 				}
-				val.Name = pubTabbladNaam;
-				int num2 = 0;
-				while (num2 < dtDataToWrite.Columns.Count)
+				werkblad.Name = pubTabbladNaam;
+				int kolom = 0;
+				while (kolom < dtDataToWrite.Columns.Count)
 				{
 					// Row 1 holds headers, so data row n goes to sheet row n + 2 (row 0 to row 2).
-					val.Cells[1, num2 + 1] = dtDataToWrite.Columns[num2].ColumnName;
-					num2++;
+					werkblad.Cells[1, kolom + 1] = dtDataToWrite.Columns[kolom].ColumnName;
+					kolom++;
 				}
-				int num3 = 0;
+				int regel = 0;
 				while (true)
 				{
-					if (num3 < dtDataToWrite.Rows.Count)
+					if (regel < dtDataToWrite.Rows.Count)
 					{
-						num = num3;
+						foutRegel = regel;
 						for (int i = 0; i < dtDataToWrite.Columns.Count; i++)
 						{
-							string text = dtDataToWrite.Columns[i].DataType.Name.ToString();
-							string text2 = dtDataToWrite.Rows[num3][i].ToString();
-							if (text == "Double")
+							string kolomType = dtDataToWrite.Columns[i].DataType.Name;
+							string waarde = dtDataToWrite.Rows[regel][i].ToString();
+							if (kolomType == "Double")
 							{
-								if (text2 == "")
+								if (waarde == "")
 								{
 									// Empty Double values, such as DBNull, are written as 0.
-									val.Cells[num3 + 2, i + 1] = 0;
+									werkblad.Cells[regel + 2, i + 1] = 0;
 								}
 								else
 								{
-									val.Cells[num3 + 2, i + 1] = Convert.ToDouble(dtDataToWrite.Rows[num3][i]);
+									werkblad.Cells[regel + 2, i + 1] = Convert.ToDouble(dtDataToWrite.Rows[regel][i]);
 								}
 							}
 							else
 							{
-								if (text == "SByte")
+								if (kolomType == "SByte")
 								{
 									// SByte flags become text: "0" gives "False", anything else
 									// "True".
-									text2 = ((!(text2 == "0")) ? "True" : "False");
+									waarde = ((!(waarde == "0")) ? "True" : "False");
 								}
-								if (text == "DateTime")
+								if (kolomType == "DateTime")
 								{
 									try
 									{
 										// Dates that do not parse keep their original text.
-										text2 = Convert.ToDateTime(text2, CultureInfo.CurrentCulture).ToString("dd-MMM-yyyy");
+										waarde = Convert.ToDateTime(waarde, CultureInfo.CurrentCulture).ToString("dd-MMM-yyyy");
 									}
 									catch
 									{
 									}
 								}
-								if (text == "String")
+								if (kolomType == "String")
 								{
 									// Empty strings leave the cell blank.
-									if (text2.ToString() != "")
+									if (waarde != "")
 									{
-										val.Cells[num3 + 2, i + 1] = text2;
+										werkblad.Cells[regel + 2, i + 1] = waarde;
 									}
 								}
 								else
 								{
-									val.Cells[num3 + 2, i + 1] = text2;
+									werkblad.Cells[regel + 2, i + 1] = waarde;
 								}
 							}
 						}
-						num3++;
+						regel++;
 						continue;
 					}
 					if (FileToWrite == "")
@@ -128,7 +128,7 @@ namespace RenteNix
 						oApp.Visible = true;
 						break;
 					}
-					val.SaveAs(FileToWrite);
+					werkblad.SaveAs(FileToWrite);
 					if (CloseExcelAfterWrite)
 					{
 						oApp.Quit();
@@ -142,8 +142,7 @@ namespace RenteNix
 			}
 			catch
 			{
-				_ = Program.ZendatixMedewerker;
-				MessageBox.Show("Niet gelukt data naar Excel te schrijven, aantal regels = " + dtDataToWrite.Rows.Count.ToString() + " het gaat fout in regel: " + num.ToString());
+				MessageBox.Show("Niet gelukt data naar Excel te schrijven, aantal regels = " + dtDataToWrite.Rows.Count.ToString() + " het gaat fout in regel: " + foutRegel.ToString());
 				return false;
 			}
 			return true;

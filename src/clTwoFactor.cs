@@ -34,12 +34,12 @@ namespace RenteNix
                 Array.Reverse(bytes);
             }
 
-            byte[] bytes2 = Encoding.ASCII.GetBytes(secret);
-            HMACSHA1 hMACSHA = new HMACSHA1(bytes2, useManagedSha1: true);
-            byte[] array = hMACSHA.ComputeHash(bytes);
-            int num = array[array.Length - 1] & 0xF;
-            int value = ((((array[num] & 0x7F) << 24) | ((array[num + 1] & 0xFF) << 16) | ((array[num + 2] & 0xFF) << 8) | (array[num + 3] & 0xFF)) % (int)Math.Pow(10.0, digits));
-            return value.ToString(new string('0', digits));
+            byte[] sleutelBytes = Encoding.ASCII.GetBytes(secret);
+            HMACSHA1 hmac = new HMACSHA1(sleutelBytes, useManagedSha1: true);
+            byte[] hash = hmac.ComputeHash(bytes);
+            int offset = hash[hash.Length - 1] & 0xF;
+            int code = ((((hash[offset] & 0x7F) << 24) | ((hash[offset + 1] & 0xFF) << 16) | ((hash[offset + 2] & 0xFF) << 8) | (hash[offset + 3] & 0xFF)) % (int)Math.Pow(10.0, digits));
+            return code.ToString(new string('0', digits));
         }
 
         //
@@ -73,23 +73,23 @@ namespace RenteNix
         //     for clock skew between the client and server. The recommended value is 1.
         public static bool IsValid(string secret, string password, int checkAdjacentIntervals = 1)
         {
-            long num = (long)(DateTime.UtcNow - UNIX_EPOCH).TotalSeconds / 30L;
-            string password2 = GetPassword(secret, num);
-            if (password == password2)
+            long interval = (long)(DateTime.UtcNow - UNIX_EPOCH).TotalSeconds / 30L;
+            string verwachtWachtwoord = GetPassword(secret, interval);
+            if (password == verwachtWachtwoord)
             {
                 return true;
             }
 
-            for (long num2 = 1L; num2 <= (long)checkAdjacentIntervals; num2++)
+            for (long afwijking = 1L; afwijking <= checkAdjacentIntervals; afwijking++)
             {
-                password2 = GetPassword(secret, num + num2);
-                if (password == password2)
+                verwachtWachtwoord = GetPassword(secret, interval + afwijking);
+                if (password == verwachtWachtwoord)
                 {
                     return true;
                 }
 
-                password2 = GetPassword(secret, num - num2);
-                if (password == password2)
+                verwachtWachtwoord = GetPassword(secret, interval - afwijking);
+                if (password == verwachtWachtwoord)
                 {
                     return true;
                 }

@@ -673,39 +673,39 @@ namespace RenteNix
                     {
                         sUitvoer += (b) ? ", " : "";
                         b = true;
-                        string zz = dgvSelect.Rows[i].Cells[dtModel.Rows[j]["DGVColumnName"].ToString()].Value.ToString();
+                        string celWaarde = dgvSelect.Rows[i].Cells[dtModel.Rows[j]["DGVColumnName"].ToString()].Value.ToString();
                         string sColumnType = dtModel.Rows[j]["Type"].ToString();
                         int ix = sColumnType.IndexOf("(");
                         if (ix > 0) { sColumnType = sColumnType.Substring(0, ix).ToLower(); }
                         else { sColumnType = sColumnType.ToLower(); }
                         if (sColumnType == "varchar")
                         {
-                            sUitvoer += "\"" + MySqlHelper.EscapeString(zz.Replace("\"", "'")) + "\"";
+                            sUitvoer += "\"" + MySqlHelper.EscapeString(celWaarde.Replace("\"", "'")) + "\"";
                         }
                         else if (sColumnType == "tinyint")
                         {
-                            if (zz == "") { zz = "0"; }
-                            sUitvoer += zz;
+                            if (celWaarde == "") { celWaarde = "0"; }
+                            sUitvoer += celWaarde;
                         }
                         else if (sColumnType == "int")
                         {
-                            if (zz == "") { sUitvoer += "Null"; }
-                            else { sUitvoer += zz; }
+                            if (celWaarde == "") { sUitvoer += "Null"; }
+                            else { sUitvoer += celWaarde; }
                         }
                         else if (sColumnType == "date")
                         {
                             try
                             {
                                 //kijk of de invoer een fatsooenlijke datum opleverde
-                                Convert.ToDateTime(zz);
-                                zz = ZendatixMySql.MaakMySqlDatum(zz);
+                                Convert.ToDateTime(celWaarde);
+                                celWaarde = ZendatixMySql.MaakMySqlDatum(celWaarde);
 
                             }
                             catch
                             {
-                                zz = "Null";
+                                celWaarde = "Null";
                             }
-                            sUitvoer += zz;
+                            sUitvoer += celWaarde;
                         }
                         else
                         {
@@ -713,7 +713,7 @@ namespace RenteNix
                             {
                                 ZendatixMessageBoxNew.Show("Veldtype: " + sColumnType + " nog niet gedefinieerd in BewaarDataGridViewAsync2018", "", MessageBoxButtons.OK, MessageBoxIcon.None, true, "", "n/a");
                             }
-                            sUitvoer += zz;
+                            sUitvoer += celWaarde;
                         }
 
                     }

@@ -83,19 +83,19 @@ namespace RenteNix
             {
 				}
 
-            MultiColumnComboBox mcbNx = new MultiColumnComboBox();
-            mcbNx.Name = naamMcb;
+            MultiColumnComboBox mcbNieuw = new MultiColumnComboBox();
+            mcbNieuw.Name = naamMcb;
             // Parent is set before the control is added below, so the adding branches find it in
             // the container it was already placed in.
-            mcbNx.Parent = tbVoorbeeld.Parent;
-            mcbNx.Top = tbVoorbeeld.Top;
-            mcbNx.Left = tbVoorbeeld.Left;
-            mcbNx.Width = tbVoorbeeld.Width;
-            mcbNx.Height = tbVoorbeeld.Height;
-            mcbNx.Anchor = tbVoorbeeld.Anchor;
+            mcbNieuw.Parent = tbVoorbeeld.Parent;
+            mcbNieuw.Top = tbVoorbeeld.Top;
+            mcbNieuw.Left = tbVoorbeeld.Left;
+            mcbNieuw.Width = tbVoorbeeld.Width;
+            mcbNieuw.Height = tbVoorbeeld.Height;
+            mcbNieuw.Anchor = tbVoorbeeld.Anchor;
 
 
-            mcbNx.DataSource = dtData;
+            mcbNieuw.DataSource = dtData;
             // Beter doen we het toevoegen aan de mcb hier, dan hebben we extra/vaste kolombreedte meteen beschikbaar
             int mcbWidth = 0;
 
@@ -106,7 +106,7 @@ namespace RenteNix
             // as an integer, or Convert.ToInt32 throws and nothing after this is done.
             for ( int i = 0;  i <= mcbKolommen.GetUpperBound( 0 ) ; i++ )
             {
-                mcbNx.Columns.Add( new MultiColumnComboBox.Column( mcbKolommen[ i, 0 ], mcbKolommen[ i, 1 ], Convert.ToInt32( mcbKolommen[ i, 2 ] ) ) );
+                mcbNieuw.Columns.Add( new MultiColumnComboBox.Column( mcbKolommen[ i, 0 ], mcbKolommen[ i, 1 ], Convert.ToInt32( mcbKolommen[ i, 2 ] ) ) );
                 mcbWidth += Convert.ToInt32(mcbKolommen[i, 2]);
                 string kolomnaam = mcbKolommen[ i, 0 ].ToString();
                 if (kolomnaam == sDisplayMember)
@@ -122,9 +122,9 @@ namespace RenteNix
             // The drop-down list is twice the total column width, and only when that is wider than
             // the box. For example, widths 60 and 90 give 300, so a 200 wide box gets a 300 wide
             // list, while a 400 wide box keeps its own width.
-            if (mcbWidth * 2 > mcbNx.Width)
+            if (mcbWidth * 2 > mcbNieuw.Width)
             {
-                mcbNx.DropDownWidth = mcbWidth * 2;
+                mcbNieuw.DropDownWidth = mcbWidth * 2;
             }
 
 
@@ -140,19 +140,19 @@ namespace RenteNix
             }
             try
             {
-                mcbNx.DisplayMember = sDisplayMember;
-                mcbNx.ValueMember = sValueMember;
+                mcbNieuw.DisplayMember = sDisplayMember;
+                mcbNieuw.ValueMember = sValueMember;
             }
             catch
             {
                 ZendatixMessageBoxNew.Show("Als het hier misgaat wordt een kolom gedefinieerd die niet in de onderliggende datatabel voorkomt, waarschuw Zendatix Consultancy", "", MessageBoxButtons.OK, MessageBoxIcon.None, true, "", "n/a");
             }
 
-            mcbNx.ShowColumnHeader = true;
-            mcbNx.ShowColumns = true;
+            mcbNieuw.ShowColumnHeader = true;
+            mcbNieuw.ShowColumns = true;
 
             // Tabindex lenen van tbVoorbeeld
-            mcbNx.TabIndex = tbVoorbeeld.TabIndex;
+            mcbNieuw.TabIndex = tbVoorbeeld.TabIndex;
 
             // Toevoegen aan de standaard controls
             if (Program.ZendatixMedewerker)
@@ -161,19 +161,19 @@ namespace RenteNix
 				// name, up to four levels deep. Other users get the two-level search below.
 				if (tbVoorbeeld.Parent.Name == Formulier.Name)
 				{
-					Formulier.Controls.Add(mcbNx);
+					Formulier.Controls.Add(mcbNieuw);
 				}
 				else if (tbVoorbeeld.Parent.Parent.Name == Formulier.Name)
 					{
-						Formulier.Controls[tbVoorbeeld.Parent.Name].Controls.Add(mcbNx);
+						Formulier.Controls[tbVoorbeeld.Parent.Name].Controls.Add(mcbNieuw);
 					}
 					else if (tbVoorbeeld.Parent.Parent.Parent.Name == Formulier.Name)
 					{
-						Formulier.Controls[tbVoorbeeld.Parent.Parent.Name].Controls[tbVoorbeeld.Parent.Name].Controls.Add(mcbNx);
+						Formulier.Controls[tbVoorbeeld.Parent.Parent.Name].Controls[tbVoorbeeld.Parent.Name].Controls.Add(mcbNieuw);
 					}
 					else if (tbVoorbeeld.Parent.Parent.Parent.Parent.Name == Formulier.Name)
 					{
-						Formulier.Controls[tbVoorbeeld.Parent.Parent.Parent.Name].Controls[tbVoorbeeld.Parent.Parent.Name].Controls[tbVoorbeeld.Parent.Name].Controls.Add(mcbNx);
+						Formulier.Controls[tbVoorbeeld.Parent.Parent.Parent.Name].Controls[tbVoorbeeld.Parent.Parent.Name].Controls[tbVoorbeeld.Parent.Name].Controls.Add(mcbNieuw);
 					}
 					else
 					{
@@ -190,16 +190,16 @@ namespace RenteNix
                     {
                         if (Formulier.Controls[i].Name == tbVoorbeeld.Parent.Name)
                         {
-                            Formulier.Controls[ i ].Controls.Add( mcbNx );
+                            Formulier.Controls[ i ].Controls.Add( mcbNieuw );
                             break;
                         }
                         else
                         {
                             for (int j = 0; j <= Formulier.Controls[i].Controls.Count-1; j++)
                             {
-                                if (Formulier.Controls[i].Controls[j].Name == mcbNx.Parent.Name)
+                                if (Formulier.Controls[i].Controls[j].Name == mcbNieuw.Parent.Name)
                                 {
-                                    Formulier.Controls[i].Controls[j].Controls.Add(mcbNx);
+                                    Formulier.Controls[i].Controls[j].Controls.Add(mcbNieuw);
                                     break;
                                 }
                             }
@@ -208,7 +208,7 @@ namespace RenteNix
                 }
                 else 
                 {
-                    Formulier.Controls.Add(mcbNx);
+                    Formulier.Controls.Add(mcbNieuw);
                 }
             }
 
@@ -262,7 +262,7 @@ namespace RenteNix
                         }
                     }
                 }
-                ttHelpTekst.SetToolTip(mcbNx, toolTipTekst);
+                ttHelpTekst.SetToolTip(mcbNieuw, toolTipTekst);
             }
             catch
             {
@@ -272,7 +272,7 @@ namespace RenteNix
                 }
             }
 
-            mcbNx.KeyDown += new System.Windows.Forms.KeyEventHandler(McbStandaard_KeyDown);
+            mcbNieuw.KeyDown += new System.Windows.Forms.KeyEventHandler(McbStandaard_KeyDown);
 
             // ZendatixVeld marks a field for staff only. Staff see it highlighted, other users do
             // not see it at all. The flag is cleared so the text box does not keep it after being
@@ -282,11 +282,11 @@ namespace RenteNix
                 tbVoorbeeld.ZendatixVeld = false;
                 if (Program.ZendatixMedewerker)
                 {
-                    mcbNx.BackColor = Program.ZendatixColor;
+                    mcbNieuw.BackColor = Program.ZendatixColor;
                 }
                 else
                 {
-                    mcbNx.Visible = false;
+                    mcbNieuw.Visible = false;
                 }
                 tbVoorbeeld.Visible = false;
             }
@@ -370,53 +370,53 @@ namespace RenteNix
             {
             }
 
-            MultiColumnComboBox mcbNx = new MultiColumnComboBox();
-            mcbNx.Name = naamMcb;
-            mcbNx.Parent = tbVoorbeeld.Parent;
-            mcbNx.Top = tbVoorbeeld.Top;
-            mcbNx.Left = tbVoorbeeld.Left;
-            mcbNx.Width = tbVoorbeeld.Width;
-            mcbNx.Height = tbVoorbeeld.Height;
-            mcbNx.Anchor = tbVoorbeeld.Anchor;
+            MultiColumnComboBox mcbNieuw = new MultiColumnComboBox();
+            mcbNieuw.Name = naamMcb;
+            mcbNieuw.Parent = tbVoorbeeld.Parent;
+            mcbNieuw.Top = tbVoorbeeld.Top;
+            mcbNieuw.Left = tbVoorbeeld.Left;
+            mcbNieuw.Width = tbVoorbeeld.Width;
+            mcbNieuw.Height = tbVoorbeeld.Height;
+            mcbNieuw.Anchor = tbVoorbeeld.Anchor;
 
-            mcbNx.DataSource = dtData;
+            mcbNieuw.DataSource = dtData;
             // Beter doen we het toevoegen aan de mcb hier, dan hebben we extra/vaste kolombreedte meteen beschikbaar
             int mcbWidth = 0;
             for (int i = 0; i <= mcbKolommen.GetUpperBound(0); i++)
             {
-                mcbNx.Columns.Add(new MultiColumnComboBox.Column(mcbKolommen[i, 0], mcbKolommen[i, 1], Convert.ToInt32(mcbKolommen[i, 2])));
+                mcbNieuw.Columns.Add(new MultiColumnComboBox.Column(mcbKolommen[i, 0], mcbKolommen[i, 1], Convert.ToInt32(mcbKolommen[i, 2])));
                 mcbWidth += Convert.ToInt32(mcbKolommen[i, 2]);
             }
-            if (mcbWidth * 2 > mcbNx.Width)
+            if (mcbWidth * 2 > mcbNieuw.Width)
             {
-                mcbNx.DropDownWidth = mcbWidth * 2;
+                mcbNieuw.DropDownWidth = mcbWidth * 2;
             }
             // These are not wrapped in try here, so a member that is not in dtData throws to the
             // caller of this task.
-            mcbNx.DisplayMember = sDisplayMember;
-            mcbNx.ValueMember = sValueMember;
-            mcbNx.ShowColumnHeader = true;
-            mcbNx.ShowColumns = true;
+            mcbNieuw.DisplayMember = sDisplayMember;
+            mcbNieuw.ValueMember = sValueMember;
+            mcbNieuw.ShowColumnHeader = true;
+            mcbNieuw.ShowColumns = true;
 
             // Tabindex lenen van tbVoorbeeld
-            mcbNx.TabIndex = tbVoorbeeld.TabIndex;
+            mcbNieuw.TabIndex = tbVoorbeeld.TabIndex;
 
             // Guarantees a usable list height of at least 150, even when the control's default is
             // smaller.
-            if (mcbNx.DropDownHeight < 150) { mcbNx.DropDownHeight = 150; }
+            if (mcbNieuw.DropDownHeight < 150) { mcbNieuw.DropDownHeight = 150; }
 
             // Toevoegen aan de standaard controls
             if (tbVoorbeeld.Parent.Name == Formulier.Name)
             {
-                Formulier.Controls.Add(mcbNx);
+                Formulier.Controls.Add(mcbNieuw);
             }
             else if (tbVoorbeeld.Parent.Parent.Name == Formulier.Name)
             {
-                Formulier.Controls[tbVoorbeeld.Parent.Name].Controls.Add(mcbNx);
+                Formulier.Controls[tbVoorbeeld.Parent.Name].Controls.Add(mcbNieuw);
             }
             else if (tbVoorbeeld.Parent.Parent.Parent.Name == Formulier.Name)
             {
-                Formulier.Controls[tbVoorbeeld.Parent.Parent.Name].Controls[tbVoorbeeld.Parent.Name].Controls.Add(mcbNx);
+                Formulier.Controls[tbVoorbeeld.Parent.Parent.Name].Controls[tbVoorbeeld.Parent.Name].Controls.Add(mcbNieuw);
             }
             else
             {
@@ -451,7 +451,7 @@ namespace RenteNix
             // tooltip opnemen
             try
             {
-                ttHelpTekst.SetToolTip(mcbNx, ttHelpTekst.GetToolTip(tbVoorbeeld));
+                ttHelpTekst.SetToolTip(mcbNieuw, ttHelpTekst.GetToolTip(tbVoorbeeld));
             }
             catch
             {

@@ -397,10 +397,10 @@ return true;
                 if ((y == 0)|| Velden.Rows[i]["ClientTabel"].ToString()=="1")
                 {
                   try {
-                    string nwe = Velden.Rows[i]["TabelVeldNaam"].ToString().Trim();
+                    string veldNaam = Velden.Rows[i]["TabelVeldNaam"].ToString().Trim();
                     DataRow DR = TabelDefinitie.NewRow();
                     DR["TabelNaam"]      = NewTableName;
-                    DR["TabelVeldNaam"]    = nwe;
+                    DR["TabelVeldNaam"]    = veldNaam;
 
                     DR["TabelVeldType"]    = Velden.Rows[i]["TabelVeldType"];
                     DR["TabelVeldLengte"]  = Velden.Rows[i]["TabelVeldLengte"];

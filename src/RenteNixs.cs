@@ -217,8 +217,7 @@ namespace RenteNix
 
                 try
                 {
-                    DateTime sgvv = Convert.ToDateTime(datum);
-                    return sgvv.ToString("dd-MM-yyyy");
+                    return Convert.ToDateTime(datum).ToString("dd-MM-yyyy");
                 }
                 catch
                 {
@@ -231,8 +230,7 @@ namespace RenteNix
             {
                 try
                 {
-                    DateTime sgvv = Convert.ToDateTime(TeTestenString.Substring(0, 2) + "-" + TeTestenString.Substring(2, 2) + "-" + TeTestenString.Substring(4, 4));
-                    return sgvv.ToString("dd-MM-yyyy");
+                    return Convert.ToDateTime(TeTestenString.Substring(0, 2) + "-" + TeTestenString.Substring(2, 2) + "-" + TeTestenString.Substring(4, 4)).ToString("dd-MM-yyyy");
                 }
                 catch
                 {

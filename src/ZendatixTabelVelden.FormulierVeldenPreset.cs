@@ -336,9 +336,9 @@ namespace RenteNix
 
         private bool ControleerReedsBestaand(string TabelVeldNaam, string TabelNaam)
         {
-            DataView dvz = new DataView((DataTable)DgvTabelVelden.DataSource, "TabelNaam = '" + (TabelNaam ?? "").Replace("'", "''") + "' and TabelVeldNaam = '" + (TabelVeldNaam ?? "").Replace("'", "''") + "'", null, DataViewRowState.CurrentRows);
+            DataView dvBestaand = new DataView((DataTable)DgvTabelVelden.DataSource, "TabelNaam = '" + (TabelNaam ?? "").Replace("'", "''") + "' and TabelVeldNaam = '" + (TabelVeldNaam ?? "").Replace("'", "''") + "'", null, DataViewRowState.CurrentRows);
 
-            if (dvz.Count == 0)
+            if (dvBestaand.Count == 0)
                 return false;
             else
                 return true;

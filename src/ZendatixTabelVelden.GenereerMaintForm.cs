@@ -222,7 +222,7 @@ namespace RenteNix
                         {
                             // Only probes whether the ZendatixVeld cell converts to bool; if not,
                             // the cell is set to false so the check below cannot throw.
-                            var bla = Convert.ToBoolean(DgvTabelVelden.Rows[i].Cells["ZendatixVeld"].Value);
+                            _ = Convert.ToBoolean(DgvTabelVelden.Rows[i].Cells["ZendatixVeld"].Value);
                         }
                         catch
                         {

@@ -43,8 +43,8 @@ namespace RenteNix
             if (DgvTabelVelden.Columns[e.ColumnIndex].Name == "Nieuw")
             {
                 KnVerwerk.BackColor = System.Drawing.Color.Yellow;
-                DataTable xdt = (DataTable)DgvTabelVelden.DataSource;
-                DataRow NieuweRegel = xdt.NewRow();
+                DataTable dtGrid = (DataTable)DgvTabelVelden.DataSource;
+                DataRow NieuweRegel = dtGrid.NewRow();
                 NieuweRegel["TabelNaam"] = DgvTabelVelden.Rows[e.RowIndex].Cells["TabelNaam"].Value.ToString();
                 NieuweRegel["Datum"] = Convert.ToDateTime(DateTime.Today);
                 // DatumVervallen is filled with a fixed placeholder date, not left empty.
@@ -58,7 +58,7 @@ namespace RenteNix
                 }
                 NieuweRegel["ClientTabel"] = ClientTabel;
                 // The flag and number columns get 0, as the definitions table needs a value there.
-                foreach (DataColumn dc in xdt.Columns) { if (dc.DataType != typeof(string) && dc.DataType != typeof(DateTime) && NieuweRegel[dc] == DBNull.Value) NieuweRegel[dc] = 0; }
+                foreach (DataColumn dc in dtGrid.Columns) { if (dc.DataType != typeof(string) && dc.DataType != typeof(DateTime) && NieuweRegel[dc] == DBNull.Value) NieuweRegel[dc] = 0; }
                 // The grid is sorted by number before the next number is fetched, and after the
                 // insert it is sorted by table name again, so the new row moves among the rows of
                 // its own table.
@@ -66,8 +66,8 @@ namespace RenteNix
                 // The next field number comes from the database, not from the rows in the grid, so
                 // rows that have not been saved yet are not counted.
                 NieuweRegel["TabelVeldNummer"] = Computer.HaalVolgendTabelVeldNummer(Program.pubNaamTabelVeldenTabel, pubConnectstring);
-                xdt.Rows.Add(NieuweRegel);
-                DgvTabelVelden.DataSource = xdt;
+                dtGrid.Rows.Add(NieuweRegel);
+                DgvTabelVelden.DataSource = dtGrid;
                 DgvTabelVelden.Sort(DgvTabelVelden.Columns["TabelNaam"], ListSortDirection.Ascending);
                
 

@@ -363,8 +363,8 @@ namespace RenteNix
             this.Icon = ((System.Drawing.Icon)(resources.GetObject("$this.Icon")));
             this.Name = "FrmZendatixEmailTemplateMaint";
             this.Text = "FrmZendatixEmailTemplateMaint";
-            this.Load += new System.EventHandler(this.FrmBSEmailTemplateMaint_Load);
-            this.Shown += new System.EventHandler(this.FrmBSEmailTemplateMaint_Shown);
+            this.Load += new System.EventHandler(this.FrmZendatixEmailTemplateMaint_Load);
+            this.Shown += new System.EventHandler(this.FrmZendatixEmailTemplateMaint_Shown);
             this.tcEmailTemplate.ResumeLayout(false);
             this.tpHTML.ResumeLayout(false);
             this.tpHTML.PerformLayout();

@@ -25,7 +25,7 @@ namespace RenteNix
             tbEmailTemplateCode.Text = tbEmailTemplateCode.Text.ToUpper();
         }
 
-        private async void FrmBSEmailTemplateMaint_Shown(object sender, EventArgs e)
+        private async void FrmZendatixEmailTemplateMaint_Shown(object sender, EventArgs e)
         {
             // Yields to the message loop so the form finishes appearing before the record is
             // loaded.
@@ -44,7 +44,7 @@ namespace RenteNix
             }
         }
 
-        private void FrmBSEmailTemplateMaint_Load(object sender, EventArgs e)
+        private void FrmZendatixEmailTemplateMaint_Load(object sender, EventArgs e)
         {
             /*
              * Fill HTML-editor:

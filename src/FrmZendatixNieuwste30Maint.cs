@@ -1,7 +1,7 @@
 /*
  * Maintains one "newest 30" menu definition (name, parent menu, tooltip, SQL and an active flag)
  * together with its list of column definitions. On load, an existing record is read when
- * pubieuwste30Nummer is positive. The column grid is filled from ccNieuwste30Kolommen, and a table
+ * pubNieuwste30Nummer is positive. The column grid is filled from ccNieuwste30Kolommen, and a table
  * picker is built whose selection fills a grid with that table's fields. Saving first inserts a
  * bare row to obtain a number when the number box is empty, then writes the whole form through
  * Formulieren.SaveStamgegevens2014Async. The run and preview buttons ask for a branch, store it in
@@ -26,7 +26,7 @@ namespace RenteNix
         /// Record number of the definition to open, set by the caller before the form is shown;
         /// zero or below leaves the form empty for a new definition.
         /// </summary>
-        public int pubieuwste30Nummer = -1;
+        public int pubNieuwste30Nummer = -1;
         /// <summary>
         /// Row index currently highlighted in the column grid, or -1 when none, so the previous
         /// highlight can be cleared before a new one is set.
@@ -135,9 +135,9 @@ namespace RenteNix
         /// </summary>
         private async void FrmZendatixNieuwste30Maint_Load(object sender, EventArgs e)
         {
-            if (pubieuwste30Nummer > 0)
+            if (pubNieuwste30Nummer > 0)
             {
-                await Formulieren.LaadStamgegevensAsync(this, pubieuwste30Nummer, "", -1, "", -1, "", "", "", "", "");
+                await Formulieren.LaadStamgegevensAsync(this, pubNieuwste30Nummer, "", -1, "", -1, "", "", "", "", "");
                 VulDGVKolommen();
             }
             await clMCB.mcbTabellenCreate(this, tbTabel, ttZendatix);

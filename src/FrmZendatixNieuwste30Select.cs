@@ -188,11 +188,11 @@ namespace RenteNix {
                 Formulieren.DGVMarkeerRegel(this.dgvSelect, this.RegelNummerGemarkeerd, true);
 
                 // Any cell click moves the mark, but only the Bewerk button opens the form, with
-                // the row's Nieuwste30Nummer converted to int in pubieuwste30Nummer.
+                // the row's Nieuwste30Nummer converted to int in pubNieuwste30Nummer.
                 if (clickedColumnName == "knBewerk") {
                 this.pubVerversDGVonActivated = true;
                 FrmZendatixNieuwste30Maint frmZendatixMaint = new FrmZendatixNieuwste30Maint() {
-                    pubieuwste30Nummer = Convert.ToInt32(this.dgvSelect.Rows[regelnummer].Cells["Nieuwste30Nummer"].Value)
+                    pubNieuwste30Nummer = Convert.ToInt32(this.dgvSelect.Rows[regelnummer].Cells["Nieuwste30Nummer"].Value)
                 };
                 frmZendatixMaint.ShowDialog();
                 // ShowDialog blocks until the form closes, so this refill shows any change saved

@@ -33,7 +33,7 @@ namespace RenteNix
         public bool ZendatixKolombreedteGezet = false;
         private bool KolombreedtesIngesteld = false;
         // 6-4-2022 de mededeling dat de SQLDGV ontbreekt wordt maar 1x getoond
-        public bool MededelingPubSLDGVGetoond = false;
+        public bool MededelingPubSQLDGVGetoond = false;
 
         // 20-4-2023 mededeling over ontbreken tabel kolombreedte alleen tonen 1x
         public bool MededelingKolombreedteTabelOntbreektGegeven = false;
@@ -603,7 +603,7 @@ namespace RenteNix
             for (int i = 0; i < Columns.Count; i++)
             {
                 string ColType = Columns[i].GetType().ToString();
-                bool KolomMahWeggelaten = false;
+                bool KolomMagWeggelaten = false;
 
                 // Column kinds are matched on their exact full type name. Subclasses fall to
                 // default and are treated as normal columns.
@@ -614,27 +614,27 @@ namespace RenteNix
                         // The flag is read before it is cleared, so this pass hides the column. On
                         // the next use of the menu it counts as a normal column and is widened to
                         // 100.
-                        KolomMahWeggelaten = Kolom1.ZendatixZendatixBreedte;
+                        KolomMagWeggelaten = Kolom1.ZendatixZendatixBreedte;
                         Kolom1.ZendatixZendatixBreedte = false;
                         break;
                     case "RenteNix.ZendatixDataGridViewCheckBoxColumn":
                         ZendatixDataGridViewCheckBoxColumn Kolom2 = (ZendatixDataGridViewCheckBoxColumn)Columns[i];
                         // For checkbox columns the flag stays set, so each use of the menu hides
                         // them again.
-                        KolomMahWeggelaten = Kolom2.ZendatixZendatixBreedte;
+                        KolomMagWeggelaten = Kolom2.ZendatixZendatixBreedte;
                         break;
                     case "RenteNix.ZendatixDataGridViewButtonColumn":
                         ZendatixDataGridViewButtonColumn Kolom3 = (ZendatixDataGridViewButtonColumn)Columns[i];
-                        // Button columns have their flag cleared but keep KolomMahWeggelaten
+                        // Button columns have their flag cleared but keep KolomMagWeggelaten
                         // false, so they are widened like normal columns.
                         Kolom3.ZendatixZendatixBreedte = false;
                         break;
                     default:
-                        KolomMahWeggelaten = false;
+                        KolomMagWeggelaten = false;
                         break;
                 }
 
-                if (KolomMahWeggelaten)
+                if (KolomMagWeggelaten)
                 {
                     // Only columns wider than 5 are set to 0. A flagged column of 5 or less keeps
                     // its width.
@@ -925,10 +925,10 @@ namespace RenteNix
             }
 
             // 6-4-2022 de mededeling dat de SQLDGV ontbreekt wordt maar 1x getoond
-            if ((Program.ZendatixMedewerker) && (pubSQLDGV == "") && (!MededelingPubSLDGVGetoond))
+            if ((Program.ZendatixMedewerker) && (pubSQLDGV == "") && (!MededelingPubSQLDGVGetoond))
             {
                 ZendatixMessageBoxNew.Show("Zendatix mededeling: pubSQLDGV is niet ingesteld op (formulier)" + Parent.Name + "(" + Name + ")");
-                MededelingPubSLDGVGetoond = true;
+                MededelingPubSQLDGVGetoond = true;
             }
 
 

@@ -211,7 +211,7 @@ namespace RenteNix
             this.knVervers.Text = "Ververs";
             this.ttZendatix.SetToolTip(this.knVervers, "Ververs met aanpassing datum TM");
             this.knVervers.UseVisualStyleBackColor = true;
-            this.knVervers.Click += new System.EventHandler(this.knVervers_Click_1);
+            this.knVervers.Click += new System.EventHandler(this.knVervers_Click);
             // 
             // knVervers2
             // 

@@ -142,7 +142,7 @@ namespace RenteNix
 
         }
 
-        private async void knVervers_Click_1(object sender, EventArgs e)
+        private async void knVervers_Click(object sender, EventArgs e)
         {
             // Moves the end date to now, so statements logged since the last load appear, then
             // reloads.

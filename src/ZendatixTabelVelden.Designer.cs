@@ -597,7 +597,7 @@ namespace RenteNix
             this.Controls.Add(this.dgvDataLayer);
             this.Name = "ZendatixTabelVelden";
             this.Text = "Tabelonderhoud";
-            this.Activated += new System.EventHandler(this.ZendatixFomulierVelden_Activated);
+            this.Activated += new System.EventHandler(this.ZendatixTabelVelden_Activated);
             this.Shown += new System.EventHandler(this.ZendatixTabelVelden_Shown);
             ((System.ComponentModel.ISupportInitialize)(this.DgvTabelVelden)).EndInit();
             ((System.ComponentModel.ISupportInitialize)(this.dgvDataLayer)).EndInit();

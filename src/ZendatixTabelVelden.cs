@@ -656,7 +656,7 @@ namespace RenteNix
         {
             AantalTabellen();
         }
-        private void ZendatixFomulierVelden_Activated(object sender, EventArgs e)
+        private void ZendatixTabelVelden_Activated(object sender, EventArgs e)
         {
             // Each time the form is activated, an empty DatumVervallen is filled with 01-01-2000.
             // The last grid row is skipped.

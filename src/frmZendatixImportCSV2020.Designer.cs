@@ -115,7 +115,7 @@ namespace RenteNix
             Margin = new System.Windows.Forms.Padding(2);
             Name = "frmZendatixImportCSV2020";
             Text = "frmZendatixImportCSVTable2020";
-            Load += frmZendatixImportCSVTable2020_Load;
+            Load += frmZendatixImportCSV2020_Load;
             Controls.SetChildIndex(tbFormulierNaam, 0);
             Controls.SetChildIndex(knZendatixSluiten, 0);
             Controls.SetChildIndex(knZendatixVervers, 0);

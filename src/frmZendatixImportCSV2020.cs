@@ -169,7 +169,7 @@ namespace RenteNix
         } //ver programma
 
 
-        private void frmZendatixImportCSVTable2020_Load(object sender, EventArgs e)
+        private void frmZendatixImportCSV2020_Load(object sender, EventArgs e)
         {
             gbActief.Visible = false;
             knZendatixNieuw.Text = "CSV";

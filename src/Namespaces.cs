@@ -5,4 +5,3 @@
 namespace RenteNix.FormClasses { }      // DataLayer/ZendatixCSVImportMappings/ZendatixCSVImportMappings.cs
 namespace RenteNix.BaseClasses { }      // DataLayer/ZendatixCSVImportMappings/ZendatixCSVImportMappings.cs
 namespace RenteNixity { }               // frmZendatixImportCSVMappingMaint2020.cs
-namespace Zendatix { }                  // FrmZendatixTwoFactorQR.cs

@@ -289,8 +289,7 @@ namespace RenteNix
                 ZendatixMessageBoxNew.Show("Formulier " + FormulierNaam + " niet gevonden, waarschuw Zendatix Consultancy.", "", MessageBoxButtons.OK, MessageBoxIcon.None, true, "","n/a");
                 return null;
             }
-            Form frm = (Form)(Control)Activator.CreateInstance(type);
-            return frm;
+            return (Form)Activator.CreateInstance(type);
         }
         //deze functie slaat de gegevens van het huidige invulformulier op
         public static async Task<bool> SaveStamgegevensOud(Form frm, int Clienttabel, string Formulier, string ClientTabelPrefix, int AantalCijfersClientTabel, string Connectstring)

@@ -38,7 +38,6 @@ namespace RenteNix
 
             if (SelectedItems)
             {
-                Dt1 = new DataTable();
                 Dt1 = Dt;
                 if (Dt1 == null)
                 {

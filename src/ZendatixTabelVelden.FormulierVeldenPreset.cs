@@ -43,15 +43,15 @@ namespace RenteNix
             row["TabelVeldNaam"] = "FormVeldNummer";
             row["ClientTabel"] = 0;
             row["TabelVeldType"] = "Int";
-            row["TabelVeldLengte"] = Convert.ToInt32(0);
-            row["TabelVeldNullable"] = Convert.ToInt32(0);
+            row["TabelVeldLengte"] = 0;
+            row["TabelVeldNullable"] = 0;
             row["Standaard"] = "";
-            row["TabelVeldPrimary"] = Convert.ToInt32(1);
-            row["TabelVeldIndex"] = Convert.ToInt32(0);
+            row["TabelVeldPrimary"] = 1;
+            row["TabelVeldIndex"] = 0;
             row["Commentaar"] = "";
-            row["Datum"] = Convert.ToDateTime(DateTime.Today);
-            row["Auto_Increment"] = Convert.ToInt32(1);
-            row["Vervallen"] = Convert.ToInt32(0);
+            row["Datum"] = DateTime.Today;
+            row["Auto_Increment"] = 1;
+            row["Vervallen"] = 0;
             row["DatumVervallen"] = "01/01/2000";
             dt.Rows.Add(row);
 
@@ -68,9 +68,9 @@ namespace RenteNix
             row2["TabelVeldPrimary"] = 0;
             row2["TabelVeldIndex"] = 1;
             row2["Commentaar"] = "";
-            row2["Datum"] = Convert.ToDateTime(DateTime.Today);
-            row2["Auto_Increment"] = Convert.ToInt32(0);
-            row2["Vervallen"] = Convert.ToInt32(0);
+            row2["Datum"] = DateTime.Today;
+            row2["Auto_Increment"] = 0;
+            row2["Vervallen"] = 0;
             row2["DatumVervallen"] = "01/01/2000";
             dt.Rows.Add(row2);
 
@@ -87,9 +87,9 @@ namespace RenteNix
             row3["TabelVeldPrimary"] = 0;
             row3["TabelVeldIndex"] = 0;
             row3["Commentaar"] = "";
-            row3["Datum"] = Convert.ToDateTime(DateTime.Today);
-            row3["Auto_Increment"] = Convert.ToInt32(0);
-            row3["Vervallen"] = Convert.ToInt32(0);
+            row3["Datum"] = DateTime.Today;
+            row3["Auto_Increment"] = 0;
+            row3["Vervallen"] = 0;
             row3["DatumVervallen"] = "01/01/2000";
             dt.Rows.Add(row3);
 
@@ -106,9 +106,9 @@ namespace RenteNix
             row4["TabelVeldPrimary"] = 0;
             row4["TabelVeldIndex"] = 0;
             row4["Commentaar"] = "";
-            row4["Datum"] = Convert.ToDateTime(DateTime.Today);
-            row4["Auto_Increment"] = Convert.ToInt32(0);
-            row4["Vervallen"] = Convert.ToInt32(0);
+            row4["Datum"] = DateTime.Today;
+            row4["Auto_Increment"] = 0;
+            row4["Vervallen"] = 0;
             row4["DatumVervallen"] = "01/01/2000";
             dt.Rows.Add(row4);
 
@@ -125,9 +125,9 @@ namespace RenteNix
             row5["TabelVeldPrimary"] = 0;
             row5["TabelVeldIndex"] = 0;
             row5["Commentaar"] = "";
-            row5["Datum"] = Convert.ToDateTime(DateTime.Today);
-            row5["Auto_Increment"] = Convert.ToInt32(0);
-            row5["Vervallen"] = Convert.ToInt32(0);
+            row5["Datum"] = DateTime.Today;
+            row5["Auto_Increment"] = 0;
+            row5["Vervallen"] = 0;
             row5["DatumVervallen"] = "01/01/2000";
             dt.Rows.Add(row5);
 
@@ -139,13 +139,13 @@ namespace RenteNix
             row6["TabelVeldType"] = "Tinyint";
             row6["TabelVeldLengte"] = 0;
             row6["TabelVeldNullable"] = 0;
-            row6["Standaard"] = Convert.ToInt32(0);
+            row6["Standaard"] = 0;
             row6["TabelVeldPrimary"] = 0;
             row6["TabelVeldIndex"] = 0;
             row6["Commentaar"] = "";
-            row6["Datum"] = Convert.ToDateTime(DateTime.Today);
-            row6["Auto_Increment"] = Convert.ToInt32(0);
-            row6["Vervallen"] = Convert.ToInt32(0);
+            row6["Datum"] = DateTime.Today;
+            row6["Auto_Increment"] = 0;
+            row6["Vervallen"] = 0;
             row6["DatumVervallen"] = "01/01/2000";
             dt.Rows.Add(row6);
 
@@ -157,13 +157,13 @@ namespace RenteNix
             row7["TabelVeldType"] = "Tinyint";
             row7["TabelVeldLengte"] = 0;
             row7["TabelVeldNullable"] = 0;
-            row7["Standaard"] = Convert.ToInt32(0);
+            row7["Standaard"] = 0;
             row7["TabelVeldPrimary"] = 0;
             row7["TabelVeldIndex"] = 0;
             row7["Commentaar"] = "";
-            row7["Datum"] = Convert.ToDateTime(DateTime.Today);
-            row7["Auto_Increment"] = Convert.ToInt32(0);
-            row7["Vervallen"] = Convert.ToInt32(0);
+            row7["Datum"] = DateTime.Today;
+            row7["Auto_Increment"] = 0;
+            row7["Vervallen"] = 0;
             row7["DatumVervallen"] = "01/01/2000";
             dt.Rows.Add(row7);
 
@@ -175,13 +175,13 @@ namespace RenteNix
             row8["TabelVeldType"] = "Tinyint";
             row8["TabelVeldLengte"] = 0;
             row8["TabelVeldNullable"] = 0;
-            row8["Standaard"] = Convert.ToInt32(0);
+            row8["Standaard"] = 0;
             row8["TabelVeldPrimary"] = 0;
             row8["TabelVeldIndex"] = 0;
             row8["Commentaar"] = "";
-            row8["Datum"] = Convert.ToDateTime(DateTime.Today);
-            row8["Auto_Increment"] = Convert.ToInt32(0);
-            row8["Vervallen"] = Convert.ToInt32(0);
+            row8["Datum"] = DateTime.Today;
+            row8["Auto_Increment"] = 0;
+            row8["Vervallen"] = 0;
             row8["DatumVervallen"] = "01/01/2000";
             dt.Rows.Add(row8);
 
@@ -193,13 +193,13 @@ namespace RenteNix
             row9["TabelVeldType"] = "Tinyint";
             row9["TabelVeldLengte"] = 0;
             row9["TabelVeldNullable"] = 0;
-            row9["Standaard"] = Convert.ToInt32(0);
+            row9["Standaard"] = 0;
             row9["TabelVeldPrimary"] = 0;
             row9["TabelVeldIndex"] = 0;
             row9["Commentaar"] = "";
-            row9["Datum"] = Convert.ToDateTime(DateTime.Today);
-            row9["Auto_Increment"] = Convert.ToInt32(0);
-            row9["Vervallen"] = Convert.ToInt32(0);
+            row9["Datum"] = DateTime.Today;
+            row9["Auto_Increment"] = 0;
+            row9["Vervallen"] = 0;
             row9["DatumVervallen"] = "01/01/2000";
             dt.Rows.Add(row9);
 
@@ -211,13 +211,13 @@ namespace RenteNix
             row10["TabelVeldType"] = "Tinyint";
             row10["TabelVeldLengte"] = 0;
             row10["TabelVeldNullable"] = 0;
-            row10["Standaard"] = Convert.ToInt32(0);
+            row10["Standaard"] = 0;
             row10["TabelVeldPrimary"] = 0;
             row10["TabelVeldIndex"] = 0;
             row10["Commentaar"] = "";
-            row10["Datum"] = Convert.ToDateTime(DateTime.Today);
-            row10["Auto_Increment"] = Convert.ToInt32(0);
-            row10["Vervallen"] = Convert.ToInt32(0);
+            row10["Datum"] = DateTime.Today;
+            row10["Auto_Increment"] = 0;
+            row10["Vervallen"] = 0;
             row10["DatumVervallen"] = "01/01/2000";
             dt.Rows.Add(row10);
 
@@ -231,13 +231,13 @@ namespace RenteNix
             row11b["TabelVeldType"] = "Tinyint";
             row11b["TabelVeldLengte"] = 0;
             row11b["TabelVeldNullable"] = 0;
-            row11b["Standaard"] = Convert.ToInt32(0);
+            row11b["Standaard"] = 0;
             row11b["TabelVeldPrimary"] = 0;
             row11b["TabelVeldIndex"] = 0;
             row11b["Commentaar"] = "";
-            row11b["Datum"] = Convert.ToDateTime(DateTime.Today);
-            row11b["Auto_Increment"] = Convert.ToInt32(0);
-            row11b["Vervallen"] = Convert.ToInt32(0);
+            row11b["Datum"] = DateTime.Today;
+            row11b["Auto_Increment"] = 0;
+            row11b["Vervallen"] = 0;
             row11b["DatumVervallen"] = "01/01/2000";
             dt.Rows.Add(row11b);
 
@@ -250,13 +250,13 @@ namespace RenteNix
             row11["TabelVeldType"] = "Tinyint";
             row11["TabelVeldLengte"] = 0;
             row11["TabelVeldNullable"] = 0;
-            row11["Standaard"] = Convert.ToInt32(0);
+            row11["Standaard"] = 0;
             row11["TabelVeldPrimary"] = 0;
             row11["TabelVeldIndex"] = 0;
             row11["Commentaar"] = "";
-            row11["Datum"] = Convert.ToDateTime(DateTime.Today);
-            row11["Auto_Increment"] = Convert.ToInt32(0);
-            row11["Vervallen"] = Convert.ToInt32(0);
+            row11["Datum"] = DateTime.Today;
+            row11["Auto_Increment"] = 0;
+            row11["Vervallen"] = 0;
             row11["DatumVervallen"] = "01/01/2000";
             dt.Rows.Add(row11);
 
@@ -268,13 +268,13 @@ namespace RenteNix
             row12["TabelVeldType"] = "Tinyint";
             row12["TabelVeldLengte"] = 0;
             row12["TabelVeldNullable"] = 0;
-            row12["Standaard"] = Convert.ToInt32(0);
+            row12["Standaard"] = 0;
             row12["TabelVeldPrimary"] = 0;
             row12["TabelVeldIndex"] = 0;
             row12["Commentaar"] = "";
-            row12["Datum"] = Convert.ToDateTime(DateTime.Today);
-            row12["Auto_Increment"] = Convert.ToInt32(0);
-            row12["Vervallen"] = Convert.ToInt32(0);
+            row12["Datum"] = DateTime.Today;
+            row12["Auto_Increment"] = 0;
+            row12["Vervallen"] = 0;
             row12["DatumVervallen"] = "01/01/2000";
             dt.Rows.Add(row12);
 
@@ -289,13 +289,13 @@ namespace RenteNix
             row13["TabelVeldType"] = "Tinyint";
             row13["TabelVeldLengte"] = 0;
             row13["TabelVeldNullable"] = 0;
-            row13["Standaard"] = Convert.ToInt32(0);
+            row13["Standaard"] = 0;
             row13["TabelVeldPrimary"] = 0;
             row13["TabelVeldIndex"] = 0;
             row13["Commentaar"] = "";
-            row13["Datum"] = Convert.ToDateTime(DateTime.Today);
-            row13["Auto_Increment"] = Convert.ToInt32(0);
-            row13["Vervallen"] = Convert.ToInt32(0);
+            row13["Datum"] = DateTime.Today;
+            row13["Auto_Increment"] = 0;
+            row13["Vervallen"] = 0;
             row13["DatumVervallen"] = "01/01/2000";
             dt.Rows.Add(row13);
 

@@ -1072,8 +1072,7 @@ namespace RenteNix
 
                     if (BewaarFile)
                     {
-                        System.IO.StreamWriter oSw = null;
-                        oSw = new System.IO.StreamWriter(StartupPath);
+                        System.IO.StreamWriter oSw = new System.IO.StreamWriter(StartupPath);
                         oSw.Write(oClass);
                         oSw.Flush();
                         oSw.Close();

@@ -46,7 +46,7 @@ namespace RenteNix
                 DataTable dtGrid = (DataTable)DgvTabelVelden.DataSource;
                 DataRow NieuweRegel = dtGrid.NewRow();
                 NieuweRegel["TabelNaam"] = DgvTabelVelden.Rows[e.RowIndex].Cells["TabelNaam"].Value.ToString();
-                NieuweRegel["Datum"] = Convert.ToDateTime(DateTime.Today);
+                NieuweRegel["Datum"] = DateTime.Today;
                 // DatumVervallen is filled with a fixed placeholder date, not left empty.
                 NieuweRegel["DatumVervallen"] = "01/01/2000";
                 string ClientTabel = DgvTabelVelden.Rows[e.RowIndex].Cells["ClientTabel"].Value.ToString();

@@ -375,12 +375,12 @@ namespace RenteNix
                 else // er zijn geen velden gevonden: maak maar een nieuwe
                 {
                     ZendatixMessageBoxNew.Show("Tabel " + TabelNaamSelected + " heeft nog geen velden", "", MessageBoxButtons.OK, MessageBoxIcon.None, true, "", "n/a");
-                    dtTabelVelden = (DataTable)dtTabelVeldenTabel.Clone();
+                    dtTabelVelden = dtTabelVeldenTabel.Clone();
                 }
             }
             else
             {
-                dtTabelVelden = (DataTable)dtTabelVeldenTabel.Copy();
+                dtTabelVelden = dtTabelVeldenTabel.Copy();
             }
         }
 
@@ -695,7 +695,7 @@ namespace RenteNix
             }
             if (e.Row.Cells["Datum"].Value == null)
             {
-                e.Row.Cells["Datum"].Value = Convert.ToDateTime(DateTime.Today);
+                e.Row.Cells["Datum"].Value = DateTime.Today;
             }
         }
 

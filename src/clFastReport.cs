@@ -22,8 +22,7 @@ namespace RenteNix
         public static void ZendatixPageFooter(Report rptStandaard, string ApplicatieNaam="")
         {
             if (ApplicatieNaam == "") ApplicatieNaam = Program.Applicatie;
-            FastReport.PageFooterBand bdPaginaFooter = null;
-            bdPaginaFooter = (FastReport.PageFooterBand)rptStandaard.FindObject("PageFooter1");
+            FastReport.PageFooterBand bdPaginaFooter = (FastReport.PageFooterBand)rptStandaard.FindObject("PageFooter1");
             // Only staff users get a message when the band is missing; everyone else gets a silent
             // return.
             if(bdPaginaFooter == null)
@@ -78,8 +77,7 @@ namespace RenteNix
         /// </summary>
         public static void ZendatixPageHeader(Report rptStandaard, string RapportTitel)
         {
-            FastReport.PageHeaderBand bdPaginaHeader = null;
-            bdPaginaHeader = (FastReport.PageHeaderBand)rptStandaard.FindObject("PageHeader1");
+            FastReport.PageHeaderBand bdPaginaHeader = (FastReport.PageHeaderBand)rptStandaard.FindObject("PageHeader1");
             if (bdPaginaHeader == null)
             {
                 if (Program.ZendatixMedewerker) ZendatixMessageBoxNew.Show("Geprobeerd wordt PageHeader1 aan te spreken in rapport " + rptStandaard.Name + " om ZendatixPageHeader te zetten, maar die bestaat niet");

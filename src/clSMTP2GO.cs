@@ -264,8 +264,7 @@ namespace RenteNix
                     Ret = main.data;
                     for (int i = 0; i < Ret.total_events; i++)
                     {
-                        Event Evt = new Event();
-                        Evt = Ret.events[i];
+                        Event Evt = Ret.events[i];
                         if (Evt.smtp_response != "" && Evt.smtp_response != null) { return Evt.smtp_response; }
                     }
                 }

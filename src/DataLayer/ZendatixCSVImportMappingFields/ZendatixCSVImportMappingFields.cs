@@ -366,7 +366,7 @@ namespace RenteNix.DataLayer.ZendatixCSVImportMappingFields
 				ZendatixMessageBoxNew.Show("Geen formuliervelden gedefinieerd voor " + Formulier.Name + " in ZendatixCSVImportMappingFields, waarschuw Zendatix Consultancy", "", MessageBoxButtons.OK, MessageBoxIcon.None, true, "", "n/a");
 				return false;
 			}
-			return DataLayersUtil.WritePropertiesToForm(Formulier, dtFormulierRegels, (ZendatixCSVImportMappingFields)this);
+			return DataLayersUtil.WritePropertiesToForm(Formulier, dtFormulierRegels, this);
 		}
 
 		/// <summary>
@@ -382,7 +382,7 @@ namespace RenteNix.DataLayer.ZendatixCSVImportMappingFields
 		/// </summary>
 		private async Task<bool> SaveDataFromFormGenerated(ZendatixForm frmFormulier)
 		{
-			if (((double)this.pubImportMappingFieldID > 0.0))
+			if (this.pubImportMappingFieldID > 0)
 			{
 				string DBTabel = Program.ApplicatiePrefix + "ccZendatixCSVImportMappingFields";
 				bool LastChangeDateResult = await DataLayersUtil.CheckLastChangeDate(pubImportMappingFieldID, "ImportMappingFieldID", this.pubImportMappingFieldLastChangeDate, DBTabel, "ImportMappingField");
@@ -397,7 +397,7 @@ namespace RenteNix.DataLayer.ZendatixCSVImportMappingFields
 			{
 				return false;
 			}
-			if (DataLayersUtil.LoadPropertiesFromForm(frmFormulier, dtFormulierVelden, (ZendatixCSVImportMappingFields)this) == false)
+			if (DataLayersUtil.LoadPropertiesFromForm(frmFormulier, dtFormulierVelden, this) == false)
 			{
 				return false;
 			}
@@ -411,7 +411,7 @@ namespace RenteNix.DataLayer.ZendatixCSVImportMappingFields
 			}
 			try
 			{
-				DataLayersUtil.WritePropertiesToForm(frmFormulier, dtFormulierVelden, (ZendatixCSVImportMappingFields)this);
+				DataLayersUtil.WritePropertiesToForm(frmFormulier, dtFormulierVelden, this);
 			}
 			catch
 			{

@@ -607,7 +607,7 @@ namespace RenteNix
             oClass = oClass + "\r\n" + "\t" + "//LaadData moet in de manual klasse staan, en LaadDataGenerated aanroepen";
             oClass = oClass + "\r\n" + "\t" + "try";
             oClass = oClass + "\r\n" + "\t" + "{";
-            oClass = oClass + "\r\n" + "\t\t" + "await LaadData();";
+            oClass = oClass + "\r\n" + "\t\t" + "if (!await LaadData()) { return false; }";
 
             oClass = oClass + "\r\n" + "\t" + "}";
             oClass = oClass + "\r\n" + "\t" + "catch (Exception ex1)";
@@ -615,8 +615,8 @@ namespace RenteNix
             oClass = oClass + "\r\n" + "\t\t" + "if (RenteNix.Program.ZendatixMedewerker == true || Program.ShowDebugMessages == true)";
             oClass = oClass + "\r\n" + "\t\t" + "{";
             oClass = oClass + "\r\n" + "\t\t\t" + "RenteNix.ZendatixMessageBoxNew.Show(\"Zendatix Consultancy mededeling:\\r\\n\" + ex1.Message);";
-            oClass = oClass + "\r\n" + "\t\t\t" + "return false;";
             oClass = oClass + "\r\n" + "\t\t" + "}";
+            oClass = oClass + "\r\n" + "\t\t" + "return false;";
             oClass = oClass + "\r\n" + "\t" + "}";
             oClass = oClass + "\r\n" + "";
             oClass = oClass + "\r\n" + "\tDataTable dtFormulierVelden = await FormulierVelden(Formulier);";
@@ -642,7 +642,7 @@ namespace RenteNix
             }
             else
             {
-                oClass = oClass + "\r\n" + "\tstring sql" + StandaardPrefix + " = \"Select * from " + StandaardPrefix + "\";";
+                oClass = oClass + "\r\n" + "\tstring sql" + StandaardPrefix + " = \"Select * from " + TabelNaamSelected + "\";";
             }
             
             oClass = oClass + "\r\n" + "\t//En nu de magie, loop de public properties door, kijk of de naam begint met pubSQL en voeg deze dan toe aan de where" ;
@@ -977,7 +977,7 @@ namespace RenteNix
                 oClass = oClass + "\r\n" + "\t" + "try";
                 oClass = oClass + "\r\n" + "\t" + "{";
 
-				oClass = oClass + "\r\n" + "\t\t    await RenteNix.ZendatixMySql.RunSQLAsync(sqlInsert);";
+				oClass = oClass + "\r\n" + "\t\t    if (!await RenteNix.ZendatixMySql.RunSQLAsync(sqlInsert)) { return false; }";
 				
                 oClass = oClass + "\r\n" + "\t" + "}";
                 oClass = oClass + "\r\n" + "\t" + "catch";

@@ -682,10 +682,15 @@ namespace RenteNix
                     return "\r\n VeldType " + Tabelveldtype + " kan nog niet automatisch aangepast worden";
             }
             // The nullable flag is compared with the text "1", so a cell that shows True does not
-            // add NULL.
+            // add NULL. CHANGE redefines the whole column, so a text or number field that may not
+            // be empty keeps NOT NULL.
             if (DgvTabelVelden.Rows[RegelNummer].Cells["TabelVeldNullable"].Value.ToString() == "1")
             {
                 sqlChange += " NULL";
+            }
+            else if (Tabelveldtype.ToLower() == "varchar" || Tabelveldtype.ToLower() == "int" || Tabelveldtype.ToLower() == "double")
+            {
+                sqlChange += " NOT NULL";
             }
             if (DgvTabelVelden.Rows[RegelNummer].Cells["Standaard"].Value.ToString() != "")
             {

@@ -55,6 +55,7 @@ namespace RenteNix
             FrmBSBExportExcelCategorieMaint frmMaint = new FrmBSBExportExcelCategorieMaint();
             frmMaint.Controls["tbNummer"].Text = Nummer;
             frmMaint.ShowDialog();
+            frmMaint.Dispose();
             await VulDGVAsync();
         }
 

@@ -94,6 +94,7 @@ namespace RenteNix
                 pubfrmSelect = this
             };
             frmMaint.ShowDialog();
+            frmMaint.Dispose();
         }
 
         private void FrmBSBExportExcelSelect_Load(object sender, EventArgs e)

@@ -50,6 +50,7 @@ namespace RenteNix
             FrmZendatixZoom fZoom = new FrmZendatixZoom();
             fZoom.pubZoomTekst = dgvSelect[e.ColumnIndex, e.RowIndex].Value.ToString();
             fZoom.ShowDialog();
+            fZoom.Dispose();
 
         }
 

@@ -270,6 +270,7 @@ namespace RenteNix
             frmvestigingselect.ShowDialog();
 
             Program.Vestiging = frmvestigingselect.pubVestiging;
+            frmvestigingselect.Dispose();
             Program.VestigingString = Program.Vestiging.ToString().PadLeft(Program.AantalCijfersClientTabel, '0');
 
 
@@ -278,6 +279,7 @@ namespace RenteNix
                 pubSQLSelect = this.tbNieuwste30SQL.Text
             };
             frmzendatixsqlresults.ShowDialog();
+            frmzendatixsqlresults.Dispose();
         }
 
         /// <summary>
@@ -314,6 +316,7 @@ namespace RenteNix
 
 
             Program.Vestiging = frmvestigingselect.pubVestiging;
+            frmvestigingselect.Dispose();
             Program.VestigingString = Program.Vestiging.ToString().PadLeft(Program.AantalCijfersClientTabel, '0');
 
             FrmZendatixNieuwste30 frmzendatixnieuwste30 = new FrmZendatixNieuwste30
@@ -323,6 +326,7 @@ namespace RenteNix
                 WindowState = FormWindowState.Maximized
             };
             frmzendatixnieuwste30.ShowDialog();
+            frmzendatixnieuwste30.Dispose();
         }
         #region Vorm Dispose
         /// <summary>

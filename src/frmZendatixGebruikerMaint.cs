@@ -61,6 +61,7 @@ namespace RenteNix
             FrmZendatixTimer frmZendatixTimer = new FrmZendatixTimer();
             frmZendatixTimer.pubMededeling = "Het aanmaken/bijwerken van bevoegdheden kan tot 30 seconden duren, even geduld aub"; ;
             frmZendatixTimer.ShowDialog();
+            frmZendatixTimer.Dispose();
             this.Visible = false;
 
             string CBGebruikersnaam = tbGebruikersnaam.Text;

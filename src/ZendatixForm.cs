@@ -134,11 +134,16 @@ namespace RenteNix
             }
         }
 
+        // Het laatst getoonde popupmenu
+        private ContextMenuStrip vorigPnuMenu;
+
         private void ZendatixForm_MouseClick(object sender, MouseEventArgs e)
         {
             if (e.Button == MouseButtons.Right)
             {
                 var pnuMenu = new ContextMenuStrip();
+                vorigPnuMenu?.Dispose();
+                vorigPnuMenu = pnuMenu;
                 // When help is turned off, only staff users see the Help item, coloured to show it
                 // is not public.
                 if (Program.ZendatixHelpGebruiken)

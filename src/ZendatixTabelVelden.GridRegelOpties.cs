@@ -95,6 +95,8 @@ namespace RenteNix
             if (NaamKolom == "knOpties")
             {
                 ContextMenuStrip cm = new ContextMenuStrip();
+                vorigOptiesMenu?.Dispose();
+                vorigOptiesMenu = cm;
                 ToolStripMenuItem miVerwerkRegel = new ToolStripMenuItem("Verwerk regel", null, new EventHandler(VerwerkRegel));
                 miVerwerkRegel.ToolTipText = "Bewaar deze regel en voeg deze direct aan bestaande tabellen toe, of wijzig veldlengte";
                 cm.Items.Add(miVerwerkRegel);

@@ -317,9 +317,14 @@ namespace RenteNix
     }
     
 
+    // Het laatst getoonde menu van de knoppen Opties en Tabelopties
+    private ContextMenuStrip vorigOptiesMenu;
+
     private void knTabelOpties_Click(object sender, EventArgs e)
     {
       var cms = new ContextMenuStrip();
+      vorigOptiesMenu?.Dispose();
+      vorigOptiesMenu = cms;
       var mi = new ToolStripMenuItem("Voorbeeld data", null, new EventHandler(ToonVoorbeeldData));
       mi.ToolTipText = "Laat de laatste 30 records van deze tabel zien";
       cms.Items.Add(mi);

@@ -71,8 +71,8 @@ namespace RenteNix
         {
             string XType = "";
             int RegelPosition = 0;
-            Font fontVerdanaTekst = new Font("Arial", 8);
-            Font fontVerdanaHeader = new Font("Arial", 14);
+            using Font fontVerdanaTekst = new Font("Arial", 8);
+            using Font fontVerdanaHeader = new Font("Arial", 14);
             RegelPosition = 50;
             int ii = 1;
             e.Graphics.DrawString(DateTime.Today.ToShortDateString(), fontVerdanaTekst, Brushes.Black, 250, RegelPosition);

@@ -93,6 +93,7 @@ namespace RenteNix
                 {
                     rptStandaard.Save(pubSaveLocatie);
                 }
+                rptStandaard.Dispose();
             }
         }
 

@@ -61,6 +61,7 @@ namespace RenteNix
             // No application name is passed, so the footer shows Program.Applicatie.
             clFastReport.ZendatixPageFooter(rptFoutmeldingen);
             rptFoutmeldingen.Show();
+            rptFoutmeldingen.Dispose();
 
             return true;
         }

@@ -195,8 +195,8 @@ namespace RenteNix
                 if (Program.pubInstellenKolombreedtesMogelijk == true)
                 {
                     //Ophalen uit SQL als het nog niet gebeurd is
-                    string sqlKolomBreedtes = "Select * from " + Program.ApplicatiePrefix + ((Program.VestigingString == "cc" || Program.VestigingString == "-1" || Program.VestigingString == "") ? "00" : Program.VestigingString) +
-                        $"KolomBreedtes where KolomBreedteGebruiker = '{SqlTekst((Program.Gebruiker == "") ? "PietJansen" : Program.Gebruiker)}' and KolomBreedteComputer = '{SqlTekst(System.Environment.MachineName)}'";
+                    string sqlKolomBreedtes = "Select * from " + ZendatixDataGridView.KolomBreedtesTabelNaam +
+                        $" where KolomBreedteGebruiker = '{SqlTekst(ZendatixDataGridView.KolomBreedtesGebruikerNaam)}' and KolomBreedteComputer = '{SqlTekst(System.Environment.MachineName)}'";
                     try
                     {
                         // The result is not checked, because this user and computer may have no

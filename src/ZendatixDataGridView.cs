@@ -44,6 +44,12 @@ namespace RenteNix
         // Het laatst getoonde popupmenu
         private System.Windows.Forms.ContextMenuStrip vorigePopupMenuStrip;
 
+        /// <summary>The table of saved column widths: branch values cc, -1 and empty fall back to 00.</summary>
+        internal static string KolomBreedtesTabelNaam => Program.ApplicatiePrefix + ((Program.VestigingString == "cc" || Program.VestigingString == "-1" || Program.VestigingString == "") ? "00" : Program.VestigingString) + "KolomBreedtes";
+
+        /// <summary>The user the widths are saved under: an empty user name gets a fixed placeholder.</summary>
+        internal static string KolomBreedtesGebruikerNaam => (Program.Gebruiker == "") ? "PietJansen" : Program.Gebruiker;
+
         /// <summary>
         /// Starts with no columns, which the dtKolomBreedtes getter treats as not yet loaded.
         /// </summary>
@@ -728,7 +734,7 @@ namespace RenteNix
             // another, each awaited.
             for (int i = 0; i < Columns.Count; i++)
             {
-                _ = await ZendatixMySql.RunSQLAsync("Insert into " + Program.ApplicatiePrefix + ((Program.VestigingString == "cc" || Program.VestigingString == "-1" || Program.VestigingString == "") ? "00" : Program.VestigingString) + "KolomBreedtes ( " +
+                _ = await ZendatixMySql.RunSQLAsync("Insert into " + KolomBreedtesTabelNaam + " ( " +
                     "KolomBreedteGebruiker, " +
                     "KolomBreedteComputer, " +
                     "KolomBreedteFormulier, " +
@@ -738,7 +744,7 @@ namespace RenteNix
                     "KolomBreedteDatum) " +
                     "values " +
                     "(" +
-                    "'" + SqlTekst((Program.Gebruiker == "") ? "PietJansen" : Program.Gebruiker) + "'" + ", " +
+                    "'" + SqlTekst(KolomBreedtesGebruikerNaam) + "'" + ", " +
                     "'" + SqlTekst(System.Environment.MachineName) + "'" + ", " +
                     "'" + SqlTekst(Parent.Name) + "'" + ", " +
                     "'" + SqlTekst(Name) + "'" + ", " +
@@ -773,8 +779,8 @@ namespace RenteNix
                 return;
             }
 
-            _ = ZendatixMySql.RunSQL("Delete from " + Program.ApplicatiePrefix + ((Program.VestigingString == "cc" || Program.VestigingString == "-1" || Program.VestigingString == "") ? "00" : Program.VestigingString) + "KolomBreedtes where " +
-                        " KolomBreedteGebruiker = '" + SqlTekst((Program.Gebruiker == "") ? "PietJansen" : Program.Gebruiker) + "' and " +
+            _ = ZendatixMySql.RunSQL("Delete from " + KolomBreedtesTabelNaam + " where " +
+                        " KolomBreedteGebruiker = '" + SqlTekst(KolomBreedtesGebruikerNaam) + "' and " +
                         " KolomBreedteComputer = '" + SqlTekst(System.Environment.MachineName) + "' and " +
                         " KolomBreedteFormulier = '" + SqlTekst(Parent.Name) + "' and " +
                         " KolomBreedteDataGridView = '" + SqlTekst(Name) + "'");
@@ -860,13 +866,8 @@ namespace RenteNix
                     if (_dtKolomBreedtes.Columns.Count == 0) // if not exist
                 {
 
-                    // Branch values cc, -1 and empty fall back to 00 in the table name.
-                    string vestiging = (Program.VestigingString == "cc" || Program.VestigingString == "-1" || Program.VestigingString == "") ? "00" : Program.VestigingString;
-                    // An empty user name is replaced by a fixed placeholder so the query still has
-                    // a value.
-                    string user = (Program.Gebruiker == "") ? "PietJansen" : Program.Gebruiker;
-                    string sql = "Select * from " + Program.ApplicatiePrefix + vestiging + "KolomBreedtes" +
-                    "  where KolomBreedteComputer = '" + SqlTekst(System.Environment.MachineName) + "' and KolomBreedteGebruiker = '" + SqlTekst(user) + "'";
+                    string sql = "Select * from " + KolomBreedtesTabelNaam +
+                    "  where KolomBreedteComputer = '" + SqlTekst(System.Environment.MachineName) + "' and KolomBreedteGebruiker = '" + SqlTekst(KolomBreedtesGebruikerNaam) + "'";
 
                     try
                     {

@@ -602,35 +602,32 @@ namespace RenteNix
             // Without a secure connect string the table is saved with the plain connect string.
             // Otherwise the grid itself is passed to the 2018 helper, which gets no connect
             // string.
+            bool bewaard;
             if (!Program.pubUseSecureConnectstring)
             {
                 try
                 {
-                    if (!await Formulieren.BewaarDataGridViewAsync(Program.pubNaamTabelVeldenTabel, "TabelVeldNummer",
-                        dtTabelVelden, VeldenNietInvullen, false, pubConnectstring))
-                    {
-                        this.Cursor = Cursors.Default;
-                        TabelProgressBar.Visible = false;
-                        return false;
-                    }
+                    bewaard = await Formulieren.BewaarDataGridViewAsync(Program.pubNaamTabelVeldenTabel, "TabelVeldNummer",
+                        dtTabelVelden, VeldenNietInvullen, false, pubConnectstring);
                 }
                 catch
                 {
                     // A failed save is reported and ends the save with false.
                     ZendatixMessageBoxNew.Show("DataGridView niet bewaard", "", MessageBoxButtons.OK, MessageBoxIcon.None, true, "", "n/a");
-                    this.Cursor = Cursors.Default;
-                    TabelProgressBar.Visible = false;
-                    return false;
+                    bewaard = false;
                 }
             }
             else
             {
-                if (!await Formulieren.BewaarDataGridViewAsync2018(Program.pubNaamTabelVeldenTabel, DgvTabelVelden)) { this.Cursor = Cursors.Default; TabelProgressBar.Visible = false; return false; }
+                bewaard = await Formulieren.BewaarDataGridViewAsync2018(Program.pubNaamTabelVeldenTabel, DgvTabelVelden);
             }
-            BewaarActieSuccesvol = true;
+            if (bewaard)
+            {
+                BewaarActieSuccesvol = true;
+            }
             this.Cursor = Cursors.Default;
             TabelProgressBar.Visible = false;
-            return true;
+            return bewaard;
         }
         /// <summary>
         /// Replaces the grid's contents with a single new row that has the same columns, so only

@@ -22,7 +22,7 @@ namespace RenteNix
 
 
         /// <summary>
-        /// Returns false only when the local file does not exist.
+        /// Returns false when the local file does not exist or the FTP upload fails.
         /// </summary>
         public bool FileUpload(bool UseSFTP = false, string BaseDirectory = "/img_cyrara/")
         {
@@ -40,9 +40,9 @@ namespace RenteNix
             //3) FTP of SFTP aanbieden
             //4) bij FTP verwijderen gekopieerde bestand
 
-            string AanpassenNaam = FileNameLocal.Replace(".", "a.");
+            string AanpassenNaam = Path.Combine(Path.GetDirectoryName(FileNameLocal), Path.GetFileName(FileNameLocal).Replace(".", "a."));
             // An earlier copy is deleted first because File.Copy without overwrite throws when the
-            // target exists. Every dot gets an "a", including dots in folder names.
+            // target exists. Every dot in the file name gets an "a"; the folder stays the same.
             if (new System.IO.FileInfo(AanpassenNaam).Exists)
             {
                 System.IO.File.Delete(AanpassenNaam);
@@ -64,6 +64,8 @@ namespace RenteNix
                 }
                 catch (Exception)
                 {
+                    System.IO.File.Delete(AanpassenNaam);
+                    return false;
                 }
             }
             else

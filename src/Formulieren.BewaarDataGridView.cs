@@ -652,6 +652,9 @@ namespace RenteNix
                 }
             }
             sUitvoer += ") values ";
+            // Cell values other than varchar and date go in as parameters, not into the SQL text.
+            var waarden = new System.Collections.Generic.List<MySqlParameter>();
+            string Waarde(object waarde) { waarden.Add(new MySqlParameter("@w" + waarden.Count, waarde)); return "@w" + (waarden.Count - 1); }
             bool c = false;
             int iAantalRijen = dgvSelect.Rows.Count;
             if (iAantalRijen > 0 && dgvSelect.Rows[iAantalRijen - 1].Cells[0].Value == null)
@@ -672,7 +675,8 @@ namespace RenteNix
                     {
                         sUitvoer += (b) ? ", " : "";
                         b = true;
-                        string celWaarde = dgvSelect.Rows[i].Cells[dtModel.Rows[j]["DGVColumnName"].ToString()].Value.ToString();
+                        object celObject = dgvSelect.Rows[i].Cells[dtModel.Rows[j]["DGVColumnName"].ToString()].Value;
+                        string celWaarde = celObject.ToString();
                         string sColumnType = dtModel.Rows[j]["Type"].ToString();
                         int ix = sColumnType.IndexOf("(");
                         if (ix > 0) { sColumnType = sColumnType.Substring(0, ix).ToLower(); }
@@ -683,13 +687,13 @@ namespace RenteNix
                         }
                         else if (sColumnType == "tinyint")
                         {
-                            if (celWaarde == "") { celWaarde = "0"; }
-                            sUitvoer += celWaarde;
+                            if (celWaarde == "") { celObject = 0; }
+                            sUitvoer += Waarde(celObject);
                         }
                         else if (sColumnType == "int")
                         {
                             if (celWaarde == "") { sUitvoer += "Null"; }
-                            else { sUitvoer += celWaarde; }
+                            else { sUitvoer += Waarde(celObject); }
                         }
                         else if (sColumnType == "date")
                         {
@@ -712,7 +716,7 @@ namespace RenteNix
                             {
                                 ZendatixMessageBoxNew.Show("Veldtype: " + sColumnType + " nog niet gedefinieerd in BewaarDataGridViewAsync2018", "", MessageBoxButtons.OK, MessageBoxIcon.None, true, "", "n/a");
                             }
-                            sUitvoer += celWaarde;
+                            sUitvoer += Waarde(celObject);
                         }
 
                     }
@@ -737,7 +741,7 @@ namespace RenteNix
                 }
             }
 
-            ZendatixMySql.RunSQL(sUitvoer, "", true);
+            ZendatixMySql.RunSQL(sUitvoer, "", true, waarden.ToArray());
             return true;
         }
 

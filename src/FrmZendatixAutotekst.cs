@@ -45,9 +45,9 @@ namespace RenteNix
             }
             if (dgvSelect.Columns[e.ColumnIndex].Name == "knBewaar")
             {
-                string AutoCode = dgvSelect.Rows[RegelNummer].Cells["AutoCode"].Value.ToString().ToLower();
-                string AutoCodeHidden = dgvSelect.Rows[RegelNummer].Cells["AutoCodeHidden"].Value.ToString();
-                string AutoTekst = dgvSelect.Rows[RegelNummer].Cells["AutoTekst"].Value.ToString();
+                string AutoCode = Convert.ToString(dgvSelect.Rows[RegelNummer].Cells["AutoCode"].Value).ToLower();
+                string AutoCodeHidden = Convert.ToString(dgvSelect.Rows[RegelNummer].Cells["AutoCodeHidden"].Value);
+                string AutoTekst = Convert.ToString(dgvSelect.Rows[RegelNummer].Cells["AutoTekst"].Value);
                 if (AutoTekst == "" || AutoCode == "")
                 {
                     ZendatixMessageBoxNew.Show("Vul een Code en een Tekst in, bewaren afgebroken");

@@ -1,7 +1,8 @@
 /*
  * Window for typing one MySQL statement and sending it through ZendatixMySql.RunSQL. Only the
  * second server button runs anything; it first checks that the password and command boxes are
- * filled. The user, IP and history boxes hold text for display, and the history box is disabled.
+ * filled, and the statement runs on the server in the IP box as the user and password in their
+ * boxes. The history box holds text for display and is disabled.
  */
 using System;
 using System.ComponentModel;
@@ -39,7 +40,7 @@ namespace RenteNix
 
         /// <summary>
         /// Runs the command only when both the password box and the command box hold text;
-        /// otherwise it shows which one is empty and stops.
+        /// otherwise it shows which one is empty and stops. The server checks the user and password.
         /// </summary>
         private void knHetzner_Click(object sender, EventArgs e)
         {
@@ -56,7 +57,7 @@ namespace RenteNix
             }
             // The whole text of the command box is passed as is, so several statements or a
             // missing closing semicolon reach RunSQL unchanged.
-            ZendatixMySql.RunSQL(tbCommand.Text, "", true);
+            ZendatixMySql.RunSQL(tbCommand.Text, new MySqlConnector.MySqlConnectionStringBuilder(Program.ConnectString) { Server = tbIP.Text, UserID = tbUser.Text, Password = tbPassword.Text }.ConnectionString, true);
         }
 
         protected override void Dispose(bool disposing)

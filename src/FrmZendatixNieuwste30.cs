@@ -47,8 +47,9 @@ namespace RenteNix
 
         protected override void dgvSelect_CellClick(object sender, DataGridViewCellEventArgs e)
         {
+            if (e.RowIndex == -1 || e.ColumnIndex == -1) { return; }
             FrmZendatixZoom fZoom = new FrmZendatixZoom();
-            fZoom.pubZoomTekst = dgvSelect[e.ColumnIndex, e.RowIndex].Value.ToString();
+            fZoom.pubZoomTekst = Convert.ToString(dgvSelect[e.ColumnIndex, e.RowIndex].Value);
             fZoom.ShowDialog();
             fZoom.Dispose();
 

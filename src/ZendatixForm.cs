@@ -182,7 +182,7 @@ namespace RenteNix
                     pnuMenu.Items.Add(MenuItemScheidingslijn);
                 }
 
-                pnuMenu.Show(e.Location.X + 25, e.Location.Y + 25);
+                pnuMenu.Show(this, e.Location.X + 25, e.Location.Y + 25);
             }
         }
 

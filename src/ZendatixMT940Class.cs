@@ -292,6 +292,7 @@ namespace RenteNix
             while (!srInlees.EndOfStream)
             {
                 inlees = srInlees.ReadLine();
+                if (inlees.Length == 0) { continue; }
                 if (inlees.Substring(0, 1) == ":")
                 {
                     Categorie = inlees.Substring(0, inlees.IndexOf(":", 1) + 1);
@@ -371,7 +372,7 @@ namespace RenteNix
                 else if (Categorie == ":64:" || Categorie == ":65:")
                 {
                     // negeren
-                    break;
+                    continue;
                 }
                 else
                 {

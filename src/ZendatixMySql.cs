@@ -111,15 +111,16 @@ namespace RenteNix
         #region Uitvoeren
         /// <summary>
         /// Voert een insert/update/delete/DDL uit; true als het gelukt is. Het aantal gewijzigde regels
-        /// komt in pubAantalRecords.
+        /// komt in pubAantalRecords. Waarden in de SQL als @naam komen uit parameters.
         /// </summary>
-        public static bool RunSQL(string sql, string Connectstring = "", bool ToonError = true)
+        public static bool RunSQL(string sql, string Connectstring = "", bool ToonError = true, params MySqlParameter[] parameters)
         {
             try
             {
                 using (var con = new MySqlConnection(Verbinding(Connectstring)))
                 using (var cmd = new MySqlCommand(sql, con))
                 {
+                    cmd.Parameters.AddRange(parameters);
                     con.Open();
                     pubAantalRecords = cmd.ExecuteNonQuery();
                 }

@@ -279,7 +279,10 @@ namespace RenteNix
             dt.Rows.Add(row12);
 
 
-            ToevoegenVeld(InitializeVeldstructuurBool(new Veldstructuur(), Computer.HaalVolgendTabelVeldNummer(Program.pubNaamTabelVeldenTabel, pubConnectstring), "FrmEncrypted", 0, 0, 0, 0, false));
+            DgvTabelVelden.Sort(DgvTabelVelden.Columns["TabelVeldNummer"], ListSortDirection.Descending);
+            Veldstructuur encrypted = InitializeVeldstructuurBool(new Veldstructuur(), Convert.ToInt32(DgvTabelVelden.Rows[0].Cells["TabelVeldNummer"].Value) + 1, "FrmEncrypted", 0, 0, 0, 0, false);
+            encrypted.TabelNaam = fv;
+            ToevoegenVeld(encrypted);
 
             DgvTabelVelden.Sort(DgvTabelVelden.Columns["TabelVeldNummer"], ListSortDirection.Descending);
             row13["TabelVeldNummer"] = Convert.ToInt32(DgvTabelVelden.Rows[0].Cells["TabelVeldNummer"].Value) + 1;

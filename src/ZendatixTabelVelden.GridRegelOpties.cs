@@ -385,9 +385,9 @@ namespace RenteNix
 
                 DataRow[] ccPrimary = dtTabelVelden.Select("TabelVeldPrimary = true");
 
-                // This assumes at least one row has TabelVeldPrimary true. Without one, indexing
-                // the empty array throws.
-                string PrimaryType = ccPrimary[0]["TabelVeldType"].ToString().ToLower();
+                // Without a row that has TabelVeldPrimary true there is no key to count, and
+                // nothing is made in SysteemTabelStandaard.
+                string PrimaryType = ccPrimary.Length == 0 ? "" : ccPrimary[0]["TabelVeldType"].ToString().ToLower();
                 if (PrimaryType == "int" && ccPrimary[0]["Auto_Increment"].ToString() == "0")
                 {
                     DataTable dt = ZendatixMySql.dtAlgemeen("Select * from " + Program.ApplicatiePrefix + "ccSysteemTabelStandaard order by VolgNummer DESC limit 0, 1", "", "", true);
@@ -411,7 +411,7 @@ namespace RenteNix
                     }
                     await ZendatixMySql.RunSQLAsync("Insert into " + Program.ApplicatiePrefix + "ccSysteemTabelStandaard (VolgNummer, Omschrijving, sWaarde, nWaarde) values (" + WaardeTeller.ToString() + ", '" + ccPrimary[0]["TabelVeldNaam"].ToString().Replace("'", "''") + "', ''," + StartNummer.ToString() + " )", "", true, true, "Aanroepende functie niet ingesteld");
                 }
-                else if (PrimaryType != "int")
+                else if (PrimaryType != "int" && PrimaryType != "")
                 {
                     ZendatixMessageBoxNew.Show("Primary key is van type " + PrimaryType + ".\r\n" +
                         "Maak indien van toepassing handmatig een record in SysteemTabelStandaard aan");
@@ -499,9 +499,9 @@ namespace RenteNix
                 {
                     string Tabelnaam = Program.ApplicatiePrefix + dtVestigingen.Rows[i]["VestigingNummer"].ToString().PadLeft(Program.AantalCijfersClientTabel, '0') + TabelNaamSelected;
                     DataTable VestigingenVelden = ZendatixMySql.dtAlgemeen("describe " + Tabelnaam, "", "", true);
-                    // Only branch tables whose describe output has a column with this field name
-                    // are changed. A branch without the field is skipped silently.
-                    if (VestigingenVelden.Columns.Contains(TabelVeldNaam))
+                    // Only branch tables whose describe output has a row for this field are
+                    // changed. A branch without the field is skipped silently.
+                    if (VestigingenVelden.Select("Field = '" + TabelVeldNaam.Replace("'", "''") + "'").Length > 0)
                     {
                         UitgevoerdeSQL += await AlterTableMySQLSelectedLine(Tabelnaam) + "\r\n";
                         if (IndexVeld)
@@ -588,7 +588,7 @@ namespace RenteNix
         }
         /// <summary>
         /// Builds and runs one ALTER TABLE ... ADD statement for TabelPrefix + TabelNaamSelected.
-        /// Only datetime, integer and varchar get a type clause. Any other type leaves the
+        /// Only datetime, int (integer) and varchar get a type clause. Any other type leaves the
         /// statement with no column type, and the server then rejects it.
         /// </summary>
         private async Task<string> AddTableColumnSQL(int RegelNummerDGV, string TabelPrefix)
@@ -602,15 +602,15 @@ namespace RenteNix
                     sqlAddColumn += " DateTime Null Default Null";
                     break;
 
+                case "int":
                 case "integer":
                     sqlAddColumn += " Integer ";
-                    // With an empty Standaard value this still appends " Default " with nothing
-                    // after it. String concatenation never throws, so the catch below is never
-                    // reached.
+                    // An empty Standaard value adds no default. String concatenation never
+                    // throws, so the catch below is never reached.
                     string defwaarde = DgvTabelVelden.Rows[RegelNummerDGV].Cells["Standaard"].Value.ToString();
                     try
                     {
-                        sqlAddColumn += " Default " + defwaarde;
+                        if (defwaarde != "") { sqlAddColumn += " Default " + defwaarde; }
                     }
                     catch
                     {

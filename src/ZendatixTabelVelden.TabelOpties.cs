@@ -133,9 +133,9 @@ namespace RenteNix
       strDataLayer += "\r\n\t//Bepaal hoe TabelNaamGebruiken wordt aangeroepen";
       if (StamTabel == true)
       {
-        // For master tables the generated check counts the whole cached table, not the selected
-        // rows.
-        strDataLayer += "\r\n\tif ((await pubdt" + TabelNaamGebruiken + "()).Rows.Count == 0)";
+        // For master tables the generated check counts the selected rows, not the whole cached
+        // table.
+        strDataLayer += "\r\n\tif (dtStamgegeven.Rows.Count == 0)";
       }
       else
       {
@@ -237,13 +237,13 @@ namespace RenteNix
         tbTabelAantekening.Text = InputBox.Show("Wat is de aantekening bij deze tabel",  "","",false,false).Text;
       }
       // -1 means no note row exists yet, so the insert leaves the number for the database to
-      // assign.
+      // assign, and the next save updates that row.
       if (BestaandTabelAantekeningNummer == -1)
       {
         // Double quotes in the note are turned into single quotes before escaping.
         // Checked.ToString() gives True or False, which MySQL reads as boolean literals.
-        await ZendatixMySql.RunSQLAsync("Insert into " + Program.ApplicatiePrefix + "ccTabelAantekeningen (  TabelAantekening, TabelNaam, TabelMaakLogTabel, LogTabelAantekening, TabelAantekeningGebruiker, TabelAantekeningComputer, TabelAantekeningDatum)  values (\"" + SqlTekst(tbTabelAantekening.Text.Replace("\"", "\'")) + "\",\'" + SqlTekst(TabelNaamSelected) + "\', " + cbMaakLogTabel.Checked.ToString()
-          + ",  \"" + SqlTekst(ChangedToTableInfo) + "\", \'" + Program.Gebruiker + "\', \'" + System.Environment.MachineName + "\', " + sqlTimeStampGebruiker + ") ", pubConnectstring);
+        BestaandTabelAantekeningNummer = await ZendatixMySql.RunSQLAutonummer("Insert into " + Program.ApplicatiePrefix + "ccTabelAantekeningen (  TabelAantekening, TabelNaam, TabelMaakLogTabel, LogTabelAantekening, TabelAantekeningGebruiker, TabelAantekeningComputer, TabelAantekeningDatum)  values (\"" + SqlTekst(tbTabelAantekening.Text.Replace("\"", "\'")) + "\",\'" + SqlTekst(TabelNaamSelected) + "\', " + cbMaakLogTabel.Checked.ToString()
+          + ",  \"" + SqlTekst(ChangedToTableInfo) + "\", \'" + Program.Gebruiker + "\', \'" + System.Environment.MachineName + "\', " + sqlTimeStampGebruiker + ") ");
       }
       else
       {
@@ -253,6 +253,7 @@ namespace RenteNix
           + "\",\'" + SqlTekst(TabelNaamSelected) + "\',  \"" + SqlTekst(ChangedToTableInfo) + "\", \'" + Program.Gebruiker + "\', \'" + System.Environment.MachineName + "\', " + sqlTimeStampGebruiker + ", " + cbMaakLogTabel.Checked.ToString() + ")  on duplicate key update  TabelAantekening = \""
           + SqlTekst(tbTabelAantekening.Text.Replace("\"", "\'")) + "\", LogTabelAantekening = \"" + SqlTekst(ChangedToTableInfo) + "\" , TabelAantekeningGebruiker = \'" + Program.Gebruiker + "\', TabelAantekeningComputer = \'" + System.Environment.MachineName.ToString() + "\', TabelAantekeningDatum = " + sqlTimeStampGebruiker + ", TabelMaakLogTabel = " + cbMaakLogTabel.Checked.ToString(),pubConnectstring);
       }
+      BestaandeLogTabelAantekening = ChangedToTableInfo;
       // Green marks a saved note. TextChanged turns the button yellow again on edits, or gray when
       // the text is empty.
       knBewaarTabelAantekening.BackColor = Color.LightGreen;

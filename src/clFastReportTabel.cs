@@ -20,7 +20,7 @@ namespace RenteNix
         public static void ToonTabel(string TabelNaam, bool DirectNaarPrinter = false)
         {
             // TabelNaam goes into a quoted MySQL literal, so it is escaped first.
-            DataTable dtTabelVelden = ZendatixMySql.dtAlgemeen("Select * from " + Program.pubNaamTabelVeldenTabel + " where TabelNaam = '" + MySqlTekst(TabelNaam) + "'  order by VelNaam;");
+            DataTable dtTabelVelden = ZendatixMySql.dtAlgemeen("Select * from " + Program.pubNaamTabelVeldenTabel + " where TabelNaam = '" + MySqlTekst(TabelNaam) + "'  order by TabelVeldNaam;");
             pubShowModal = DirectNaarPrinter;
             ToonTabel(dtTabelVelden);
         }
@@ -52,6 +52,11 @@ namespace RenteNix
             page1.BottomMargin = 10;
 
             rptStandaard.Pages.Add(page1);
+            // The header and footer texts below are put in these bands.
+            page1.PageHeader = new PageHeaderBand();
+            page1.PageHeader.CreateUniqueName();
+            page1.PageFooter = new PageFooterBand();
+            page1.PageFooter.CreateUniqueName();
 
             rptStandaard.RegisterData(dtTabelVelden, "TabelVelden");
             rptStandaard.GetDataSource("TabelVelden").Enabled = true;

@@ -59,7 +59,7 @@ namespace RenteNix
 
         public static bool RapportBounces(string EmailAddress)
         {
-            string retourtxt = "";
+            string retourtxt = RetourStatus(EmailAddress, DateTime.Today, new string[] { "rejected", "hard-bounced", "soft-bounced" });
             if (DialogResult.Yes == ZendatixMessageBoxNew.Show("Versturen verslag? ", "Verzenden", MessageBoxButtons.YesNo, MessageBoxIcon.None, true, "", "n/a"))
             {
                 clSMTP2GO SMTPFoutmelding = new clSMTP2GO

@@ -260,6 +260,22 @@ namespace RenteNix.Tests
             frmSelect.Close();
         }
 
+        /// <summary>An ING file in the old layout: two statements, each closed by :62F: and :64:, and a blank last line.</summary>
+        [Fact]
+        public void MT940INGOud_TweeAfschriften_AlleMutaties()
+        {
+            string bestand = Path.Combine(Path.GetTempPath(), "tstmt940ing.txt");
+            File.WriteAllText(bestand, ":940:\r\n:20:940S240101\r\n:25:NL12INGB0001234567\r\n:28C:1\r\n:60F:C240101EUR1000,00\r\n" +
+                ":61:240102D956,90NTRF\r\n:86:Huur januari\r\n:62F:C240102EUR43,10\r\n:64:C240102EUR43,10\r\n" +
+                ":20:940S240201\r\n:25:NL12INGB0001234567\r\n:28C:2\r\n:60F:C240201EUR43,10\r\n" +
+                ":61:240202C357,51NTRF\r\n:86:Factuur 63494\r\n:62F:C240202EUR400,61\r\n:64:C240202EUR400,61\r\n\r\n");
+
+            DataTable dt = ZendatixMT940Class.dt940INGOud(bestand);
+
+            Assert.Equal(new[] { -956.90, 357.51 }, dt.Rows.Cast<DataRow>().Select(r => Math.Round((double)r["Amount"], 2)));
+            Assert.Equal("Factuur 63494", dt.Rows[1]["Description"]);
+        }
+
         [Fact]
         public void MT940Rabo_TweeMutaties_DebetEnCredit()
         {

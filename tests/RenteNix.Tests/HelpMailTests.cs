@@ -286,6 +286,8 @@ namespace RenteNix.Tests
                 ZendatixDataGridView dgv = Veld<ZendatixDataGridView>(form, "dgvSelect");
                 Func<int[]> regels = () => dgv.Rows.Cast<DataGridViewRow>().Where(r => !r.IsNewRow).Select(r => Convert.ToInt32(r.Cells["Regel"].Value)).ToArray();
                 WachtOp(() => regels().Length == 30);
+                // A click on a column header opens no zoom.
+                Roep(form, "dgvSelect_CellClick", dgv, new DataGridViewCellEventArgs(0, -1));
                 Assert.Equal(new[] { "Nr", "Wat" }, dgv.Columns.Cast<DataGridViewColumn>().OrderBy(c => c.DisplayIndex).Select(c => c.HeaderText));
                 Assert.Equal(Enumerable.Range(41, 30).Reverse(), regels());
 
@@ -455,6 +457,30 @@ namespace RenteNix.Tests
             // Another user's code is not known here: the snippet list opens and, closed without a choice,
             // the typed code is given back.
             Assert.Equal(".adr", Wacht(clZendatixAutotext.ReplaceAutotextCode(".adr")));
+        }
+
+        [Fact]
+        public void AutotekstScherm_BewaarOpDeLegeRegelVraagtCodeEnTekst()
+        {
+            Program.Gebruiker = "HelpMailTest";
+            TestBasis.Exec("Delete from BSccUserMessages where UserName = 'HelpMailTest'");
+            FrmZendatixAutoTekst form = new FrmZendatixAutoTekst();
+            form.Show();
+            ZendatixDataGridView dgv = Veld<ZendatixDataGridView>(form, "dgvSelect");
+            WachtOp(() => dgv.Columns.Contains("knBewaar"));
+            Roep(form, "dgvSelect_CellClick", dgv, new DataGridViewCellEventArgs(dgv.Columns["knBewaar"].Index, dgv.NewRowIndex));
+            Assert.Equal("Vul een Code en een Tekst in, bewaren afgebroken", TestBasis.Scalar("Select MessageText from BSccUserMessages where UserName = 'HelpMailTest'"));
+        }
+
+        [Fact]
+        public void RechterMuisknop_MenuBijDeMuis()
+        {
+            ZendatixForm frm = new ZendatixForm { Name = "FrmHelpMailTestMenu", StartPosition = FormStartPosition.Manual, Location = new System.Drawing.Point(300, 200) };
+            frm.Show();
+            Roep(frm, "ZendatixForm_MouseClick", frm, new MouseEventArgs(MouseButtons.Right, 1, 10, 10, 0));
+            ContextMenuStrip menu = Veld<ContextMenuStrip>(frm, "vorigPnuMenu");
+            Assert.Equal(frm.PointToScreen(new System.Drawing.Point(35, 35)), menu.Bounds.Location);
+            menu.Close();
         }
 
         [Fact]

@@ -204,6 +204,32 @@ namespace RenteNix.Tests
             Assert.Contains(Tabel(systeemTabel).Rows.Cast<DataRow>(), r => Convert.ToInt32(r["VolgNummer"]) == volgNummer && r["Omschrijving"].ToString() == "MenuTest");
         }
 
+        /// <summary>The MySQL window runs its statement on the server in the IP box, as the user with the password typed.</summary>
+        [Fact]
+        public void MySQLVenster_OpdrachtAlleenMetHetGoedeWachtwoord()
+        {
+            TestBasis.Exec("Drop table if exists BSccMtMySQL");
+            var form = new FrmZendatixMySQL();
+            form.Show();
+            try
+            {
+                Veld<TextBox>(form, "tbIP").Text = "127.0.0.1";
+                Veld<TextBox>(form, "tbUser").Text = "rentenix";
+                Veld<TextBox>(form, "tbCommand").Text = "Create table BSccMtMySQL (MtID int);";
+                Veld<TextBox>(form, "tbPassword").Text = "geen wachtwoord";
+                Roep(form, "knHetzner_Click", form, EventArgs.Empty);
+                Assert.Equal(0, TestBasis.Query("Show tables like 'BSccMtMySQL'").Rows.Count);
+                Veld<TextBox>(form, "tbPassword").Text = "rentenix";
+                Roep(form, "knHetzner_Click", form, EventArgs.Empty);
+                Assert.Equal(1, TestBasis.Query("Show tables like 'BSccMtMySQL'").Rows.Count);
+            }
+            finally
+            {
+                form.Close();
+                TestBasis.Exec("Drop table if exists BSccMtMySQL");
+            }
+        }
+
         [Fact]
         public void Datum0000_ZetNuldatumOpNull()
         {

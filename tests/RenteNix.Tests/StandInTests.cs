@@ -161,6 +161,58 @@ namespace RenteNix.Tests
         }
 
         [Fact]
+        public void TabelveldenOverzicht_MetKopVoetEnDeVelden()
+        {
+            TestBasis.Exec("Delete from BSccTabelVelden where TabelNaam = 'BSccSiOverzicht'");
+            TestBasis.Exec("Insert into BSccTabelVelden (TabelVeldNummer, TabelNaam, TabelVeldNaam, TabelVeldType) select coalesce(max(TabelVeldNummer), 0) + 1, 'BSccSiOverzicht', 'SiOmschrijving', 'varchar' from BSccTabelVelden");
+            string layout = Path.Combine(Path.GetTempPath(), "rentenix-tabelvelden-" + Guid.NewGuid().ToString("N") + ".frx");
+            clFastReportTabel.pubSaveLocatie = layout;
+            int vensters = Application.OpenForms.Count;
+            try
+            {
+                clFastReportTabel.ToonTabel("BSccSiOverzicht");
+                Assert.Equal(vensters + 1, Application.OpenForms.Count);
+                Form voorbeeld = Application.OpenForms.Cast<Form>().Last();
+                string tekst = voorbeeld.Controls[0].Text;
+                voorbeeld.Close();
+                Assert.Contains("Overzicht tabelvelden", tekst);
+                Assert.Contains("ZendatixTabelvelden", tekst);
+                Assert.Contains("SiOmschrijving", tekst);
+            }
+            finally
+            {
+                clFastReportTabel.pubSaveLocatie = "";
+                File.Delete(layout);
+                TestBasis.Exec("Delete from BSccTabelVelden where TabelNaam = 'BSccSiOverzicht'");
+            }
+        }
+
+        /// <summary>A scan in a folder with a dot in its name, offered to an FTP server that can't be reached.</summary>
+        [Fact]
+        public void ScanUpload_FtpOnbereikbaar_GeeftFalseEnLaatGeenKopie()
+        {
+            string map = Path.Combine(Path.GetTempPath(), "rentenix.scans" + Guid.NewGuid().ToString("N"));
+            Directory.CreateDirectory(map);
+            string scan = Path.Combine(map, "scan.pdf");
+            File.WriteAllText(scan, "scan");
+            var poort = new TcpListener(IPAddress.Loopback, 0);
+            poort.Start();
+            string server = FileExtern.IPLeaseWeb;
+            FileExtern.IPLeaseWeb = "127.0.0.1:" + ((IPEndPoint)poort.LocalEndpoint).Port;
+            poort.Stop();
+            try
+            {
+                Assert.False(new FileExtern { FileNameLocal = scan, FileNameRemote = "scan.pdf" }.FileUpload());
+                Assert.Equal(new[] { scan }, Directory.GetFiles(map));
+            }
+            finally
+            {
+                FileExtern.IPLeaseWeb = server;
+                Directory.Delete(map, true);
+            }
+        }
+
+        [Fact]
         public void MarkdownTabel_WordtHtmlTabel()
         {
             var dt = new DataTable();

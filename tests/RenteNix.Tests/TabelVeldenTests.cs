@@ -189,6 +189,48 @@ namespace RenteNix.Tests
         }
 
         [Fact]
+        public void PresetFormulierVelden_VoegtVijftienVeldenToeMetEigenNummers()
+        {
+            TestBasis.Exec("Delete from BSccTabelVelden where TabelNaam = 'BSccFormulierVelden'");
+            var form = Open();
+            try
+            {
+                Roep(form, "KnFormulierVelden_Click", form, EventArgs.Empty);
+                DataRow[] regels = Regels(form).Where(r => r["TabelNaam"].ToString() == "BSccFormulierVelden").ToArray();
+                Assert.Equal(15, regels.Length);
+                Assert.Contains(regels, r => r["TabelVeldNaam"].ToString() == "FrmEncrypted");
+                Assert.Equal(Regels(form).Length, Regels(form).Select(r => Convert.ToInt32(r["TabelVeldNummer"])).Distinct().Count());
+            }
+            finally
+            {
+                form.Close();
+            }
+        }
+
+        /// <summary>Verwerk regel on a client table changes the field in each branch table that has it.</summary>
+        [Fact]
+        public void VerwerkRegel_ClientTabel_WijzigtHetVeldPerVestiging()
+        {
+            Opruimen("TvRegelTest");
+            Definitie("TvRegelTest", 1, "TvRegelID", "int", 0, primary: 1);
+            Definitie("TvRegelTest", 1, "TvRegelCode", "varchar", 30);
+            TestBasis.Exec("Create table BS001TvRegelTest (TvRegelID int not null primary key, TvRegelCode varchar(10) null)");
+            var form = Open();
+            try
+            {
+                KiesTabel(form, "TvRegelTest");
+                typeof(ZendatixTabelVelden).GetField("RegelNummer", BindingFlags.Instance | BindingFlags.NonPublic).SetValue(form, Grid(form).Rows.Cast<DataGridViewRow>().First(r => r.Cells["TabelVeldNaam"].Value.ToString() == "TvRegelCode").Index);
+                Roep(form, "VerwerkRegel", form, EventArgs.Empty);
+                Assert.True(WachtOp(() => KolomType("BS001TvRegelTest", "TvRegelCode") == "varchar(30)"));
+            }
+            finally
+            {
+                form.Close();
+                Opruimen("TvRegelTest");
+            }
+        }
+
+        [Fact]
         public void TabelAantekening_BewaardEnTeruggelezen_TweedeKeerBijgewerkt()
         {
             Opruimen("TvAantekeningTest");
@@ -200,9 +242,13 @@ namespace RenteNix.Tests
             try
             {
                 KiesTabel(form, "TvAantekeningTest");
+                form.Controls["tbTabelAantekening"].Text = "Voorlopige aantekening";
+                ((Button)form.Controls["knBewaarTabelAantekening"]).PerformClick();
+                Assert.True(WachtOp(() => form.Controls["knBewaarTabelAantekening"].BackColor == System.Drawing.Color.LightGreen));
+                // Saved again in the same form, the note updates its row.
                 form.Controls["tbTabelAantekening"].Text = "Eerste aantekening, met 'quote'";
                 ((Button)form.Controls["knBewaarTabelAantekening"]).PerformClick();
-                Assert.True(WachtOp(() => Convert.ToInt32(TestBasis.Scalar("Select count(*) from BSccTabelAantekeningen where TabelNaam = 'TvAantekeningTest'")) == 1));
+                Assert.True(WachtOp(() => Convert.ToString(TestBasis.Scalar("Select group_concat(TabelAantekening) from BSccTabelAantekeningen where TabelNaam = 'TvAantekeningTest'")) == "Eerste aantekening, met 'quote'"));
                 form.Close();
 
                 tweede = Open();
@@ -216,6 +262,7 @@ namespace RenteNix.Tests
                 DataTable dt = TestBasis.Query("Select * from BSccTabelAantekeningen where TabelNaam = 'TvAantekeningTest'");
                 Assert.Equal(1, dt.Rows.Count);
                 Assert.StartsWith("[" + Program.Gebruiker + ",", dt.Rows[0]["LogTabelAantekening"].ToString());
+                Assert.Equal(3, dt.Rows[0]["LogTabelAantekening"].ToString().Split('[').Length - 1);
             }
             finally
             {
@@ -332,6 +379,9 @@ namespace RenteNix.Tests
                 Assert.StartsWith("public int pubTvGenNummer = -1;", code);
                 Assert.Contains("private async void FrmBSTvGeneratieTestMaint_Load(object sender, EventArgs e)", code);
                 Assert.Contains("LaadStamgegevensAsync(this, this.pubTvGenNummer);", code);
+                // The loader of a master table finds no data when its key selects no row.
+                string stam = (string)typeof(ZendatixTabelVelden).GetMethod("GenerateDataOphalen", BindingFlags.Instance | BindingFlags.NonPublic).Invoke(form, new object[] { true, true, true, "TvGeneratieTest", "TvGenNummer" });
+                Assert.Contains("if (dtStamgegeven.Rows.Count == 0)", stam);
             }
             finally
             {

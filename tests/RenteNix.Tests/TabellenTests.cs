@@ -142,6 +142,25 @@ namespace RenteNix.Tests
             Assert.Equal(0, Convert.ToInt32(bewaard["FormKeyVeld"]));
         }
 
+        /// <summary>A grid is saved to a table whose text column the grid save has no type rule for.</summary>
+        [Fact]
+        public void GridBewaren_TekstKolomMetSpatiesBewaard()
+        {
+            TestBasis.Exec("Create table BSccTmTestA (TmID int not null primary key, TmTekst text null)");
+            DataTable dt = new DataTable();
+            dt.Columns.Add("TmID", typeof(int));
+            dt.Columns.Add("TmTekst", typeof(string));
+            dt.Rows.Add(1, "Twee woorden, en een 'quote'");
+            using (var form = new Form())
+            {
+                var dgv = new ZendatixDataGridView { AutoGenerateColumns = true, DataSource = dt };
+                form.Controls.Add(dgv);
+                form.Show();
+                Assert.True(Wacht(Formulieren.BewaarDataGridViewAsync2018("BSccTmTestA", dgv)));
+            }
+            Assert.Equal("Twee woorden, en een 'quote'", TestBasis.Scalar("Select TmTekst from BSccTmTestA where TmID = 1"));
+        }
+
         [Fact]
         public void AnalyseFormulier_NoemtVeldZonderDefinitieEnDefinitieZonderVeld()
         {

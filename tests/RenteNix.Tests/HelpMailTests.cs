@@ -431,6 +431,10 @@ namespace RenteNix.Tests
 
                 // The status screen joins the logged mail with SMTP2GO's activity: delivered (250) a second after sending.
                 Assert.True(mail.ControleerEmailDelivered(aan));
+                // The bounce report, confirmed, mails SMTP2GO's answer for the address.
+                var ja = new TijdensDialoog<Form>(f => f.DialogResult = DialogResult.Yes);
+                try { Assert.True(clSMTP2GO.RapportBounces(aan)); } finally { ja.Stop(); }
+                Assert.Contains("\"total_events\":0", SMTP2GOServer.Verzonden.Last(m => m.Onderwerp == "Geweigerde email adressen versturen email").Inhoud);
                 FrmZendatixEmailStatus status = new FrmZendatixEmailStatus { pubEmailAdres = aan };
                 status.Show();
                 ZendatixDataGridView dgv = Veld<ZendatixDataGridView>(status, "dgvSelect");

@@ -20,6 +20,16 @@ namespace RenteNix.Tests
     /// <summary>The work that runs over the stand-ins in stubs/: reports to PDF and Markdown to HTML.</summary>
     public class StandInTests
     {
+        /// <summary>A port on 127.0.0.1 that nothing listens on at the moment.</summary>
+        internal static int VrijePoort()
+        {
+            var luisteraar = new TcpListener(IPAddress.Loopback, 0);
+            luisteraar.Start();
+            int poort = ((IPEndPoint)luisteraar.LocalEndpoint).Port;
+            luisteraar.Stop();
+            return poort;
+        }
+
         /// <summary>All text shown on the pages of a PDF, one text operation per line.</summary>
         internal static string PdfTekst(string bestand)
         {
@@ -195,11 +205,8 @@ namespace RenteNix.Tests
             Directory.CreateDirectory(map);
             string scan = Path.Combine(map, "scan.pdf");
             File.WriteAllText(scan, "scan");
-            var poort = new TcpListener(IPAddress.Loopback, 0);
-            poort.Start();
             string server = FileExtern.IPLeaseWeb;
-            FileExtern.IPLeaseWeb = "127.0.0.1:" + ((IPEndPoint)poort.LocalEndpoint).Port;
-            poort.Stop();
+            FileExtern.IPLeaseWeb = "127.0.0.1:" + VrijePoort();
             try
             {
                 Assert.False(new FileExtern { FileNameLocal = scan, FileNameRemote = "scan.pdf" }.FileUpload());
@@ -283,10 +290,7 @@ namespace RenteNix.Tests
             catch (InvalidOperationException) { Voer("useradd", "-m -s /bin/sh " + Gebruiker); }
             Voer("chpasswd", "", Gebruiker + ":" + Wachtwoord + "\n");
 
-            var luisteraar = new TcpListener(IPAddress.Loopback, 0);
-            luisteraar.Start();
-            Poort = ((IPEndPoint)luisteraar.LocalEndpoint).Port;
-            luisteraar.Stop();
+            Poort = StandInTests.VrijePoort();
 
             string config = Path.Combine(Map, "sshd_config");
             File.WriteAllText(config,
@@ -494,10 +498,7 @@ namespace RenteNix.Tests
                 "Content-Type: text/html; charset=utf-8\r\n\r\n<p>Offerte <b>hypotheek</b></p>\r\n");
             SshdFixture.Voer("chown", "-R nobody " + Path.Combine(Map, "mail"));
 
-            var luisteraar = new TcpListener(IPAddress.Loopback, 0);
-            luisteraar.Start();
-            Poort = ((IPEndPoint)luisteraar.LocalEndpoint).Port;
-            luisteraar.Stop();
+            Poort = StandInTests.VrijePoort();
 
             File.WriteAllText(Pad("dovecot.conf"),
                 "base_dir = " + Pad("run") + "\nstate_dir = " + Pad("run") + "\nlog_path = " + Pad("dovecot.log") + "\n" +

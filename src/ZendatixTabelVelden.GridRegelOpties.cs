@@ -325,8 +325,8 @@ namespace RenteNix
             }
             string TabelVeldPrefix = Tabelnaam;
             // A trailing "s" is removed to get the field prefix. For example, Leden stays Leden
-            // and Contacts becomes Contact. An empty table name makes Substring throw.
-            if (TabelVeldPrefix.Substring(TabelVeldPrefix.Length - 1).ToLower() == "s")
+            // and Contacts becomes Contact. An empty table name gives an empty prefix.
+            if (TabelVeldPrefix.ToLower().EndsWith("s"))
             {
                 TabelVeldPrefix = TabelVeldPrefix.Substring(0, TabelVeldPrefix.Length - 1);
             }

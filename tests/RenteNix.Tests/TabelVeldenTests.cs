@@ -1,4 +1,5 @@
 using System;
+using System.Collections.Generic;
 using System.Data;
 using System.Diagnostics;
 using System.Linq;
@@ -87,6 +88,38 @@ namespace RenteNix.Tests
         private static void Roep(ZendatixTabelVelden form, string handler, params object[] args)
         {
             typeof(ZendatixTabelVelden).GetMethod(handler, BindingFlags.Instance | BindingFlags.NonPublic).Invoke(form, args);
+        }
+
+        /// <summary>
+        /// Answers each modal window as it opens, by its title: where the test has an answer for the
+        /// title, it is typed and OK pressed; the others are left to TestBasis' closer. Gevraagd keeps
+        /// the titles in the order they came.
+        /// </summary>
+        private class Antwoorden : IMessageFilter
+        {
+            private readonly Dictionary<string, string> antwoorden;
+            private readonly HashSet<Form> gezien = new HashSet<Form>();
+            public readonly List<string> Gevraagd = new List<string>();
+
+            public Antwoorden(Dictionary<string, string> antwoorden)
+            {
+                this.antwoorden = antwoorden;
+                Application.AddMessageFilter(this);
+            }
+
+            public bool PreFilterMessage(ref Message m)
+            {
+                foreach (Form f in Application.OpenForms.Cast<Form>().Where(f => f.Modal && f.IsHandleCreated && gezien.Add(f)).ToList())
+                {
+                    Gevraagd.Add(f.Text);
+                    if (antwoorden.TryGetValue(f.Text, out string antwoord))
+                    {
+                        f.Controls.OfType<TextBox>().Single().Text = antwoord;
+                        f.DialogResult = DialogResult.OK;
+                    }
+                }
+                return false;
+            }
         }
 
         private static string KolomType(string tabel, string kolom)
@@ -227,6 +260,24 @@ namespace RenteNix.Tests
             {
                 form.Close();
                 Opruimen("TvRegelTest");
+            }
+        }
+
+        /// <summary>Nieuw with the table name cleared goes on to the prefix question.</summary>
+        [Fact]
+        public void NieuweVelden_TabelnaamLeeg_VraagtDePrefix()
+        {
+            var form = Open();
+            var antwoorden = new Antwoorden(new Dictionary<string, string> { ["Tabelnaam"] = "", ["ClientTabel"] = "true", ["Taalcode"] = "NL" });
+            try
+            {
+                Roep(form, "NieuweVelden", form, EventArgs.Empty);
+                Assert.Equal(new[] { "Tabelnaam", "ClientTabel", "Taalcode", "TabelVeldenPrefix" }, antwoorden.Gevraagd.Take(4));
+            }
+            finally
+            {
+                Application.RemoveMessageFilter(antwoorden);
+                form.Close();
             }
         }
 
